@@ -9,11 +9,11 @@ namespace NorlaNo
 	using System;
 
 	/// <summary>
-	/// A journal. It owns its AccJournalAccountAs through their JournalID and holds an AccBSMapping
+	/// A journal. It owns its AccJournalAccounts through their JournalID and holds an AccBSMapping
 	/// reference keyed from its own ID to the mapping's JournalsID.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.ACCJournals")]
-	public class ACCJournalA : INotifyPropertyChanging, INotifyPropertyChanged
+	public class ACCJournal : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -28,13 +28,13 @@ namespace NorlaNo
 		
 		private bool _CanRemove;
 		
-		private EntitySet<AccJournalAccountA> _AccJournalAccounts;
+		private EntitySet<AccJournalAccount> _AccJournalAccounts;
 		
 		private EntityRef<AccBSMapping> _AccBSMapping;
 		
-		public ACCJournalA()
+		public ACCJournal()
 		{
-			this._AccJournalAccounts = new EntitySet<AccJournalAccountA>(new Action<AccJournalAccountA>(this.attach_AccJournalAccounts), new Action<AccJournalAccountA>(this.detach_AccJournalAccounts));
+			this._AccJournalAccounts = new EntitySet<AccJournalAccount>(new Action<AccJournalAccount>(this.attach_AccJournalAccounts), new Action<AccJournalAccount>(this.detach_AccJournalAccounts));
 			this._AccBSMapping = default(EntityRef<AccBSMapping>);
 		}
 		
@@ -145,8 +145,8 @@ namespace NorlaNo
 		/// Assign replaces the accounts. Each removed account passes through detach, which sets its
 		/// JournalID to null, and each added one through attach.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ACCJournalA_AccJournalAccountA", Storage="_AccJournalAccounts", ThisKey="ID", OtherKey="JournalID")]
-		public EntitySet<AccJournalAccountA> AccJournalAccountAs
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ACCJournal_AccJournalAccount", Storage="_AccJournalAccounts", ThisKey="ID", OtherKey="JournalID")]
+		public EntitySet<AccJournalAccount> AccJournalAccounts
 		{
 			get
 			{
@@ -158,7 +158,7 @@ namespace NorlaNo
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="AccBSMapping_ACCJournalA", Storage="_AccBSMapping", ThisKey="ID", OtherKey="JournalsID", IsForeignKey=true)]
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="AccBSMapping_ACCJournal", Storage="_AccBSMapping", ThisKey="ID", OtherKey="JournalsID", IsForeignKey=true)]
 		public AccBSMapping AccBSMapping
 		{
 			get
@@ -179,14 +179,14 @@ namespace NorlaNo
 						// Entity is nulled before Remove, so the mapping's detach callback, which
 						// sets this property to null again, becomes a no-op.
 						this._AccBSMapping.Entity = null;
-						previousValue.ACCJournalAs.Remove(this);
+						previousValue.ACCJournals.Remove(this);
 					}
 					this._AccBSMapping.Entity = value;
 					if ((value != null))
 					{
 						// Add runs the mapping's attach, which assigns this property again. That
 						// call does nothing because Entity already equals value.
-						value.ACCJournalAs.Add(this);
+						value.ACCJournals.Add(this);
 						this._ID = value.JournalsID;
 					}
 					else
@@ -218,20 +218,20 @@ namespace NorlaNo
 			}
 		}
 		
-		private void attach_AccJournalAccounts(AccJournalAccountA entity)
+		private void attach_AccJournalAccounts(AccJournalAccount entity)
 		{
-			// The journal is marked as changing first. Setting the account's ACCJournalA then
+			// The journal is marked as changing first. Setting the account's ACCJournal then
 			// copies this journal's ID into the account's JournalID.
 			this.SendPropertyChanging();
-			entity.ACCJournalA = this;
+			entity.ACCJournal = this;
 		}
 		
-		private void detach_AccJournalAccounts(AccJournalAccountA entity)
+		private void detach_AccJournalAccounts(AccJournalAccount entity)
 		{
 			// Clearing the account's reference sets its JournalID to null, leaving the account
 			// without a journal.
 			this.SendPropertyChanging();
-			entity.ACCJournalA = null;
+			entity.ACCJournal = null;
 		}
 	}
 	

@@ -37,7 +37,7 @@ namespace NorlaNo
 		
 		private EntitySet<AccBSMappingLine> _AccBSMappingLines;
 		
-		private EntitySet<ACCJournalA> _ACCJournals;
+		private EntitySet<ACCJournal> _ACCJournals;
 		
 		public AccBSMapping()
 		{
@@ -45,7 +45,7 @@ namespace NorlaNo
 			// or clears the child's back-reference and keeps both sides consistent.
 			this._AccBankStatements = new EntitySet<AccBankStatement>(new Action<AccBankStatement>(this.attach_AccBankStatements), new Action<AccBankStatement>(this.detach_AccBankStatements));
 			this._AccBSMappingLines = new EntitySet<AccBSMappingLine>(new Action<AccBSMappingLine>(this.attach_AccBSMappingLines), new Action<AccBSMappingLine>(this.detach_AccBSMappingLines));
-			this._ACCJournals = new EntitySet<ACCJournalA>(new Action<ACCJournalA>(this.attach_ACCJournals), new Action<ACCJournalA>(this.detach_ACCJournals));
+			this._ACCJournals = new EntitySet<ACCJournal>(new Action<ACCJournal>(this.attach_ACCJournals), new Action<ACCJournal>(this.detach_ACCJournals));
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
@@ -124,8 +124,8 @@ namespace NorlaNo
 		}
 		
 		/// <summary>
-		/// This key is matched against ACCJournalA.ID for ACCJournalAs. The setter only stores the
-		/// number and does not touch the loaded ACCJournalAs set.
+		/// This key is matched against ACCJournal.ID for ACCJournals. The setter only stores the
+		/// number and does not touch the loaded ACCJournals set.
 		/// </summary>
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_JournalsID", DbType="Int NOT NULL")]
 		public int JournalsID
@@ -236,8 +236,8 @@ namespace NorlaNo
 		/// Unlike the other two sets, this one is keyed from JournalsID on this side to ID on the
 		/// journal.
 		/// </summary>
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="AccBSMapping_ACCJournalA", Storage="_ACCJournals", ThisKey="JournalsID", OtherKey="ID")]
-		public EntitySet<ACCJournalA> ACCJournalAs
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="AccBSMapping_ACCJournal", Storage="_ACCJournals", ThisKey="JournalsID", OtherKey="ID")]
+		public EntitySet<ACCJournal> ACCJournals
 		{
 			get
 			{
@@ -301,13 +301,13 @@ namespace NorlaNo
 			entity.AccBSMapping = null;
 		}
 		
-		private void attach_ACCJournals(ACCJournalA entity)
+		private void attach_ACCJournals(ACCJournal entity)
 		{
 			this.SendPropertyChanging();
 			entity.AccBSMapping = this;
 		}
 		
-		private void detach_ACCJournals(ACCJournalA entity)
+		private void detach_ACCJournals(ACCJournal entity)
 		{
 			this.SendPropertyChanging();
 			entity.AccBSMapping = null;

@@ -9,11 +9,11 @@ namespace NorlaNo
 	using System;
 
 	/// <summary>
-	/// A GL account linked to an ACCJournalA through the nullable JournalID, with a
+	/// A GL account linked to an ACCJournal through the nullable JournalID, with a
 	/// single-character CD flag.
 	/// </summary>
 	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.AccJournalAccounts")]
-	public class AccJournalAccountA : INotifyPropertyChanging, INotifyPropertyChanged
+	public class AccJournalAccount : INotifyPropertyChanging, INotifyPropertyChanged
 	{
 		
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
@@ -21,7 +21,7 @@ namespace NorlaNo
 		private int _ID;
 		
 		/// <summary>
-		/// Null means the account belongs to no journal. Clearing ACCJournalA sets it back to null.
+		/// Null means the account belongs to no journal. Clearing ACCJournal sets it back to null.
 		/// </summary>
 		private System.Nullable<int> _JournalID;
 		
@@ -31,11 +31,11 @@ namespace NorlaNo
 		
 		private string _CD;
 		
-		private EntityRef<ACCJournalA> _ACCJournal;
+		private EntityRef<ACCJournal> _ACCJournal;
 		
-		public AccJournalAccountA()
+		public AccJournalAccount()
 		{
-			this._ACCJournal = default(EntityRef<ACCJournalA>);
+			this._ACCJournal = default(EntityRef<ACCJournal>);
 		}
 		
 		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
@@ -67,8 +67,8 @@ namespace NorlaNo
 			{
 				if ((this._JournalID != value))
 				{
-					// Once the ACCJournalA reference is loaded or assigned, JournalID cannot be
-					// set directly and this throws. Change the link through ACCJournalA.
+					// Once the ACCJournal reference is loaded or assigned, JournalID cannot be
+					// set directly and this throws. Change the link through ACCJournal.
 					if (this._ACCJournal.HasLoadedOrAssignedValue)
 					{
 						throw new System.Data.Linq.ForeignKeyReferenceAlreadyHasValueException();
@@ -137,8 +137,8 @@ namespace NorlaNo
 			}
 		}
 		
-		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ACCJournalA_AccJournalAccountA", Storage="_ACCJournal", ThisKey="JournalID", OtherKey="ID", IsForeignKey=true)]
-		public ACCJournalA ACCJournalA
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="ACCJournal_AccJournalAccount", Storage="_ACCJournal", ThisKey="JournalID", OtherKey="ID", IsForeignKey=true)]
+		public ACCJournal ACCJournal
 		{
 			get
 			{
@@ -146,7 +146,7 @@ namespace NorlaNo
 			}
 			set
 			{
-				ACCJournalA previousValue = this._ACCJournal.Entity;
+				ACCJournal previousValue = this._ACCJournal.Entity;
 				// The setter also runs on a same-value assignment while the reference is still
 				// unloaded, so the first link always registers.
 				if (((previousValue != value) 
@@ -158,14 +158,14 @@ namespace NorlaNo
 						// Entity is nulled before Remove, so the journal's detach callback, which
 						// sets this property to null, finds nothing left to change.
 						this._ACCJournal.Entity = null;
-						previousValue.AccJournalAccountAs.Remove(this);
+						previousValue.AccJournalAccounts.Remove(this);
 					}
 					this._ACCJournal.Entity = value;
 					if ((value != null))
 					{
 						// Add runs the journal's attach, which assigns this property again. That
 						// nested call is a no-op because Entity already equals value.
-						value.AccJournalAccountAs.Add(this);
+						value.AccJournalAccounts.Add(this);
 						// Copied from the journal's current ID, which is still 0 for a journal not
 						// yet inserted.
 						this._JournalID = value.ID;
@@ -174,7 +174,7 @@ namespace NorlaNo
 					{
 						this._JournalID = default(Nullable<int>);
 					}
-					this.SendPropertyChanged("ACCJournalA");
+					this.SendPropertyChanged("ACCJournal");
 				}
 			}
 		}

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using System.Security;
 using LimeAPI_MSVS2010;
 using NorlaNo.Classes;
-using NorlaNo.Forms.OfxImporter;
+// using NorlaNo.Forms.OfxImporter; (no such namespace; nothing of it is used)
 using MelvinixConnection.LogonClass;
 
 namespace NorlaNo.Classes

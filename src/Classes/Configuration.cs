@@ -531,7 +531,7 @@ namespace NorlaNo.Classes
                 {
                     CI.name = (string)info.Element("name");
                     CI.registeredname = (string)info.Element("registeredname");
-                    CI.registrationnumber = (string)info.Element("registrationnumbe");
+                    CI.registrationnumber = (string)info.Element("registrationnumber");
                     CI.taxnumber = (string)info.Element("taxnumber");
                     CI.taxoffice = (string)info.Element("taxoffice");
                     CI.vatregistrationnumber = (string)info.Element("vatregistrationnumber");

@@ -58,13 +58,17 @@ namespace LimeAPI_MSVS2010
                     return;
                 using (var books = new Books(connectionString))
                 {
+                    // One transaction under a lock, so two programs connecting at once do not
+                    // create the same tables side by side.
+                    books.Tx = books.Db.BeginTransaction();
+                    books.Exec("SELECT pg_advisory_xact_lock(hashtext('Books schema'))");
                     var assembly = typeof(Books).Assembly;
-                    foreach (string name in assembly.GetManifestResourceNames().Where(n => n.EndsWith(".sql")).OrderBy(n => n))
+                    foreach (string name in assembly.GetManifestResourceNames().Where(n => n.EndsWith(".sql")).OrderBy(n => n, StringComparer.Ordinal))
                     {
                         using (var reader = new StreamReader(assembly.GetManifestResourceStream(name)))
-                        using (var cmd = new NpgsqlCommand(reader.ReadToEnd(), books.Db))
-                            cmd.ExecuteNonQuery();
+                            books.Exec(reader.ReadToEnd());
                     }
+                    books.Tx.Commit();
                 }
                 readySchemas.Add(connectionString);
             }
@@ -94,7 +98,11 @@ namespace LimeAPI_MSVS2010
                         throw e.InnerException;
                     }
                     books.Tx.Commit();
-                    return new XElement("reply", new XElement("function", new XElement("name", name), data ?? new XElement("data"))).ToString();
+                    // The program takes any reply holding the text "error" for a refusal, so in a
+                    // success reply that text (say in a name) is written with a character
+                    // reference, which reads back the same.
+                    return new XElement("reply", new XElement("function", new XElement("name", name), data ?? new XElement("data"))).ToString()
+                        .Replace("error", "&#101;rror");
                 }
             }
             catch (LimeError e)
@@ -104,6 +112,10 @@ namespace LimeAPI_MSVS2010
             catch (System.Xml.XmlException)
             {
                 return Refusal(name, ERROR_INVALID_XML_SYNTAX);
+            }
+            catch (NpgsqlException)
+            {
+                return Refusal(name, ERROR_DATABASE);
             }
         }
 
