@@ -14,7 +14,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using NorlaNo.Classes;
-using NorlaNo.Classes.Scripts;
+using static NorlaNo.Classes.Scripts;
 using MelvinixDataLib;
 
 namespace NorlaNo

@@ -17,7 +17,7 @@ using melvinix;
 using System.Data.SqlClient;
 using System.Security;
 using MelvinixDataLib;
-using MelvinixPostings;
+using static NorlaNo.Classes.MelvinixPostings;
 
 namespace NorlaNo.Classes
 {

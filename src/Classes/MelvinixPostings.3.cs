@@ -70,7 +70,7 @@ namespace NorlaNo.Classes
                             // Each service line is its own journal, so three service lines post
                             // three journals; the error message and journal number returned are
                             // not read afterwards.
-                            Transactions.AddTransactions(LLConnection.GetConnection().ToString(), JRList, true, out Err_MSG, out JR_NO);
+                            Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO);
                             // Waits half a second after each posted journal before moving on to
                             // the next line.
                             System.Threading.Thread.Sleep(500);
@@ -153,7 +153,7 @@ namespace NorlaNo.Classes
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
             var Tlist = new List<MelvinixDataLib.TaxType>();
             // Tax types are matched against each line's TAX percentage below.
-            Tlist = TaxTypes.ListTaxTypes(LLConnection.GetConnection().ToString());
+            Tlist = TaxTypes.ListTaxTypes(LLConnection.GetConnection());
             var RetailInclusive = FinancialDLLinq.GetRetailPriceInclusive();
             try
             {
@@ -294,7 +294,7 @@ namespace NorlaNo.Classes
                             // journals, the stock return and the posted flag all depend on this
                             // returning true. On false the note stays unposted and is retried on
                             // the next run.
-                            var FPost = DocumentProcessing.AddCreditNoteClient(LLConnection.GetConnection().ToString(), NewCreditHeader, CreditNoteLines, out LineCount);
+                            var FPost = DocumentProcessing.AddCreditNoteClient(LLConnection.GetConnection(), NewCreditHeader, CreditNoteLines, out LineCount);
 
                             if (FPost == true)
                             {
@@ -342,7 +342,7 @@ namespace NorlaNo.Classes
                                                 //Add the Transaction
                                                 Int32 JR_NO = 0;
                                                 String Err_MSG = "";
-                                                Transactions.AddTransactions(LLConnection.GetConnection().ToString(), JRList, true, out Err_MSG, out JR_NO);
+                                                Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO);
                                             }
                                         }
                                         else
@@ -387,7 +387,7 @@ namespace NorlaNo.Classes
                                                 //Add the Transaction
                                                 Int32 JR_NO = 0;
                                                 String Err_MSG = "";
-                                                Transactions.AddTransactions(LLConnection.GetConnection().ToString(), JRList, true, out Err_MSG, out JR_NO);
+                                                Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO);
                                                 // The stock return is costed at the item's current
                                                 // LastReceivedCost, not at the lrc used in the
                                                 // journal above. The part is matched exactly against
@@ -396,7 +396,7 @@ namespace NorlaNo.Classes
                                                                  select Inv.LastReceivedCost).FirstOrDefault().Value;
                                                 // Quantity is added back to stock dated now rather
                                                 // than on the credit note date.
-                                                InventoryClass.AddStock(LLConnection.GetConnection().ToString(), DateTime.Now, Lineitem.itemcode, (float)Lineitem.quantity, (float)_Cost);
+                                                InventoryClass.AddStock(LLConnection.GetConnection(), DateTime.Now, Lineitem.itemcode, (float)Lineitem.quantity, (float)_Cost);
                                             }
                                         }
                                     }
@@ -413,11 +413,11 @@ namespace NorlaNo.Classes
                                         // false and processes each one. That can include notes
                                         // other than the one just added.
                                         List<DocumentProcessing.ClientCreditNoteList> CR = new List<DocumentProcessing.ClientCreditNoteList>();
-                                        CR = DocumentProcessing.ListCreditNoteFilter(LLConnection.GetConnection().ToString(), System.DateTime.Now, System.DateTime.Now, false, false, item.CustomerNumber);
+                                        CR = DocumentProcessing.ListCreditNoteFilter(LLConnection.GetConnection(), System.DateTime.Now, System.DateTime.Now, false, false, item.CustomerNumber);
                                         foreach (DocumentProcessing.ClientCreditNoteList Pinv in CR)
                                         {
                                             Int32 JRIDD = 0;
-                                            DocumentProcessing.ProcessCreditNoteClient(LLConnection.GetConnection().ToString(), Pinv.id, out JRIDD);
+                                            DocumentProcessing.ProcessCreditNoteClient(LLConnection.GetConnection(), Pinv.id, out JRIDD);
                                         }
                                     }
                                 }

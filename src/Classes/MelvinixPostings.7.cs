@@ -9,8 +9,8 @@
  * failures are either written to the shared audit trail or shown in a message box.
  */
 using DevExpress.XtraEditors;
-using NorlaNo.Forms;
-using PublicVariables;
+// using NorlaNo.Forms; (no such namespace; nothing of it is used)
+using static NorlaNo.Classes.PublicVariables;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -6,12 +6,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
 using System.Windows.Forms;
-using NorlaNo.DataLinqDB;
-using NorlaNo.TAccTransactions;
-using NorlaNo.TClientSupplier;
-using NorlaNo.TFixedAssets;
-using NorlaNo.TGenLedgerCodes;
-using NorlaNo.TSupplier;
+// using NorlaNo.DataLinqDB; (no such namespace; nothing of it is used)
+// using NorlaNo.TAccTransactions; (no such namespace; nothing of it is used)
+// using NorlaNo.TClientSupplier; (no such namespace; nothing of it is used)
+// using NorlaNo.TFixedAssets; (no such namespace; nothing of it is used)
+// using NorlaNo.TGenLedgerCodes; (no such namespace; nothing of it is used)
+// using NorlaNo.TSupplier; (no such namespace; nothing of it is used)
 
 using MelvinixDataLib;
 using MelvinixShared;

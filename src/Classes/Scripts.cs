@@ -466,6 +466,18 @@ namespace NorlaNo.Classes
         }
 
         /// <summary>
+        /// One month window of clsDataLedger.GetSales: the account its rows are labelled with, the
+        /// window's start and end, and its month/year text.
+        /// </summary>
+        public class DataTransactionsList
+        {
+            public string AccountNumber { get; set; }
+            public DateTime StartDate { get; set; }
+            public DateTime EndDate { get; set; }
+            public string Period { get; set; }
+        }
+
+        /// <summary>
         /// Explicit values fix each member's integer, so conversions to and from int keep 0, 1 and
         /// 2 even if the members are reordered.
         /// </summary>

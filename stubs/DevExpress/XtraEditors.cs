@@ -41,14 +41,23 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
-        readonly ToolTip toolTip = new ToolTip();
+        ToolTip toolTip;
         string toolTipText = "";
 
-        public string ToolTip { get => toolTipText; set { toolTipText = value ?? ""; toolTip.SetToolTip(this, toolTipText); } }
+        public string ToolTip
+        {
+            get => toolTipText;
+            set
+            {
+                toolTipText = value ?? "";
+                if (toolTip == null) toolTip = new ToolTip();
+                toolTip.SetToolTip(this, toolTipText);
+            }
+        }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) toolTip.Dispose();
+            if (disposing) toolTip?.Dispose();
             base.Dispose(disposing);
         }
     }

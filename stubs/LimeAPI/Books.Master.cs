@@ -451,7 +451,6 @@ namespace LimeAPI_MSVS2010
         internal XElement GetInventoryItem(XElement data)
         {
             var i = Master.Item(this, Text(data, "itemcode"));
-            object count = Scalar("SELECT coalesce(sum(quantity), 0) FROM stock_items WHERE item_code = @p0", i["code"]);
             return new XElement("data", new XElement("inventoryitem",
                 new XElement("code", i["code"]),
                 new XElement("shortdescription", i["short_description"]),
@@ -462,7 +461,7 @@ namespace LimeAPI_MSVS2010
                 new XElement("taxonpurchase", i["tax_on_purchase"]),
                 new XElement("taxonsale", i["tax_on_sale"]),
                 new XElement("sellingprice", Quantity(i["selling_price"])),
-                new XElement("stockcount", (string)i["type"] == "physical" ? Quantity(count) : ""),
+                new XElement("stockcount", IsPhysical(i) ? Quantity(StockCount((string)i["code"])) : ""),
                 new XElement("supplier", i["supplier"]),
                 new XElement("barcode", i["barcode"]),
                 new XElement("controlaccount", i["control_account"]),
@@ -487,7 +486,7 @@ namespace LimeAPI_MSVS2010
         {
             XElement stock = data.Element("stock");
             var i = Master.Item(this, Text(stock, "itemcode"));
-            if ((string)i["type"] != "physical")
+            if (!IsPhysical(i))
                 throw new LimeError(Master.ERROR_INVALID_ITEM_TYPE);
             DateTime date = Day(stock, "date");
             decimal quantity = Number(stock, "quantity"), price = Number(stock, "price");
@@ -495,7 +494,7 @@ namespace LimeAPI_MSVS2010
                 throw new LimeError(Master.ERROR_INVALID_QUANTITY);
             if (price < 0)
                 throw new LimeError(Master.ERROR_INVALID_PRICE);
-            Exec("INSERT INTO stock_items (item_code, quantity, purchase_price, purchase_date) VALUES (@p0, @p1, @p2, @p3)", i["code"], quantity, price, date);
+            PutStock((string)i["code"], quantity, price, date);
             return null;
         }
 
@@ -655,7 +654,7 @@ namespace LimeAPI_MSVS2010
         {
             if (code == "")
                 throw new LimeError(ERROR_REQUIRE_ITEMCODE);
-            return books.Rows("SELECT * FROM inventory_items WHERE upper(code) = upper(@p0)", code).FirstOrDefault() ?? throw new LimeError(ERROR_UNKNOWN_ITEMCODE);
+            return books.ItemRecord(code) ?? throw new LimeError(ERROR_UNKNOWN_ITEMCODE);
         }
 
         // Writes the request's fields over the bank account's; making it the default takes the
