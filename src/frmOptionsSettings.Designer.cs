@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using JournalTypeOption = NorlaNo.Classes.MelvinixPostings.JournalTOption;
 
 namespace NorlaNo
 {

@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors.Controls;
-using NorlaNo.Classes.GLAccounts;
+using static NorlaNo.Classes.GLAccounts;
 using System;
 using System.Data;
 using System.Linq;

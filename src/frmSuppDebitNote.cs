@@ -884,6 +884,7 @@ namespace NorlaNo
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
     }
+#if !NO_MAIN_YET
     /// <summary>
     /// Application entry point for the desktop accounting program.
     /// </summary>
@@ -906,7 +907,8 @@ namespace NorlaNo
             BonusSkins.Register();
             UserLookAndFeel.Default.SetSkinStyle("London Liquid Sky");
             // Blocks until the main form closes, which ends the process.
-            Application.Run(new frmMainAccounting());
+            Application.Run(new frmMainAccounting { UserName = melvinix.PubClass.PUserName });
         }
     }
+#endif
 }

@@ -753,7 +753,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged) columnsDirty = true;
+            var type = ListBindingHelper.GetListItemType(source);
+            if (type != itemType) { itemType = type; columnsDirty = true; }
             if (sorted || e.ListChangedType == ListChangedType.Reset) { Rebind(); return; }
             footer.Invalidate();
             int h = source is BindingSource bs ? bs.Position : Math.Min(focused, rows.Count - 1);
@@ -823,6 +824,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             columnsDirty = false;
             built = true;
             var props = source == null ? null : ListBindingHelper.GetListItemProperties(source);
+            grid.DataSource = null;
             grid.Columns.Clear();
             selector = null;
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;

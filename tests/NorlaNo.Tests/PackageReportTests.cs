@@ -25,6 +25,59 @@ namespace NorlaNo.Tests
         }
 
         [Fact]
+        public void TrialBalanceCsvFollowsAPostedJournal()
+        {
+            var day = new DateTime(2077, 7, 14);
+            var before = TrialBalance(day);
+            Post(day, "3150/000", "8200/000", 12.34);
+            var after = TrialBalance(day);
+
+            Assert.Equal(Balance(before, "3150/000") + 12.34m, Balance(after, "3150/000"));
+            Assert.Equal(Balance(before, "8200/000") - 12.34m, Balance(after, "8200/000"));
+            var total = after.Single(r => r[0] == "Total");
+            Assert.Equal(total[2], total[3]);
+        }
+
+        [Fact]
+        public void IncomeStatementSetsThisPeriodAgainstThePrevious()
+        {
+            var before = IncomeStatement();
+            Post(new DateTime(2077, 9, 10), "8300/000", "1000/000", 50);
+            var after = IncomeStatement();
+
+            Assert.Equal(Amount(before, "Total income", 2) + 50, Amount(after, "Total income", 2));
+            Assert.Equal(Amount(before, "Net profit", 2) + 50, Amount(after, "Net profit", 2));
+            Assert.Equal(Amount(before, "Net profit", 3), Amount(after, "Net profit", 3));
+        }
+
+        [Fact]
+        public void TaxReportCountsTheTaxOfAPayment()
+        {
+            var day = new DateTime(2077, 7, 15);
+            var before = TaxReport(day);
+            Assert.True(Transactions.ProccessPayment(LLConnection.GetConnection(), "Current Account", "2010/000", day, "TAXTEST", "VAT", "Freight", 115f, "Cash", Transactions.PaymentOptions.Account));
+            var after = TaxReport(day);
+
+            Assert.Equal(Amount(before, "VAT", 4) + 15, Amount(after, "VAT", 4));
+            Assert.Equal(Amount(before, "Tax payable", 3) - 15, Amount(after, "Tax payable", 3));
+        }
+
+        [Fact]
+        public void GeneralLedgerCsvCarriesTheBalanceForward()
+        {
+            var day = new DateTime(2077, 7, 16);
+            Post(day, "3550/000", "8200/000", 7.5);
+            string file;
+            var rows = Csv(Scripts.ExecuteScriptCSV(LLConnection.GetConnection(), "General Ledger CSV",
+                Variables("m_thisStartDate", "2077-07-16", "m_thisEndDate", "2077-07-16"), out file));
+
+            var account = rows.SkipWhile(r => !r[0].StartsWith("3550/000")).Skip(1).TakeWhile(r => r[2] != "Closing balance").ToList();
+            decimal closing = decimal.Parse(rows.SkipWhile(r => !r[0].StartsWith("3550/000")).First(r => r[2] == "Closing balance")[5]);
+            Assert.Contains(account, r => r[1] == "GLTEST" && r[3] == "7.50");
+            Assert.Equal(decimal.Parse(account[0][5]) + account.Skip(1).Sum(r => decimal.Parse(r[3]) - decimal.Parse(r[4])), closing);
+        }
+
+        [Fact]
         public void ReconciliationPrintsAsAPdf()
         {
             AssertPdf(Reconcile.PrintRecon(LLConnection.GetConnection(), new DateTime(2077, 7, 1), new DateTime(2077, 7, 31), "Current Account", 1234.5));
@@ -45,6 +98,18 @@ namespace NorlaNo.Tests
             return list;
         }
 
+        private static void Post(DateTime day, string debitAccount, string creditAccount, double amount)
+        {
+            string error;
+            int code;
+            var journal = new List<Transactions.JournalRecord>
+            {
+                new Transactions.JournalRecord { TransactionDate = day, TransType = "Account", Number = debitAccount, Reference = "GLTEST", Description = "Report test", Debit = amount },
+                new Transactions.JournalRecord { TransactionDate = day, TransType = "Account", Number = creditAccount, Reference = "GLTEST", Description = "Report test", Credit = amount }
+            };
+            Assert.True(Transactions.AddTransactions(LLConnection.GetConnection(), journal, true, out error, out code), error);
+        }
+
         private static List<string[]> TrialBalance(DateTime day)
         {
             string file;
@@ -58,7 +123,7 @@ namespace NorlaNo.Tests
         {
             string file;
             return Csv(Scripts.ExecuteScriptCSV(LLConnection.GetConnection(), "Income Statement CSV",
-                Variables("e_thisPeriodStart", "2077-08-01", "e_thisPeriodEnd", "2077-08-31", "e_prevPeriodStart", "2077-07-01", "e_prevPeriodEnd", "2077-07-31", "e_excludeYearEnd", "false"), out file));
+                Variables("e_thisPeriodStart", "2077-09-01", "e_thisPeriodEnd", "2077-09-30", "e_prevPeriodStart", "2077-08-01", "e_prevPeriodEnd", "2077-08-31", "e_excludeYearEnd", "false"), out file));
         }
 
         private static List<string[]> TaxReport(DateTime day)
