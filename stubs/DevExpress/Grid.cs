@@ -496,6 +496,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         Control editor;
         GridColumn editorColumn;
         int editorRow;
+        object editOldValue;
 
         public GridView()
         {
@@ -514,8 +515,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Enter += (s, e) => { if (GridControl != null) GridControl.FocusedView = this; };
             grid.CurrentCellChanged += (s, e) => { if (grid.CurrentCell != null) SetFocused(grid.CurrentCell.RowIndex); };
             grid.CellBeginEdit += OnCellBeginEdit;
-            grid.CurrentCellDirtyStateChanged += OnDirtyStateChanged;
-            grid.CellValueChanged += OnGridCellValueChanged;
+            grid.EditingControlShowing += OnEditingControlShowing;
+            grid.CellEndEdit += OnCellEndEdit;
             grid.CellFormatting += OnCellFormatting;
             grid.CellParsing += OnCellParsing;
             grid.CellMouseDown += (s, e) => { mouseDownRow = e.RowIndex; mouseDownColumn = e.ColumnIndex; };
@@ -699,9 +700,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void SetSource(object value)
         {
             if (watched != null) watched.ListChanged -= OnListChanged;
+            if (source is BindingSource old) old.PositionChanged -= OnPositionChanged;
             source = value;
             watched = value as IBindingList;
             if (watched != null) watched.ListChanged += OnListChanged;
+            if (value is BindingSource bs) bs.PositionChanged += OnPositionChanged;
             var type = value == null ? null : ListBindingHelper.GetListItemType(value);
             if (type != itemType) columnsDirty = true;
             itemType = type;
@@ -759,6 +762,21 @@ namespace DevExpress.XtraGrid.Views.Grid
             footer.Invalidate();
             int h = source is BindingSource bs ? bs.Position : Math.Min(focused, rows.Count - 1);
             SetFocused(rows.Count == 0 ? InvalidRowHandle : Math.Max(0, h));
+        }
+
+        // The focused row follows the binding source's current item (AddNew, RemoveCurrent ...).
+        void OnPositionChanged(object sender, EventArgs e)
+        {
+            int position = ((BindingSource)sender).Position;
+            if (sorted || position < 0) return;
+            SetFocused(position);
+            // The grid's rows are brought up to date after this event, so its current row is moved afterwards.
+            if (grid.IsHandleCreated)
+                grid.BeginInvoke((MethodInvoker)(() =>
+                {
+                    if (focused == position && position < grid.Rows.Count && grid.CurrentCell != null && grid.CurrentCell.RowIndex != position)
+                        grid.CurrentCell = grid.Rows[position].Cells[grid.CurrentCell.ColumnIndex];
+                }));
         }
 
         object Row(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null;
@@ -830,11 +848,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             if (OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
             {
-                selector = new DataGridViewCheckBoxColumn { Width = OptionsSelection.CheckBoxSelectorColumnWidth, HeaderText = "", Frozen = true, Resizable = DataGridViewTriState.False };
+                selector = new DataGridViewCheckBoxColumn { Width = OptionsSelection.CheckBoxSelectorColumnWidth, HeaderText = "", Frozen = true, Resizable = DataGridViewTriState.False, ReadOnly = true };
                 grid.Columns.Add(selector);
             }
-            grid.SelectionMode = editable || selector != null ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            grid.EditMode = editable || selector != null ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditProgrammatically;
+            grid.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
+            grid.EditMode = editable ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditProgrammatically;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             foreach (var column in ShownColumns())
             {
@@ -842,6 +860,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var type = prop == null ? null : Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
                 DataGridViewColumn c = type == typeof(bool) && column.ColumnEdit == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 c.DataPropertyName = prop == null ? "" : prop.Name;
+                c.ReadOnly = c is DataGridViewCheckBoxColumn;
                 c.HeaderText = column.HeaderText;
                 c.ToolTipText = column.ToolTip;
                 c.Tag = column;
@@ -883,7 +902,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var column = ColumnAt(e.ColumnIndex);
             if (column == null) return;
             if (!CanEdit(column)) { e.Cancel = true; return; }
-            if (column.ColumnEdit == null) return;
+            if (column.ColumnEdit == null && !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+            {
+                editOldValue = GetRowCellValue(e.RowIndex, column.FieldName);
+                return;
+            }
             e.Cancel = true;
             bool dropDown = e.RowIndex == mouseDownRow && e.ColumnIndex == mouseDownColumn;
             int row = e.RowIndex, index = e.ColumnIndex;
@@ -926,12 +949,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor = null;
             if (post)
             {
-                object value = ed.GetType().GetProperty("EditValue").GetValue(ed);
-                if (!Equals(value, GetRowCellValue(editorRow, editorColumn.FieldName)))
-                {
-                    RaiseCellValueChanging(editorRow, editorColumn, value);
-                    SetRowCellValue(editorRow, editorColumn.FieldName, value);
-                }
+                PostValue(editorRow, editorColumn, ed.GetType().GetProperty("EditValue").GetValue(ed));
             }
             bool hadFocus = ed.ContainsFocus;
             if (grid.IsHandleCreated)
@@ -943,22 +961,52 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        // Before the edited value is stored: CellValueChanging (the row still holds the old value). Check boxes commit at once.
-        void OnDirtyStateChanged(object sender, EventArgs e)
+        // While the user types: CellValueChanging (the row still holds the old value).
+        void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             var cell = grid.CurrentCell;
-            if (cell == null || !grid.IsCurrentCellDirty) return;
             var column = ColumnAt(cell.ColumnIndex);
-            if (column != null) RaiseCellValueChanging(cell.RowIndex, column, cell.EditedFormattedValue);
-            if (cell is DataGridViewCheckBoxCell) grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            e.Control.TextChanged -= OnEditingTextChanged;
+            if (column != null) e.Control.TextChanged += OnEditingTextChanged;
         }
 
-        void OnGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
+        void OnEditingTextChanged(object sender, EventArgs e)
+        {
+            var cell = grid.CurrentCell;
+            if (cell == null || !grid.IsCurrentCellInEditMode) return;
+            RaiseCellValueChanging(cell.RowIndex, ColumnAt(cell.ColumnIndex), ((Control)sender).Text);
+        }
+
+        // After the grid stored an edited value: CellValueChanged, if the value changed.
+        void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             var column = ColumnAt(e.ColumnIndex);
-            if (e.RowIndex < 0 || column == null) return;
+            if (column == null || e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
+            object value = GetRowCellValue(e.RowIndex, column.FieldName);
+            if (Equals(value, editOldValue)) return;
             footer.Invalidate();
-            RaiseCellValueChanged(e.RowIndex, column, GetRowCellValue(e.RowIndex, column.FieldName));
+            RaiseCellValueChanged(e.RowIndex, column, value);
+        }
+
+        // A click on a check box (the column is read-only to the grid) flips the value through the view.
+        void ToggleCheckBox(int row, int index)
+        {
+            if (grid.Columns[index] == selector)
+            {
+                var cell = grid.Rows[row].Cells[index];
+                cell.Value = !true.Equals(cell.Value);
+                return;
+            }
+            var column = ColumnAt(index);
+            if (column == null || !CanEdit(column)) return;
+            PostValue(row, column, !true.Equals(GetRowCellValue(row, column.FieldName)));
+        }
+
+        void PostValue(int row, GridColumn column, object value)
+        {
+            if (Equals(value, GetRowCellValue(row, column.FieldName))) return;
+            RaiseCellValueChanging(row, column, value);
+            SetRowCellValue(row, column.FieldName, value);
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -997,6 +1045,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
+            if (e.Button == MouseButtons.Left && e.ColumnIndex >= 0 && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) ToggleCheckBox(e.RowIndex, e.ColumnIndex);
             var cellBounds = e.ColumnIndex >= 0 ? grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false) : grid.GetRowDisplayRectangle(e.RowIndex, false);
             var args = new MouseEventArgs(e.Button, e.Clicks, cellBounds.X + e.X, cellBounds.Y + e.Y, e.Delta);
             var column = ColumnAt(e.ColumnIndex);
@@ -1057,6 +1106,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (disposing)
             {
                 if (watched != null) watched.ListChanged -= OnListChanged;
+                if (source is BindingSource bs) bs.PositionChanged -= OnPositionChanged;
                 Panel.Dispose();
             }
             base.Dispose(disposing);

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using NorlaNo.Classes;
 using Npgsql;
@@ -135,6 +136,27 @@ namespace NorlaNo.Tests
             Assert.Equal("Wages account", bank.Description);
             Assert.False(bank.Active);
             Assert.Single(BankAccounts.ListBankAccounts(LLConnection.GetConnection()), b => b.Default);
+        }
+
+        [Fact]
+        public void AddedStockIsCountedOnTheInventoryItem()
+        {
+            Clear("DELETE FROM stock_items WHERE item_code = 'PMTEST-I1'; DELETE FROM inventory_items WHERE code = 'PMTEST-I1'");
+            int err;
+
+            // "terror" holds the text the program takes for a refusal; the item must still read.
+            Assert.True(InventoryClass.AddInventoryItem(LLConnection.GetConnection(), "PMTEST-I1", "Anti-terror film", "", "GLASS", "physical", true, "VAT", "VAT",
+                                                        12.5f, "PMTEST-S1", "600100", "8100/000", "2000/000", "1000/000", out err));
+            Assert.True(InventoryClass.AddStock(LLConnection.GetConnection(), new DateTime(2077, 7, 1), "PMTEST-I1", 3, 4.5f));
+            Assert.True(InventoryClass.AddStock(LLConnection.GetConnection(), new DateTime(2077, 7, 2), "pmtest-i1", 2, 5f));
+            var item = InventoryClass.GetInventoryItem(LLConnection.GetConnection(), "PMTEST-I1");
+            Assert.Equal(5f, item.stockcount);
+            Assert.Equal("physical", item.type);
+            Assert.Equal("Anti-terror film", item.shortdescription);
+
+            Assert.False(InventoryClass.AddInventoryItem(LLConnection.GetConnection(), "PMTEST-I1", "Again", "", "GLASS", "physical", true, "VAT", "VAT",
+                                                         1f, "", "", "8100/000", "2000/000", "1000/000", out err));
+            Assert.Equal(LLConnection.ERROR_DUPLICATE_INVENTORY_ITEM, err);
         }
 
         [Fact]

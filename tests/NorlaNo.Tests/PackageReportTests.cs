@@ -63,18 +63,23 @@ namespace NorlaNo.Tests
         }
 
         [Fact]
-        public void GeneralLedgerCsvCarriesTheBalanceForward()
+        public void GeneralLedgerCsvRunsTheBalanceOnFromTheBalanceBroughtForward()
         {
             var day = new DateTime(2077, 7, 16);
             Post(day, "3550/000", "8200/000", 7.5);
+            Post(day, "8200/000", "3550/000", 2.25);
             string file;
             var rows = Csv(Scripts.ExecuteScriptCSV(LLConnection.GetConnection(), "General Ledger CSV",
                 Variables("m_thisStartDate", "2077-07-16", "m_thisEndDate", "2077-07-16"), out file));
 
-            var account = rows.SkipWhile(r => !r[0].StartsWith("3550/000")).Skip(1).TakeWhile(r => r[2] != "Closing balance").ToList();
-            decimal closing = decimal.Parse(rows.SkipWhile(r => !r[0].StartsWith("3550/000")).First(r => r[2] == "Closing balance")[5]);
+            var account = rows.SkipWhile(r => !r[0].StartsWith("3550/000 ")).Skip(1).ToList();
+            int closing = account.FindIndex(r => r[2] == "Closing balance");
+            Assert.Equal("Balance brought forward", account[0][2]);
             Assert.Contains(account, r => r[1] == "GLTEST" && r[3] == "7.50");
-            Assert.Equal(decimal.Parse(account[0][5]) + account.Skip(1).Sum(r => decimal.Parse(r[3]) - decimal.Parse(r[4])), closing);
+            Assert.Contains(account, r => r[1] == "GLTEST" && r[4] == "2.25");
+            for (int i = 1; i < closing; i++)
+                Assert.Equal(decimal.Parse(account[i - 1][5]) + decimal.Parse(account[i][3]) - decimal.Parse(account[i][4]), decimal.Parse(account[i][5]));
+            Assert.Equal(account[closing - 1][5], account[closing][5]);
         }
 
         [Fact]

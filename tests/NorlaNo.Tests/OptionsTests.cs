@@ -1,0 +1,217 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using NorlaNo.Classes;
+using Xunit;
+
+namespace NorlaNo.Tests
+{
+    // The Options screen (under Xvfb, through the form's own handlers): system configuration, default
+    // accounts, users and their rights, journal templates, and the tabs the user's rights show.
+    public class OptionsTests
+    {
+        static string Unique() => Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+
+        static void Call(object owner, string handler) =>
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, null });
+
+        // Opens the form as the program does, for a user with the given Options rights (all by default).
+        static frmOptionsSettings Open(bool sysConfig = true, bool accounts = true, bool company = true, bool users = true)
+        {
+            using (var db = new AccoutingLINQDataContext())
+                if (!db.AccConfigs.Any())
+                {
+                    db.AccConfigs.InsertOnSubmit(new AccConfig { EnableJournals = true, GCControlAccount = "000\0000", GCInventryType = "GIFT CARD", InitialDate = DateTime.Now, PostInterval = 30000, ProcessInterval = 30000, CashBankAccount = "Current Account", SuspenseAccount = "000\0000" });
+                    db.SubmitChanges();
+                }
+            PublicVariables.MyAccounts = GLAccounts.ListAccounts(LLConnection.GetConnection());
+            PublicVariables.OptionsSysConfig = sysConfig;
+            PublicVariables.OptionsAccounts = accounts;
+            PublicVariables.OptionsCompanyInfo = company;
+            PublicVariables.OptionsUsers = users;
+            var form = new frmOptionsSettings();
+            form.Show();
+            return form;
+        }
+
+        // Picks a setting in the tree (0 system configuration, 1 accounts, 2 company, 3 users).
+        static void Select(frmOptionsSettings form, int setting)
+        {
+            var tree = (TreeView)Field<DevExpress.XtraTreeList.TreeList>(form, "treeList1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[setting];
+        }
+
+        // Runs the action while each modal window it opens is answered; returns the message boxes' texts.
+        static List<string> Answering(Action action, Action<Form> answer)
+        {
+            var shown = new List<string>();
+            var done = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && done.Add(f)).ToList())
+                    {
+                        // Mono's message box keeps its text in msgbox_text.
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) ?? box.Text);
+                        answer(box);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        static void Yes(Form box) => box.DialogResult = DialogResult.Yes;
+
+        // Chooses the account in the account picker and clicks OK.
+        static void Pick(Form box, string account)
+        {
+            Field<BindingSource>(box, "bsGLMainAccounts").Position = PublicVariables.MyAccounts.FindIndex(a => a.GLAccountNo == account);
+            Field<SimpleButton>(box, "btnOK").PerformClick();
+        }
+
+        [Fact]
+        public void SystemConfigurationIsSavedAndMarkedCompleted()
+        {
+            string type = "GC " + Unique();
+            AccConfig before;
+            using (var db = new AccoutingLINQDataContext())
+                before = db.AccConfigs.First();
+            using (var form = Open())
+            {
+                Field<CheckEdit>(form, "chkAutoProcessing").Checked = !before.AutoProcess;
+                Field<TextEdit>(form, "txtGCInvType").Text = type;
+                Field<LookUpEdit>(form, "leEFTBank").EditValue = "Current Account";
+                Field<CheckEdit>(form, "checkEdit5").Checked = true;
+                form.btnUpdateSysConfig.PerformClick();
+            }
+            using (var db = new AccoutingLINQDataContext())
+            {
+                AccConfig saved = db.AccConfigs.First();
+                Assert.Equal(new object[] { !before.AutoProcess, type, "Current Account", true }, new object[] { saved.AutoProcess, saved.GCInventryType, saved.EFTBankAccount, saved.ConfigCompleted });
+                saved.AutoProcess = before.AutoProcess;
+                saved.GCInventryType = before.GCInventryType;
+                saved.EFTBankAccount = before.EFTBankAccount;
+                saved.ConfigCompleted = before.ConfigCompleted;
+                db.SubmitChanges();
+            }
+        }
+
+        [Fact]
+        public void DefaultAccountPickedAndAppliedIsSentToThePackage()
+        {
+            string before = Configuration.GetConfiguration(LLConnection.GetConnection()).default_sales_account;
+            string other = before == "2010/000" ? "1000/000" : "2010/000";
+            using (var form = Open())
+            {
+                Select(form, 1);
+                Assert.Equal(before, Field<TextEdit>(form, "txtSales").Text);
+                foreach (string account in new[] { other, before })
+                {
+                    Answering(() => Call(form, "simpleButton1_Click"), box => Pick(box, account));
+                    Assert.Equal(account, Field<TextEdit>(form, "txtSales").Text);
+                    Call(form, "btnApply_Click");
+                    Assert.Equal(account, Configuration.GetConfiguration(LLConnection.GetConnection()).default_sales_account);
+                }
+            }
+        }
+
+        [Fact]
+        public void NewUsersRightsAreSavedAndLoaded()
+        {
+            string user = "opt" + Unique();
+            using (var form = Open())
+            {
+                Select(form, 3);
+                form.btnAddNewUser.PerformClick();
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvUsers");
+                view.SetRowCellValue(view.FocusedRowHandle, "UserName", user);
+                view.SetRowCellValue(view.FocusedRowHandle, "Password", "pw");
+                Field<CheckEdit>(form, "checkEdit30").Checked = true;
+                Field<CheckEdit>(form, "checkEdit20").Checked = true;
+                form.btnUpdateUsers.PerformClick();
+            }
+            Users.LoadUserRights(user);
+            Assert.True(PublicVariables.OptionsUsers && PublicVariables.RepGL);
+            Assert.False(PublicVariables.OptionsSysConfig || PublicVariables.IsMaster || PublicVariables.AllowProcessing);
+            using (var db = new AccoutingLINQDataContext())
+                db.ExecuteCommand("DELETE FROM AccUserRights WHERE UserName = {0}", user);
+        }
+
+        [Fact]
+        public void UserIsDeletedButAdminIsKept()
+        {
+            string user = "opt" + Unique();
+            using (var db = new AccoutingLINQDataContext())
+            {
+                db.AccUserRights.InsertOnSubmit(new AccUserRight { UserName = user, Password = "pw" });
+                if (!db.AccUserRights.Any(x => x.UserName == "admin"))
+                    db.AccUserRights.InsertOnSubmit(new AccUserRight { UserName = "admin", Password = "admin", IsMaster = true });
+                db.SubmitChanges();
+            }
+            using (var form = Open())
+            {
+                Select(form, 3);
+                var users = Field<BindingSource>(form, "bsACCUserRights");
+                foreach (string name in new[] { "admin", user })
+                {
+                    users.Position = users.List.Cast<AccUserRight>().ToList().FindIndex(x => x.UserName == name);
+                    var shown = Answering(() => Call(form, "bbtnDeleteUser_ButtonClick"), Yes);
+                    Assert.Equal(name == "admin" ? "You are not allowed to to Delete this user!" : "Continue to Delete this user?", shown.Single());
+                }
+            }
+            using (var db = new AccoutingLINQDataContext())
+            {
+                Assert.True(db.AccUserRights.Any(x => x.UserName == "admin"));
+                Assert.False(db.AccUserRights.Any(x => x.UserName == user));
+            }
+        }
+
+        [Fact]
+        public void DefaultJournalTemplatesAreRebuilt()
+        {
+            using (var db = new LINQYearEndDataContext())
+                db.ExecuteCommand("INSERT INTO ACCJournals (JournalType, JournalDescription, JournalCD, CanRemove) VALUES ('CLNT', {0}, 'C', 1)", "By hand " + Unique());
+            using (var form = Open())
+            {
+                Answering(() => form.btnCreateJournals.PerformClick(), Yes);
+                var journals = Field<BindingSource>(form, "bsACCJournal");
+                Assert.Equal(16, journals.Count);
+                Field<RadioGroup>(form, "rgJournals").SelectedIndex = 1;
+                Assert.Equal(13, journals.Count);
+            }
+            using (var db = new LINQYearEndDataContext())
+            {
+                Assert.Equal(new[] { "CLNT 16 22", "SPLR 13 18" }, db.ACCJournals.ToList().GroupBy(x => x.JournalType).OrderBy(g => g.Key)
+                    .Select(g => g.Key + " " + g.Count() + " " + g.Sum(x => x.AccJournalAccounts.Count)));
+                Assert.Equal(40, db.AccJournalAccounts.Count());
+                Assert.Equal(new[] { "8200/000 D", "9500/000 D" }, db.ACCJournals.Single(x => x.JournalType == "CLNT" && x.JournalDescription == "Credit Adjustment Inclusive")
+                    .AccJournalAccounts.Select(x => x.GLAccountNo + " " + x.CD).OrderBy(x => x));
+            }
+        }
+
+        [Fact]
+        public void TabsFollowTheUsersOptionsRights()
+        {
+            using (var form = Open(sysConfig: false, accounts: false))
+            {
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(form, "treeList1");
+                Assert.Equal(new[] { false, false, true, true }, new[] { "xtSysConfig", "xtAccounts", "xtCompany", "xtUsers" }
+                    .Select(p => Field<DevExpress.XtraTab.XtraTabPage>(form, p).PageVisible));
+                Assert.Equal(new[] { false, false, true, true }, Enumerable.Range(0, 4).Select(i => tree.Nodes[0].Nodes[i].Visible));
+                ((TreeView)tree).SelectedNode = ((TreeView)tree).Nodes[0].Nodes[1];
+                Assert.Equal("xtUsers", Field<DevExpress.XtraTab.XtraTabControl>(form, "tabConfig").SelectedTabPage.Name);
+                Assert.NotEmpty(Field<BindingSource>(form, "bsACCUserRights").List);
+            }
+        }
+    }
+}
