@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using static NorlaNo.Classes.DocumentProcessing;
 using MelvinixCore;
-using NorlaNo.Classes.General;
+using static NorlaNo.Classes.General;
 using Melvinix_SpecialLibrary;
 
 namespace NorlaNo

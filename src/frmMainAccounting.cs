@@ -12,7 +12,7 @@ using DevExpress.XtraEditors;
 
 using LimeAPI_MSVS2010;
 using NorlaNo.Classes;
-using NorlaNo.Classes.Scripts;
+using static NorlaNo.Classes.Scripts;
 
 namespace NorlaNo
 {

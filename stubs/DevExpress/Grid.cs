@@ -497,6 +497,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         GridColumn editorColumn;
         int editorRow;
         object editOldValue;
+        bool addingNew;
 
         public GridView()
         {
@@ -518,7 +519,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.EditingControlShowing += OnEditingControlShowing;
             grid.CellEndEdit += OnCellEndEdit;
             grid.CellFormatting += OnCellFormatting;
-            grid.CellParsing += OnCellParsing;
+            grid.CellValidating += OnCellValidating;
             grid.CellMouseDown += (s, e) => { mouseDownRow = e.RowIndex; mouseDownColumn = e.ColumnIndex; };
             grid.CellMouseClick += OnCellMouseClick;
             grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -601,6 +602,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             object row = Row(rowHandle);
             if (row == null) return;
             var list = SourceList();
+            grid.CurrentCell = null;
             if (!sorted) list.RemoveAt(rowHandle);
             else list.Remove(row);
             if (!(source is IBindingList)) RefreshData();
@@ -700,11 +702,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void SetSource(object value)
         {
             if (watched != null) watched.ListChanged -= OnListChanged;
-            if (source is BindingSource old) old.PositionChanged -= OnPositionChanged;
+            if (source is BindingSource old)
+            {
+                old.PositionChanged -= OnPositionChanged;
+                old.AddingNew -= OnAddingNew;
+            }
             source = value;
             watched = value as IBindingList;
             if (watched != null) watched.ListChanged += OnListChanged;
-            if (value is BindingSource bs) bs.PositionChanged += OnPositionChanged;
+            if (value is BindingSource bs)
+            {
+                bs.PositionChanged += OnPositionChanged;
+                bs.AddingNew += OnAddingNew;
+            }
             var type = value == null ? null : ListBindingHelper.GetListItemType(value);
             if (type != itemType) columnsDirty = true;
             itemType = type;
@@ -724,7 +734,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CloseEditor(false);
             var list = SourceList();
             var sorts = SortInfo.Where(s => s.Column != null && s.SortOrder != ColumnSortOrder.None).ToList();
-            sorted = sorts.Count > 0;
+            sorted = source != null && sorts.Count > 0;
             if (!sorted)
                 rows = list;
             else
@@ -760,9 +770,20 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (type != itemType) { itemType = type; columnsDirty = true; }
             if (sorted || e.ListChangedType == ListChangedType.Reset) { Rebind(); return; }
             footer.Invalidate();
+            if (addingNew && e.ListChangedType == ListChangedType.ItemAdded)
+            {
+                // The row made by AddNew becomes the focused row (once the grid has its rows).
+                addingNew = false;
+                int index = e.NewIndex;
+                if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)(() => FocusedRowHandle = index));
+                else FocusedRowHandle = index;
+                return;
+            }
             int h = source is BindingSource bs ? bs.Position : Math.Min(focused, rows.Count - 1);
             SetFocused(rows.Count == 0 ? InvalidRowHandle : Math.Max(0, h));
         }
+
+        void OnAddingNew(object sender, AddingNewEventArgs e) => addingNew = true;
 
         // The focused row follows the binding source's current item (AddNew, RemoveCurrent ...).
         void OnPositionChanged(object sender, EventArgs e)
@@ -967,7 +988,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             var cell = grid.CurrentCell;
             var column = ColumnAt(cell.ColumnIndex);
             e.Control.TextChanged -= OnEditingTextChanged;
+            e.Control.PreviewKeyDown -= OnEditingKey;
             if (column != null) e.Control.TextChanged += OnEditingTextChanged;
+            e.Control.PreviewKeyDown += OnEditingKey;
+        }
+
+        // Enter and Tab post the typed value.
+        void OnEditingKey(object sender, PreviewKeyDownEventArgs e)
+        {
+            Console.Error.WriteLine("KEY " + e.KeyCode);
+            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) grid.BeginInvoke((MethodInvoker)(() => grid.EndEdit()));
         }
 
         void OnEditingTextChanged(object sender, EventArgs e)
@@ -1030,16 +1060,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        // Numbers typed with group separators or a currency sign.
-        void OnCellParsing(object sender, DataGridViewCellParsingEventArgs e)
+        // Numbers typed with group separators or a currency sign are handed to the grid in plain form.
+        void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            var type = Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
-            if (!(e.Value is string s) || !(type == typeof(double) || type == typeof(decimal) || type == typeof(float))) return;
+            Console.Error.WriteLine("VALIDATING " + e.FormattedValue + " ctl=" + grid.EditingControl);
+            var column = ColumnAt(e.ColumnIndex);
+            var prop = column == null || Row(e.RowIndex) == null ? null : TypeDescriptor.GetProperties(Row(e.RowIndex)).Find(column.FieldName, false);
+            var type = prop == null ? null : Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
+            if (grid.EditingControl == null || !(e.FormattedValue is string s) || !(type == typeof(double) || type == typeof(decimal) || type == typeof(float))) return;
             if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal d))
-            {
-                e.Value = Convert.ChangeType(d, type);
-                e.ParsingApplied = true;
-            }
+                grid.EditingControl.Text = d.ToString(CultureInfo.CurrentCulture);
         }
 
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -36,7 +36,7 @@ namespace NorlaNo.Tests
                 Get<ComboBoxEdit>(form, "cmbSubType").EditValue = "LEDGER";
                 Get<TextEdit>(form, "txtParentAccount").Text = "";
                 Get<LookUpEdit>(form, "leReportCategory").EditValue = "Expenses";
-                Click(form, "btnAdd_Click");
+                Assert.Empty(Click(form, "btnAdd_Click"));
 
                 var added = GLAccounts.ListAccounts(LLConnection.GetConnection()).Single(a => a.GLAccountNo == "7991/001");
                 Assert.Equal("Expense", added.GLAccountType);
@@ -46,15 +46,14 @@ namespace NorlaNo.Tests
                 Assert.Equal("MSTEST Postage", Get<TextEdit>(form, "txtAccountName").Text);
                 Get<TextEdit>(form, "txtAccountName").Text = "MSTEST Postage and Courier";
                 Get<LookUpEdit>(form, "leReportCategory").EditValue = "Cost of Sales";
-                Click(form, "btnUpdate_Click");
+                Assert.Empty(Click(form, "btnUpdate_Click"));
 
                 var edited = GLAccounts.ListAccounts(LLConnection.GetConnection()).Single(a => a.GLAccountNo == "7991/001");
                 Assert.Equal("MSTEST Postage and Courier", edited.GLAccountName);
                 Assert.Equal("Cost of Sales", edited.GLReportCategory);
 
                 FocusRow(Get<GridView>(form, "gvAccounts"), "GLAccountNo", "7991/001");
-                var messages = Answer(DialogResult.Yes, () => Click(form, "btnDelete_Click"));
-                Assert.Single(messages);
+                Assert.Single(Click(form, "btnDelete_Click", DialogResult.Yes));
                 Assert.DoesNotContain(GLAccounts.ListAccounts(LLConnection.GetConnection()), a => a.GLAccountNo == "7991/001");
             }
         }
@@ -71,16 +70,16 @@ namespace NorlaNo.Tests
 
                 Get<TextEdit>(form, "txtAccountNo").Text = " ";
                 Get<TextEdit>(form, "txtAccountName").Text = "MSTEST No number";
-                Assert.Equal(new[] { "Please enter an Account Number and Name." }, Answer(DialogResult.OK, () => Click(form, "btnAdd_Click")));
+                Assert.Equal(new[] { "Please enter an Account Number and Name." }, Click(form, "btnAdd_Click"));
 
                 Get<TextEdit>(form, "txtAccountNo").Text = "7991/002";
                 Get<TextEdit>(form, "txtAccountName").Text = "";
-                Assert.Equal(new[] { "Please enter an Account Number and Name." }, Answer(DialogResult.OK, () => Click(form, "btnAdd_Click")));
+                Assert.Equal(new[] { "Please enter an Account Number and Name." }, Click(form, "btnAdd_Click"));
                 Assert.DoesNotContain(GLAccounts.ListAccounts(LLConnection.GetConnection()), a => a.GLAccountNo == "7991/002");
 
                 FocusRow(Get<GridView>(form, "gvAccounts"), "GLAccountNo", "1000/000");
                 Get<TextEdit>(form, "txtAccountName").Text = "";
-                Assert.Single(Answer(DialogResult.OK, () => Click(form, "btnUpdate_Click")));
+                Assert.Equal(new[] { "Please enter an Account Number and Name." }, Click(form, "btnUpdate_Click"));
                 Assert.Equal("Sales", GLAccounts.ListAccounts(LLConnection.GetConnection()).Single(a => a.GLAccountNo == "1000/000").GLAccountName);
             }
         }
@@ -119,7 +118,7 @@ namespace NorlaNo.Tests
                 Get<LookUpEdit>(form, "leAccountNumber").EditValue = "7991/010";
                 Get<CheckEdit>(form, "chkActive").Checked = true;
                 Get<CheckEdit>(form, "chkDefault").Checked = false;
-                Click(form, "btnAdd_Click");
+                Assert.Empty(Click(form, "btnAdd_Click"));
 
                 var added = BankAccounts.ListBankAccounts(LLConnection.GetConnection()).Single(b => b.Name == "MSTEST Bank");
                 Assert.Equal("7991/010", added.AccountNumber);
@@ -130,7 +129,7 @@ namespace NorlaNo.Tests
                 Assert.Equal("Savings", Get<TextEdit>(form, "txtDescription").Text);
                 Get<TextEdit>(form, "txtDescription").Text = "Wages";
                 Get<CheckEdit>(form, "chkActive").Checked = false;
-                Click(form, "btnUpdate_Click");
+                Assert.Empty(Click(form, "btnUpdate_Click"));
 
                 var edited = BankAccounts.ListBankAccounts(LLConnection.GetConnection()).Single(b => b.Name == "MSTEST Bank");
                 Assert.Equal("Wages", edited.Description);
@@ -155,7 +154,7 @@ namespace NorlaNo.Tests
                 Assert.Equal("MSTEST-G1", Get<TextEdit>(form, "txtGroup").Text);
                 Get<LookUpEdit>(form, "leSalesAccount").EditValue = "2010/000";
                 Get<LookUpEdit>(form, "leCostOfSalesAccount").EditValue = "3150/000";
-                Click(form, "btnSave_Click");
+                Assert.Empty(Click(form, "btnSave_Click"));
             }
 
             var group = GroupMaintenance.GetGroupList().Single(g => g.Code1 == "MSTEST-G1");
@@ -168,11 +167,6 @@ namespace NorlaNo.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        private static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
-        }
-
         // Focuses the grid row showing the value, as a click on it does.
         private static void FocusRow(GridView view, string field, string value)
         {
@@ -183,8 +177,9 @@ namespace NorlaNo.Tests
             view.FocusedRowHandle = handle;
         }
 
-        // Runs the action, answering every message box it shows; returns the messages' texts.
-        private static List<string> Answer(DialogResult answer, Action action)
+        // Calls the form's button handler, answering every message box it shows; returns the
+        // messages' texts.
+        private static List<string> Click(Form form, string handler, DialogResult answer = DialogResult.OK)
         {
             var texts = new List<string>();
             using (var timer = new Timer { Interval = 50 })
@@ -199,7 +194,7 @@ namespace NorlaNo.Tests
                     }
                 };
                 timer.Start();
-                action();
+                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
             }
             return texts;
         }
