@@ -491,12 +491,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         IBindingList watched;
         IList rows = new ArrayList();
         bool sorted, columnsDirty = true, built;
-        int focused = InvalidRowHandle, topRow, mouseDownRow = -1, mouseDownColumn = -1;
+        int focused = InvalidRowHandle, topRow;
         DataGridViewCheckBoxColumn selector;
         Control editor;
         GridColumn editorColumn;
         int editorRow;
-        object editOldValue;
         bool addingNew;
 
         public GridView()
@@ -515,12 +514,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.HandleCreated += (s, e) => EnsureColumns();
             grid.Enter += (s, e) => { if (GridControl != null) GridControl.FocusedView = this; };
             grid.CurrentCellChanged += (s, e) => { if (grid.CurrentCell != null) SetFocused(grid.CurrentCell.RowIndex); };
-            grid.CellBeginEdit += OnCellBeginEdit;
-            grid.EditingControlShowing += OnEditingControlShowing;
-            grid.CellEndEdit += OnCellEndEdit;
+            grid.EditMode = DataGridViewEditMode.EditProgrammatically;
+            grid.KeyPress += OnGridKeyPress;
             grid.CellFormatting += OnCellFormatting;
-            grid.CellValidating += OnCellValidating;
-            grid.CellMouseDown += (s, e) => { mouseDownRow = e.RowIndex; mouseDownColumn = e.ColumnIndex; };
             grid.CellMouseClick += OnCellMouseClick;
             grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
             grid.MouseUp += (s, e) => RaiseMouseUp(e);
@@ -873,7 +869,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.Columns.Add(selector);
             }
             grid.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            grid.EditMode = editable ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditProgrammatically;
             grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
             foreach (var column in ShownColumns())
             {
@@ -881,7 +876,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var type = prop == null ? null : Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
                 DataGridViewColumn c = type == typeof(bool) && column.ColumnEdit == null ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 c.DataPropertyName = prop == null ? "" : prop.Name;
-                c.ReadOnly = c is DataGridViewCheckBoxColumn;
+                c.ReadOnly = true;
                 c.HeaderText = column.HeaderText;
                 c.ToolTipText = column.ToolTip;
                 c.Tag = column;
@@ -918,38 +913,33 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- grid events ----
 
-        void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        // Cells are edited in an editor placed over the cell: the column's repository item (ColumnEdit) makes
+        // it, or a text box for plain columns. Its value is posted when it closes (Enter, leaving it, or the
+        // drop-down closing); Escape drops it.
+        void ShowEditor(int row, int index, string typed)
         {
-            var column = ColumnAt(e.ColumnIndex);
-            if (column == null) return;
-            if (!CanEdit(column)) { e.Cancel = true; return; }
-            if (column.ColumnEdit == null && !(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
-            {
-                editOldValue = GetRowCellValue(e.RowIndex, column.FieldName);
-                return;
-            }
-            e.Cancel = true;
-            bool dropDown = e.RowIndex == mouseDownRow && e.ColumnIndex == mouseDownColumn;
-            int row = e.RowIndex, index = e.ColumnIndex;
-            grid.BeginInvoke((MethodInvoker)(() => ShowEditor(row, index, column, dropDown)));
-        }
-
-        // The column's repository item makes the editor, placed over the cell; its value is posted when it closes.
-        void ShowEditor(int row, int index, GridColumn column, bool dropDown)
-        {
-            if (editor != null || row >= rows.Count) return;
+            var column = ColumnAt(index);
+            if (editor != null || column == null || row >= rows.Count || !CanEdit(column)) return;
+            var prop = TypeDescriptor.GetProperties(rows[row]).Find(column.FieldName, false);
             var rect = grid.GetCellDisplayRectangle(index, row, false);
-            if (rect.Width == 0) return;
-            var ed = column.ColumnEdit.CreateEditor();
-            var valueProperty = ed.GetType().GetProperty("EditValue");
-            if (valueProperty == null) { ed.Dispose(); return; }
+            if (prop == null || prop.IsReadOnly || rect.Width == 0) return;
+            var ed = column.ColumnEdit == null ? new TextBox() : column.ColumnEdit.CreateEditor();
+            var valueProperty = column.ColumnEdit == null ? null : ed.GetType().GetProperty("EditValue");
+            if (column.ColumnEdit != null && valueProperty == null) { ed.Dispose(); return; }
             editor = ed;
             editorColumn = column;
             editorRow = row;
             ed.Bounds = rect;
             grid.Controls.Add(ed);
-            valueProperty.SetValue(ed, GetRowCellValue(row, column.FieldName));
+            object value = GetRowCellValue(row, column.FieldName);
+            if (valueProperty != null) valueProperty.SetValue(ed, value);
+            else ed.Text = typed ?? (value is DateTime d && d.TimeOfDay == TimeSpan.Zero ? d.ToShortDateString() : Convert.ToString(value, CultureInfo.CurrentCulture));
             ed.Focus();
+            if (ed is TextBox box)
+            {
+                if (typed != null) box.SelectionStart = box.Text.Length;
+                else box.SelectAll();
+            }
             ed.Leave += (s, e) => CloseEditor(true);
             ed.KeyDown += (s, e) =>
             {
@@ -959,7 +949,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (ed is ComboBox combo)
             {
                 combo.DropDownClosed += (s, e) => grid.BeginInvoke((MethodInvoker)(() => { if (editor == combo) CloseEditor(true); }));
-                if (dropDown) combo.DroppedDown = true;
+                if (typed == null) combo.DroppedDown = true;
             }
         }
 
@@ -970,7 +960,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             editor = null;
             if (post)
             {
-                PostValue(editorRow, editorColumn, ed.GetType().GetProperty("EditValue").GetValue(ed));
+                var valueProperty = editorColumn.ColumnEdit == null ? null : ed.GetType().GetProperty("EditValue");
+                if (valueProperty != null) PostValue(editorRow, editorColumn, valueProperty.GetValue(ed));
+                else if (TryParse(ed.Text, TypeDescriptor.GetProperties(rows[editorRow]).Find(editorColumn.FieldName, false).PropertyType, out object value))
+                    PostValue(editorRow, editorColumn, value);
             }
             bool hadFocus = ed.ContainsFocus;
             if (grid.IsHandleCreated)
@@ -982,43 +975,33 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        // While the user types: CellValueChanging (the row still holds the old value).
-        void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        // Typed text to the column's type; numbers may carry group separators or a currency sign.
+        static bool TryParse(string text, Type type, out object value)
+        {
+            var target = Nullable.GetUnderlyingType(type) ?? type;
+            value = null;
+            if (target == typeof(string)) { value = text; return true; }
+            if (text.Trim() == "") { value = target == type && target.IsValueType ? Activator.CreateInstance(target) : null; return true; }
+            if (target.IsPrimitive || target == typeof(decimal))
+            {
+                if (!decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal d)) return false;
+                value = Convert.ChangeType(d, target, CultureInfo.CurrentCulture);
+                return true;
+            }
+            try { value = TypeDescriptor.GetConverter(target).ConvertFromString(null, CultureInfo.CurrentCulture, text); return true; }
+            catch (Exception) { return false; }
+        }
+
+        // A key typed on the focused cell opens its editor with that character.
+        void OnGridKeyPress(object sender, KeyPressEventArgs e)
         {
             var cell = grid.CurrentCell;
-            var column = ColumnAt(cell.ColumnIndex);
-            e.Control.TextChanged -= OnEditingTextChanged;
-            e.Control.PreviewKeyDown -= OnEditingKey;
-            if (column != null) e.Control.TextChanged += OnEditingTextChanged;
-            e.Control.PreviewKeyDown += OnEditingKey;
+            if (cell == null || char.IsControl(e.KeyChar) || grid.Columns[cell.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            e.Handled = true;
+            ShowEditor(cell.RowIndex, cell.ColumnIndex, e.KeyChar.ToString());
         }
 
-        // Enter and Tab post the typed value.
-        void OnEditingKey(object sender, PreviewKeyDownEventArgs e)
-        {
-            Console.Error.WriteLine("KEY " + e.KeyCode);
-            if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab) grid.BeginInvoke((MethodInvoker)(() => grid.EndEdit()));
-        }
-
-        void OnEditingTextChanged(object sender, EventArgs e)
-        {
-            var cell = grid.CurrentCell;
-            if (cell == null || !grid.IsCurrentCellInEditMode) return;
-            RaiseCellValueChanging(cell.RowIndex, ColumnAt(cell.ColumnIndex), ((Control)sender).Text);
-        }
-
-        // After the grid stored an edited value: CellValueChanged, if the value changed.
-        void OnCellEndEdit(object sender, DataGridViewCellEventArgs e)
-        {
-            var column = ColumnAt(e.ColumnIndex);
-            if (column == null || e.RowIndex < 0 || e.RowIndex >= rows.Count) return;
-            object value = GetRowCellValue(e.RowIndex, column.FieldName);
-            if (Equals(value, editOldValue)) return;
-            footer.Invalidate();
-            RaiseCellValueChanged(e.RowIndex, column, value);
-        }
-
-        // A click on a check box (the column is read-only to the grid) flips the value through the view.
+        // A click on a check box flips the value through the view.
         void ToggleCheckBox(int row, int index)
         {
             if (grid.Columns[index] == selector)
@@ -1032,6 +1015,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             PostValue(row, column, !true.Equals(GetRowCellValue(row, column.FieldName)));
         }
 
+        // CellValueChanging (the row still holds the old value), then the value is stored and CellValueChanged raised.
         void PostValue(int row, GridColumn column, object value)
         {
             if (Equals(value, GetRowCellValue(row, column.FieldName))) return;
@@ -1045,7 +1029,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column == null || e.RowIndex < 0) return;
             if (grid.Columns[e.ColumnIndex].DataPropertyName == "")
                 e.Value = CellValue(Row(e.RowIndex), column.FieldName);
-            if (column.DisplayFormat.FormatString != "" && e.Value != null && !(grid.IsCurrentCellInEditMode && grid.CurrentCell.RowIndex == e.RowIndex && grid.CurrentCell.ColumnIndex == e.ColumnIndex))
+            if (column.DisplayFormat.FormatString != "" && e.Value != null)
             {
                 e.Value = column.DisplayFormat.Format(e.Value);
                 e.FormattingApplied = true;
@@ -1060,34 +1044,23 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        // Numbers typed with group separators or a currency sign are handed to the grid in plain form.
-        void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
-        {
-            Console.Error.WriteLine("VALIDATING " + e.FormattedValue + " ctl=" + grid.EditingControl);
-            var column = ColumnAt(e.ColumnIndex);
-            var prop = column == null || Row(e.RowIndex) == null ? null : TypeDescriptor.GetProperties(Row(e.RowIndex)).Find(column.FieldName, false);
-            var type = prop == null ? null : Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType;
-            if (grid.EditingControl == null || !(e.FormattedValue is string s) || !(type == typeof(double) || type == typeof(decimal) || type == typeof(float))) return;
-            if (decimal.TryParse(s, NumberStyles.Any, CultureInfo.CurrentCulture, out decimal d))
-                grid.EditingControl.Text = d.ToString(CultureInfo.CurrentCulture);
-        }
-
         void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            if (e.Button == MouseButtons.Left && e.ColumnIndex >= 0 && grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) ToggleCheckBox(e.RowIndex, e.ColumnIndex);
             var cellBounds = e.ColumnIndex >= 0 ? grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false) : grid.GetRowDisplayRectangle(e.RowIndex, false);
             var args = new MouseEventArgs(e.Button, e.Clicks, cellBounds.X + e.X, cellBounds.Y + e.Y, e.Delta);
             var column = ColumnAt(e.ColumnIndex);
             if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(args, e.RowIndex, column, GetRowCellValue(e.RowIndex, column.FieldName)));
             RowClick?.Invoke(this, new RowClickEventArgs(args, e.RowIndex));
+            if (e.Button != MouseButtons.Left || e.ColumnIndex < 0) return;
+            if (grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) ToggleCheckBox(e.RowIndex, e.ColumnIndex);
+            else ShowEditor(e.RowIndex, e.ColumnIndex, null);
         }
 
         // The check-box selector's header ticks or clears every row.
         void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (selector == null || e.ColumnIndex != selector.Index || OptionsSelection.ShowCheckBoxSelectorInColumnHeader == DefaultBoolean.False) return;
-            grid.EndEdit();
             bool all = grid.Rows.Cast<DataGridViewRow>().All(r => true.Equals(r.Cells[selector.Index].Value));
             foreach (DataGridViewRow r in grid.Rows) r.Cells[selector.Index].Value = !all;
         }

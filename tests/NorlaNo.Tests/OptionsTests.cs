@@ -202,6 +202,31 @@ namespace NorlaNo.Tests
         }
 
         [Fact]
+        public void EditedJournalTemplateIsSavedWithoutTheRemovedLine()
+        {
+            using (var form = Open())
+            {
+                Answering(() => form.btnCreateJournals.PerformClick(), Yes);
+                var journals = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvDJ");
+                journals.FocusedRowHandle = Field<BindingSource>(form, "bsACCJournal").List.Cast<ACCJournal>().ToList().FindIndex(x => x.JournalDescription == "Bad Debt");
+                journals.SetRowCellValue(journals.FocusedRowHandle, "JournalDescription", "Bad Debt Written Off");
+                // As the delete button does on the focused account line (the VAT line).
+                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvJournalAccounts").DeleteRow(1);
+                var fdb = Field<LINQYearEndDataContext>(form, "FDB");
+                var cs = fdb.GetChangeSet();
+                Console.WriteLine("DEBUG changes u" + cs.Updates.Count + " d" + cs.Deletes.Count + " i" + cs.Inserts.Count);
+                fdb.Log = Console.Out;
+                try { fdb.SubmitChanges(); } catch (Exception ex) { Console.WriteLine("DEBUG " + ex); }
+            }
+            using (var db = new LINQYearEndDataContext())
+            {
+                Assert.Equal(new[] { "3150/000" }, db.ACCJournals.Single(x => x.JournalType == "CLNT" && x.JournalDescription == "Bad Debt Written Off")
+                    .AccJournalAccounts.Select(x => x.GLAccountNo));
+                Assert.Equal(39, db.AccJournalAccounts.Count());
+            }
+        }
+
+        [Fact]
         public void TabsFollowTheUsersOptionsRights()
         {
             using (var form = Open(sysConfig: false, accounts: false))
