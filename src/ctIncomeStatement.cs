@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NorlaNo.Classes.Scripts;
+using static NorlaNo.Classes.Scripts;
 using NorlaNo.Classes;
 using DevExpress.XtraEditors.DXErrorProvider;
 
@@ -119,12 +119,12 @@ namespace NorlaNo
                     switch (RT)
                     {
                         case ReportType.Report:
-                            DocBuffer = ScriptsClass.ExecuteScript(LLConnection.GetConnection(), "Income Statement", sv);
+                            DocBuffer = Scripts.ExecuteScript(LLConnection.GetConnection(), "Income Statement", sv);
                             break;
                         case ReportType.CSVReport:
                             // The script supplies the CSV file name through the out parameter.
                             // That name is used later when saving in RunWorkerCompleted.
-                            DocBuffer = ScriptsClass.ExecuteScriptCSV(LLConnection.GetConnection(), "Income Statement CSV", sv, out CSVFileName);
+                            DocBuffer = Scripts.ExecuteScriptCSV(LLConnection.GetConnection(), "Income Statement CSV", sv, out CSVFileName);
                             break;
                     }
                 }

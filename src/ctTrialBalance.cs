@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using NorlaNo.Classes.Scripts;
+using static NorlaNo.Classes.Scripts;
 using NorlaNo.Classes;
 using System.ComponentModel;
 using System.IO;
@@ -142,10 +142,10 @@ namespace NorlaNo
                     switch (this.RT)
                     {
                         case ReportType.Report:
-                            DocBuffer = ScriptClass.ExecuteScript(LLConnection.GetConnection(), "Trial Balance", lstScrVar);
+                            DocBuffer = Scripts.ExecuteScript(LLConnection.GetConnection(), "Trial Balance", lstScrVar);
                             break;
                         case ReportType.CSVReport:
-                            DocBuffer = ScriptClass.ExecuteScriptCSV(LLConnection.GetConnection(), "Trial Balance CSV", lstScrVar, out CSVFileName);
+                            DocBuffer = Scripts.ExecuteScriptCSV(LLConnection.GetConnection(), "Trial Balance CSV", lstScrVar, out CSVFileName);
                             break;
                         default:
                             break;

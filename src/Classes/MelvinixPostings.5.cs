@@ -4,7 +4,8 @@
  * journal becomes a customer line plus one or more account lines: configured accounts, split into
  * net and VAT where several are linked, or a bank chosen by refund type. The batch goes to
  * AddTransactions. Supplier payments are turned into SupplierPayments objects and passed one at a
- * time to ProccessPayment. An exception anywhere stops the run and is shown in a message box,
+ * time to ProccessPayment; customer payments likewise, as receipts into the default bank account,
+ * to ProccessReceipt. An exception anywhere stops the run and is shown in a message box,
  * while a failed customer posting is logged to the audit trail and skipped.
  */
 using System;
@@ -265,6 +266,74 @@ namespace NorlaNo.Classes
                 var _updatedjournal = db.Journals.Where(x => x.JournalKey == ID).FirstOrDefault();
                 _updatedjournal.Posted = true;
                 db.SubmitChanges();
+            }
+        }
+
+        /// <summary>
+        /// Sends each unposted customer "Payment" journal from the current period as a receipt into
+        /// the default bank account and marks it posted. A payment lowers the customer's balance,
+        /// so its journal amount is negative and the receipt is for the amount with the sign
+        /// turned.
+        /// </summary>
+        public static void GetCustomerReceiptsToPost()
+        {
+            DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            List<CustomerReceipts> _crc = new List<CustomerReceipts>();
+            try
+            {
+                using (var db = new LINQYearEndDataContext())
+                {
+                    // The inner join keeps only payments whose customer exists, ordered by journal
+                    // date.
+                    var CustReceipts = from J in db.Journals
+                                       where J.JournalDate >= Fromdate
+                                          && J.JournalDesc == "Payment"
+                                          && J.Posted == false
+                                       join C in db.Customers on J.Client equals C.CustomerNumber
+                                       orderby J.JournalDate
+                                       select new { J, C };
+                    _crc = CustReceipts.ToList().Select(x => new CustomerReceipts()
+                    {
+                        TransactionDate = (DateTime)x.J.JournalDate,
+                        CustNumber = x.J.Client,
+                        CustName = RemoveSpecialChars(x.C.CustomerName),
+                        ReceiptNo = x.J.Reference.Trim(),
+                        TransType = "Customer",
+                        TaxType = x.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14",
+                        PaymentType = PaymentType.Cash.ToString(),
+                        AmountExcl = x.J.Amount < 0 ? (float)(x.J.Amount * -1 / (x.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 1.15 : 1.14)) : 0,
+                        AmountIncl = (float)(x.J.Amount * -1),
+                    }).ToList();
+
+                    var _banks = new List<BankAccounts.BankAccountList>();
+                    _banks = BankAccounts.ListBankAccounts(LLConnection.GetConnection());
+                    // First throws when no bank is flagged Default, which ends the run through
+                    // the catch below before any receipt is posted.
+                    string _cbank = _banks.Where(x => x.Default).Select(x => x.Name).First();
+                    foreach (var _lines in _crc)
+                    {
+                        if (_lines.AmountExcl > 0)
+                        {
+                            // The receipt is marked posted only when ProccessReceipt returns true;
+                            // a rejection is written to the audit trail by ProccessReceipt.
+                            if (ProccessReceipt(LLConnection.GetConnection(), _cbank, _lines.CustNumber.Trim(), _lines.TransactionDate, _lines.ReceiptNo,
+                                            _lines.TaxType, _lines.CustName, _lines.AmountIncl, _lines.PaymentType, PaymentOptions.Customer))
+                            {
+                                UpdateCustomerReceiptsPosted(_lines.ReceiptNo);
+                            }
+                        }
+                        else
+                        {
+                            // Zero or positive "Payment" journals are marked posted without any
+                            // ledger entry.
+                            UpdateCustomerReceiptsPosted(_lines.ReceiptNo);
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString());
             }
         }
 

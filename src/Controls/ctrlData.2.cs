@@ -9,8 +9,9 @@
  * binding sources, and month column captions are set along the way.
  */
 using NorlaNo.Classes;
-using NorlaNo.Classes.Scripts;
+using static NorlaNo.Classes.Scripts;
 using MelvinixDataLib;
+using General = MelvinixDataLib.General; // the sibling's date helpers, as clsDataLedger.cs calls them
 using System;
 using System.Collections.Generic;
 using System.Linq;

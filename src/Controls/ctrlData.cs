@@ -13,12 +13,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LimeAPI;
-using NorlaNo.Classes.GLAccounts;
-using NorlaNo.Classes.Scripts;
-using NorlaNo.Classes.Docs;
-using NorlaNo.Classes.Configuration;
+using static NorlaNo.Classes.GLAccounts;
+using static NorlaNo.Classes.Scripts;
+// using NorlaNo.Classes.Docs; (no such namespace; nothing of it is used)
+using static NorlaNo.Classes.Configuration;
 using System.Linq;
-using NorlaNo.Classes.Contacts;
+// using NorlaNo.Classes.Contacts; (no such namespace; nothing of it is used)
+using NorlaNo.Classes;
 
 namespace NorlaNo.Controls
 {

@@ -860,16 +860,18 @@ namespace DevExpress.XtraGrid.Views.Grid
             built = true;
             var props = source == null ? null : ListBindingHelper.GetListItemProperties(source);
             grid.DataSource = null;
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             grid.Columns.Clear();
             selector = null;
             bool editable = OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
             if (OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.CheckBoxRowSelect)
             {
-                selector = new DataGridViewCheckBoxColumn { Width = OptionsSelection.CheckBoxSelectorColumnWidth, HeaderText = "", Frozen = true, Resizable = DataGridViewTriState.False, ReadOnly = true };
+                selector = new DataGridViewCheckBoxColumn { Width = OptionsSelection.CheckBoxSelectorColumnWidth, HeaderText = "", Resizable = DataGridViewTriState.False, ReadOnly = true, AutoSizeMode = DataGridViewAutoSizeColumnMode.None };
                 grid.Columns.Add(selector);
             }
             grid.SelectionMode = editable ? DataGridViewSelectionMode.CellSelect : DataGridViewSelectionMode.FullRowSelect;
-            grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+            // Columns share the width (ColumnAutoWidth) unless some are fixed at the left, which the grid cannot combine.
+            bool fill = OptionsView.ColumnAutoWidth && !ShownColumns().Any(c => c.Fixed == FixedStyle.Left);
             foreach (var column in ShownColumns())
             {
                 var prop = props?.Find(column.FieldName, false);
@@ -884,7 +886,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 c.Frozen = column.Fixed == FixedStyle.Left;
                 c.Resizable = column.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False;
                 c.Width = Math.Max(5, column.Width);
-                if (OptionsView.ColumnAutoWidth && column.OptionsColumn.FixedWidth) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                if (fill && column.OptionsColumn.FixedWidth) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 else c.FillWeight = Math.Max(1, column.Width);
                 if (type != null && type != typeof(bool) && (type.IsPrimitive || type == typeof(decimal)))
                     c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -902,6 +904,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (a.Options.UseBackColor && !a.BackColor.IsEmpty) style.SelectionBackColor = a.BackColor;
                 if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) style.SelectionForeColor = a.ForeColor;
             }
+            if (fill) grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             footer.Visible = OptionsView.ShowFooter;
             Bind();
         }

@@ -15,7 +15,9 @@ namespace NorlaNo.Tests
     // Accounts), run as the program runs them: the form is shown (its Load), fields are filled, a
     // row is focused and the buttons' handlers are called; the result is read back from the
     // package's books or the SQL database. Each test first clears what it owns (accounts 7991/...,
-    // names and codes starting MSTEST), so it repeats on books that keep earlier runs.
+    // names and codes starting MSTEST), so it repeats on books that keep earlier runs. The form
+    // tests share one collection, so no other test's dialogs are open while one runs.
+    [Collection("Forms")]
     public class MastersTests
     {
         public MastersTests()
@@ -186,7 +188,7 @@ namespace NorlaNo.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && !f.InvokeRequired).ToList())
                     {
                         texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
                         box.DialogResult = answer;

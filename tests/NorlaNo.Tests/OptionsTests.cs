@@ -126,6 +126,35 @@ namespace NorlaNo.Tests
         }
 
         [Fact]
+        public void CompanyDetailsAreUpdatedFromTheParameters()
+        {
+            Configuration.CompanyInfo before = Configuration.GetCompanyDetails(LLConnection.GetConnection());
+            string name = "Co " + Unique();
+            using (var db = new AccoutingLINQDataContext())
+            {
+                Parameter company = db.Parameters.FirstOrDefault();
+                bool added = company == null;
+                if (added)
+                    db.Parameters.InsertOnSubmit(company = new Parameter());
+                string old = company.TradingName;
+                company.TradingName = name;
+                db.SubmitChanges();
+                using (var form = Open())
+                {
+                    Select(form, 2);
+                    Call(form, "btnUpdateCompany_Click");
+                    Assert.Equal(name, Field<TextEdit>(form, "textEdit1").Text);
+                }
+                Assert.Equal(name, Configuration.GetCompanyDetails(LLConnection.GetConnection()).name);
+                if (added)
+                    db.Parameters.DeleteOnSubmit(company);
+                company.TradingName = old;
+                db.SubmitChanges();
+            }
+            Configuration.UpdateCompanyDetails(LLConnection.GetConnection(), before);
+        }
+
+        [Fact]
         public void NewUsersRightsAreSavedAndLoaded()
         {
             string user = "opt" + Unique();
@@ -205,18 +234,15 @@ namespace NorlaNo.Tests
         public void EditedJournalTemplateIsSavedWithoutTheRemovedLine()
         {
             using (var form = Open())
-            {
                 Answering(() => form.btnCreateJournals.PerformClick(), Yes);
+            using (var form = Open())
+            {
                 var journals = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvDJ");
                 journals.FocusedRowHandle = Field<BindingSource>(form, "bsACCJournal").List.Cast<ACCJournal>().ToList().FindIndex(x => x.JournalDescription == "Bad Debt");
                 journals.SetRowCellValue(journals.FocusedRowHandle, "JournalDescription", "Bad Debt Written Off");
                 // As the delete button does on the focused account line (the VAT line).
                 Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvJournalAccounts").DeleteRow(1);
-                var fdb = Field<LINQYearEndDataContext>(form, "FDB");
-                var cs = fdb.GetChangeSet();
-                Console.WriteLine("DEBUG changes u" + cs.Updates.Count + " d" + cs.Deletes.Count + " i" + cs.Inserts.Count);
-                fdb.Log = Console.Out;
-                try { fdb.SubmitChanges(); } catch (Exception ex) { Console.WriteLine("DEBUG " + ex); }
+                form.btnUpdateJournals.PerformClick();
             }
             using (var db = new LINQYearEndDataContext())
             {
