@@ -28,7 +28,7 @@ namespace NorlaNo
 		
 		// Opens the Settings connection string of that name: its connectionStrings entry (which
 		// Settings.Default reads on .NET, but not on Mono) through the provider the entry names.
-		private static global::System.Data.Common.DbConnection Connect(string setting)
+		internal static global::System.Data.Common.DbConnection Connect(string setting)
 		{
 			global::System.Configuration.ConnectionStringSettings entry = global::System.Configuration.ConfigurationManager.ConnectionStrings["NorlaNo.Properties.Settings." + setting];
 			global::System.Data.Common.DbConnection connection = global::System.Data.Common.DbProviderFactories.GetFactory(entry.ProviderName).CreateConnection();

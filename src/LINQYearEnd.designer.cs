@@ -22,18 +22,8 @@ namespace NorlaNo
 		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
 		
 		public LINQYearEndDataContext() : 
-				base(Connect(nameof(global::NorlaNo.Properties.Settings.NewDataSQLConnectionString)), mappingSource)
+				base(AccoutingLINQDataContext.Connect(nameof(global::NorlaNo.Properties.Settings.NewDataSQLConnectionString)), mappingSource)
 		{
-		}
-		
-		// Opens the Settings connection string of that name: its connectionStrings entry (which
-		// Settings.Default reads on .NET, but not on Mono) through the provider the entry names.
-		private static global::System.Data.Common.DbConnection Connect(string setting)
-		{
-			global::System.Configuration.ConnectionStringSettings entry = global::System.Configuration.ConfigurationManager.ConnectionStrings["NorlaNo.Properties.Settings." + setting];
-			global::System.Data.Common.DbConnection connection = global::System.Data.Common.DbProviderFactories.GetFactory(entry.ProviderName).CreateConnection();
-			connection.ConnectionString = entry.ConnectionString;
-			return connection;
 		}
 		
 		public System.Data.Linq.Table<ACCJournal> ACCJournals
