@@ -75,9 +75,9 @@ namespace NorlaNo {
                     break;
             }
 
-            // OrderBy is deferred. The binding source enumerates it when it binds, giving rows in
-            // ascending account-number order.
-            bsGLExpenseAccountsList.DataSource = this.ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+            // The sorted rows are copied into a list, because Mono's BindingSource cannot bind the
+            // deferred OrderBy query itself; rows come in ascending account-number order.
+            bsGLExpenseAccountsList.DataSource = this.ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
         }
 
         private void btnClose_Click(object sender, EventArgs e) {
@@ -136,7 +136,7 @@ namespace NorlaNo {
 
             this.ExpenseAccounts = GLAccounts.ListAllAccounts(LLConnection.GetConnection());
 
-            bsGLExpenseAccountsList.DataSource = this.ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+            bsGLExpenseAccountsList.DataSource = this.ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
         }
 
         protected override void Dispose(bool disposing) {

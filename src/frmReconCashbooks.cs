@@ -26,8 +26,8 @@ namespace NorlaNo
 
         private int SelectedRow;
         /// <summary>
-        /// This is the account used if OK is pressed before any pick is made from the lookup,
-        /// because the Load handler fills only the textbox and not this field.
+        /// The account reconciled on OK; Load sets it (and AccountName) to the first bank account
+        /// shown, and a pick from the lookup replaces both.
         /// </summary>
         private string CashbookAccount = "8300/000";
         private string AccountName = "";
@@ -80,6 +80,8 @@ namespace NorlaNo
             // Reads index 0 with no check, so this throws when no bank accounts are returned.
             txtCashbookAccount.Text = BankAccountsList[0].AccountNumber;
             lookUpEdit1.SelectedText = BankAccountsList[0].Name;
+            this.CashbookAccount = BankAccountsList[0].AccountNumber;
+            this.AccountName = BankAccountsList[0].Name;
         }
 
         private void lookUpEdit1_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)

@@ -67,7 +67,8 @@ namespace NorlaNo.Classes
 
 
                     // TaxType is VAT for journals after the cutoff in the code and VAT14 before
-                    // it. AmountExcl is zero for any journal with a zero or negative amount.
+                    // it. AmountExcl is the amount less 15% VAT after the cutoff (400 gives
+                    // 347.83), the whole amount before it, and zero for a zero or negative amount.
                     List<SupplierPayments> PymtAd = SJournals.Select(h => new SupplierPayments
                     {
                         TransactionDate = (DateTime)h.J.InvDate,
@@ -78,7 +79,7 @@ namespace NorlaNo.Classes
                         TaxType = h.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14",
                         PaymentType = h.P.PaymentMethod,
                         AmountExcl = h.J.Amount > 0 ? (float)((Convert.ToDecimal(h.J.Amount)) /
-                        ((h.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 15 : 0) + 1)) : 0f,
+                        ((h.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 0.15m : 0) + 1)) : 0f,
                         AmountIncl = (float)h.J.Amount
                     }).ToList();
 

@@ -64,7 +64,7 @@ namespace DevExpress.XtraGrid
 
         public bool IsPrintingAvailable => true;
 
-        public void ShowPrintPreview() => (mainView as GridView)?.ShowPrintPreview(Text);
+        public void ShowPrintPreview() => (mainView as GridView)?.ShowPrintPreview(FindForm()?.Text ?? Text);
 
         // The main view fills the control; with a level-tree node, the detail view sits under it.
         void Arrange()
@@ -560,7 +560,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (value < 0 || value >= rows.Count) return;
                 if (!sorted && source is BindingSource bs) bs.Position = value;
                 if (value < grid.Rows.Count && grid.Columns.Count > 0)
-                    grid.CurrentCell = grid.Rows[value].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                    grid.CurrentCell = grid.Rows[value].Cells[grid.CurrentCell?.ColumnIndex ?? 0];
                 SetFocused(value);
             }
         }
@@ -892,14 +892,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     c.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 grid.Columns.Add(c);
             }
-            var focusedRow = FocusRectStyle == DrawFocusRectStyle.RowFocus || FocusRectStyle == DrawFocusRectStyle.RowFullFocus || !editable ? Appearance.FocusedRow : Appearance.SelectedRow;
             var style = grid.DefaultCellStyle;
             if (!OptionsSelection.EnableAppearanceFocusedRow && !OptionsSelection.EnableAppearanceFocusedCell)
             {
                 style.SelectionBackColor = SystemColors.Window;
                 style.SelectionForeColor = SystemColors.WindowText;
             }
-            foreach (var a in new[] { Appearance.SelectedRow, focusedRow })
+            foreach (var a in new[] { Appearance.SelectedRow, Appearance.FocusedRow })
             {
                 if (a.Options.UseBackColor && !a.BackColor.IsEmpty) style.SelectionBackColor = a.BackColor;
                 if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) style.SelectionForeColor = a.ForeColor;
@@ -1112,7 +1111,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (disposing)
             {
                 if (watched != null) watched.ListChanged -= OnListChanged;
-                if (source is BindingSource bs) bs.PositionChanged -= OnPositionChanged;
+                if (source is BindingSource bs)
+                {
+                    bs.PositionChanged -= OnPositionChanged;
+                    bs.AddingNew -= OnAddingNew;
+                }
                 Panel.Dispose();
             }
             base.Dispose(disposing);

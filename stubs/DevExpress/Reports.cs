@@ -1,11 +1,10 @@
 // Stand-in for the DevExpress WinForms suite: reports (DevExpress.XtraReports.UI, .Parameters). A report holds
 // named parameters and binding sources (its data); its print preview lists the parameter values, then the rows
-// of each of the report's BindingSource fields as a table, in a plain WinForms print preview.
+// of each of the report's BindingSource fields as a table, in the print preview window of Printing.cs.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -38,7 +37,7 @@ namespace DevExpress.XtraReports.UI
         public ParameterCollection Parameters { get; } = new ParameterCollection();
 
         // The pages: parameter values, then one table per BindingSource field of the report.
-        internal PrintDocument CreateDocument()
+        internal TablePreview CreatePreview()
         {
             string title = DisplayName != "" ? DisplayName : Name != "" ? Name : GetType().Name;
             var rows = Parameters.Select(p => new[] { p.Name, Convert.ToString(p.Value) }).ToList();
@@ -54,7 +53,7 @@ namespace DevExpress.XtraReports.UI
                     rows.Add(props.Select(p => Convert.ToString(p.GetValue(item))).ToArray());
             }
             int columns = rows.Count == 0 ? 2 : Math.Max(2, rows.Max(r => r.Length));
-            return TablePreview.Document(title, Enumerable.Repeat("", columns).ToArray(), rows, null);
+            return new TablePreview(title, Enumerable.Repeat("", columns).ToArray(), rows, null);
         }
     }
 
@@ -75,9 +74,7 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Shows the report's print preview and waits until it is closed.</summary>
         public void ShowPreviewDialog()
         {
-            using (var document = report.CreateDocument())
-            using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
-                dialog.ShowDialog();
+            report.CreatePreview().ShowDialog();
         }
 
         public void Dispose()

@@ -181,8 +181,10 @@ namespace NorlaNo.Tests
             {
                 var lines = ((BindingSource)((GridControl)Find(invoice, "grdLines")).DataSource).List.Cast<DocumentProcessing.GetInvoiceLineClass>();
                 Assert.Equal(new[] { 200f, 100f }, lines.Select(l => l.totalexclusive));
-                Assert.Equal(new[] { client, code, 45f.ToString("N2"), 345f.ToString("0.00") },
-                             new[] { Find(invoice, "txtCustomerSupplierNumber").Text, Find(invoice, "txtReference").Text, Find(invoice, "txtTotalTax").Text, Find(invoice, "txtTotal").Text });
+                Assert.Equal(new[] { client, code }, new[] { Find(invoice, "txtCustomerSupplierNumber").Text, Find(invoice, "txtReference").Text });
+                // Exclusive, tax, and the total worked out by the form.
+                Assert.Equal(new[] { 300f, 45f }, new[] { float.Parse(Find(invoice, "txtTotalAmount").Text), float.Parse(Find(invoice, "txtTotalTax").Text) });
+                Assert.Equal(345f.ToString("0.00"), Find(invoice, "txtTotal").Text);
             }
         }
 
@@ -210,7 +212,7 @@ namespace NorlaNo.Tests
                     Assert.Equal(new[] { code }, Listed(list));
                     using (var document = Open(list, code))
                     {
-                        Assert.Equal((15f * (k + 1)).ToString("N2"), Find(document, "txtTotalTax").Text);
+                        Assert.Equal(15f * (k + 1), float.Parse(Find(document, "txtTotalTax").Text));
                         if (kinds[k] == General.DocType.CreditNote)
                         {
                             // "..." opens the sibling's credit note editor on the document.

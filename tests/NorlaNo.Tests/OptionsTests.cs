@@ -84,10 +84,10 @@ namespace NorlaNo.Tests
         {
             string type = "GC " + Unique();
             AccConfig before;
-            using (var db = new AccoutingLINQDataContext())
-                before = db.AccConfigs.First();
             using (var form = Open())
             {
+                using (var db = new AccoutingLINQDataContext())
+                    before = db.AccConfigs.First();
                 Field<CheckEdit>(form, "chkAutoProcessing").Checked = !before.AutoProcess;
                 Field<TextEdit>(form, "txtGCInvType").Text = type;
                 Field<LookUpEdit>(form, "leEFTBank").EditValue = "Current Account";
@@ -135,14 +135,14 @@ namespace NorlaNo.Tests
                 Parameter company = db.Parameters.FirstOrDefault();
                 bool added = company == null;
                 if (added)
-                    db.Parameters.InsertOnSubmit(company = new Parameter());
+                    db.Parameters.InsertOnSubmit(company = new Parameter { RegisteredName = "Test (Pty) Ltd", RegistrationNumber = "2001/000001/07" });
                 string old = company.TradingName;
                 company.TradingName = name;
                 db.SubmitChanges();
                 using (var form = Open())
                 {
                     Select(form, 2);
-                    Call(form, "btnUpdateCompany_Click");
+                    Assert.Empty(Answering(() => Call(form, "btnUpdateCompany_Click"), box => box.Close()));
                     Assert.Equal(name, Field<TextEdit>(form, "textEdit1").Text);
                 }
                 Assert.Equal(name, Configuration.GetCompanyDetails(LLConnection.GetConnection()).name);
