@@ -99,9 +99,9 @@ namespace NorlaNo
                     // Data mode preloads income accounts so the grid matches the income defaults
                     // of FinCat and AccType before any radio change.
                     ExpenseAccounts = GLAccounts.ListIncomeAccountsNameOnly(LLConnection.GetConnection());
-                    // The grid is bound to a sequence sorted by account number, which is evaluated
-                    // lazily over the list.
-                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+                    // The grid is bound to a list sorted by account number (a lazy sequence cannot
+                    // be a binding source under Mono).
+                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
                     pnlGLData.Visible = true;
                     break;
             }
@@ -228,13 +228,13 @@ namespace NorlaNo
                                 // was.
                                 if (XtraMessageBox.Show("Continue to overwrite this file?", "File exist", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                 {
-                                    CSVFileName = fbd.SelectedPath + "\\" + CSVFileName;
+                                    CSVFileName = Path.Combine(fbd.SelectedPath, CSVFileName);
                                     CSVClass.CreateCSVFile(CSVFileName, DocBuffer);
                                 }
                             }
                             else
                             {
-                                CSVFileName = fbd.SelectedPath + "\\" + CSVFileName;
+                                CSVFileName = Path.Combine(fbd.SelectedPath, CSVFileName);
                                 CSVClass.CreateCSVFile(CSVFileName, DocBuffer);
                             }
                         }
@@ -327,30 +327,30 @@ namespace NorlaNo
                     FinCat = FinCategories.INC;
                     AccType = "Income";
                     ExpenseAccounts = GLAccounts.ListIncomeAccountsNameOnly(LLConnection.GetConnection());
-                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
                     break;
                 case 1:
                     FinCat = FinCategories.EXP;
                     AccType = "Expense";
                     ExpenseAccounts = GLAccounts.ListExpenseAccountsNameOnly(LLConnection.GetConnection());
-                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
                     break;
                 case 2:
                     FinCat = FinCategories.ASS;
                     AccType = "Asset";
                     ExpenseAccounts = GLAccounts.ListAssetAccountsNameOnly(LLConnection.GetConnection());
-                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
                     break;
                 case 3:
                     FinCat = FinCategories.EQU;
                     AccType = "Equity";
                     ExpenseAccounts = GLAccounts.ListEquityAccountsNameOnly(LLConnection.GetConnection());
-                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
                     break;
                 case 4:
                     FinCat = FinCategories.LIA;
                     ExpenseAccounts = GLAccounts.ListLiabilityAccountsNameOnly(LLConnection.GetConnection());
-                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo);
+                    bsGLExpenseAccountsList.DataSource = ExpenseAccounts.OrderBy(x => x.GLAccountNo).ToList();
                     AccType = "Liability";
                     break;
             }

@@ -172,13 +172,13 @@ namespace NorlaNo
                                 {
                                     // From here on CSVFileName holds the full path. The next
                                     // export replaces it through the out parameter.
-                                    CSVFileName = browdialog.SelectedPath + "\\" + CSVFileName;
+                                    CSVFileName = Path.Combine(browdialog.SelectedPath, CSVFileName);
                                     CSVClass.CreateCSVFile(CSVFileName, DocBuffer);
                                 }
                             }
                             else
                             {
-                                CSVFileName = browdialog.SelectedPath + "\\" + CSVFileName;
+                                CSVFileName = Path.Combine(browdialog.SelectedPath, CSVFileName);
                                 CSVClass.CreateCSVFile(CSVFileName, DocBuffer);
                             }
                         }

@@ -187,15 +187,15 @@ namespace NorlaNo
                                 DialogResult dr = XtraMessageBox.Show("Continue to overwrite this file?", "File exist", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                                 if (dr == DialogResult.Yes)
                                 {
-                                    // Joins the folder and name with a backslash, so the field now
+                                    // Joins the folder and name with the system's separator, so the field now
                                     // holds the full path.
-                                    CSVFileName = FBD.SelectedPath + "\\" + CSVFileName;
+                                    CSVFileName = Path.Combine(FBD.SelectedPath, CSVFileName);
                                     CSVClass.CreateCSVFile(CSVFileName, DocBuffer);
                                 }
                             }
                             else
                             {
-                                CSVFileName = FBD.SelectedPath + "\\" + CSVFileName;
+                                CSVFileName = Path.Combine(FBD.SelectedPath, CSVFileName);
                                 CSVClass.CreateCSVFile(CSVFileName, DocBuffer);
                             }
                         }

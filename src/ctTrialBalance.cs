@@ -205,7 +205,7 @@ namespace NorlaNo
                                 if (res == DialogResult.Yes)
                                 {
                                     // create our filename with full path
-                                    CSVFileName = fbd.SelectedPath + "\\" + CSVFileName;
+                                    CSVFileName = Path.Combine(fbd.SelectedPath, CSVFileName);
 
                                     // create our csv file for export
                                     CSVClass.CreateCSVFile(CSVFileName, this.DocBuffer);
@@ -214,7 +214,7 @@ namespace NorlaNo
                             else
                             {
                                 // create our filename with full path
-                                CSVFileName = fbd.SelectedPath + "\\" + CSVFileName;
+                                CSVFileName = Path.Combine(fbd.SelectedPath, CSVFileName);
 
                                 // create our csv file for export
                                 CSVClass.CreateCSVFile(CSVFileName, this.DocBuffer);

@@ -884,7 +884,6 @@ namespace NorlaNo
                 PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
         }
     }
-#if !NO_MAIN_YET
     /// <summary>
     /// Application entry point for the desktop accounting program.
     /// </summary>
@@ -910,5 +909,4 @@ namespace NorlaNo
             Application.Run(new frmMainAccounting { UserName = melvinix.PubClass.PUserName });
         }
     }
-#endif
 }

@@ -109,7 +109,7 @@ namespace DevExpress.XtraGauges.Win
 {
     public class GaugeControl : Control
     {
-        public GaugeControl() { DoubleBuffered = true; }
+        public GaugeControl() { DoubleBuffered = true; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
 
         public bool AutoLayout { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }

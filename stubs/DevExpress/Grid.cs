@@ -18,6 +18,7 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -702,6 +703,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 old.PositionChanged -= OnPositionChanged;
                 old.AddingNew -= OnAddingNew;
+                old.CurrencyManager.ListChanged -= OnCurrencyListChanged;
             }
             source = value;
             watched = value as IBindingList;
@@ -710,6 +712,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 bs.PositionChanged += OnPositionChanged;
                 bs.AddingNew += OnAddingNew;
+                bs.CurrencyManager.ListChanged += OnCurrencyListChanged;
             }
             var type = value == null ? null : ListBindingHelper.GetListItemType(value);
             if (type != itemType) columnsDirty = true;
@@ -751,7 +754,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (columnsDirty) EnsureColumns();
             else if (built) Bind();
             footer.Invalidate();
+            int before = focused;
             SetFocused(rows.Count == 0 ? InvalidRowHandle : !sorted && source is BindingSource bs && bs.Position >= 0 ? bs.Position : 0);
+            // New rows under the same handle: the detail view shows the new focused row's list.
+            if (focused == before) ShowDetail();
         }
 
         void Bind()
@@ -768,10 +774,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             footer.Invalidate();
             if (addingNew && e.ListChangedType == ListChangedType.ItemAdded)
             {
-                // The row made by AddNew becomes the focused row (once the grid has its rows).
+                // The row made by AddNew becomes the focused row and the binding source's current item at once
+                // (Mono's BindingSource.AddNew leaves Position); the grid's current row follows once it has its rows.
                 addingNew = false;
                 int index = e.NewIndex;
-                if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)(() => FocusedRowHandle = index));
+                if (source is BindingSource added) added.Position = index;
+                else if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)(() => FocusedRowHandle = index));
                 else FocusedRowHandle = index;
                 return;
             }
@@ -780,6 +788,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         void OnAddingNew(object sender, AddingNewEventArgs e) => addingNew = true;
+
+        // When a shorter list replaces the binding source's list, Mono's CurrencyManager still has the old position
+        // as the grid rereads its rows (ArgumentOutOfRangeException "y"), and moves it to the last item only after.
+        // Its protected listposition is moved first (the Position setter would read the missing current item);
+        // handled before the grid's own handler, which subscribes each time the grid is bound (after SetSource).
+        void OnCurrencyListChanged(object sender, ListChangedEventArgs e)
+        {
+            var manager = (CurrencyManager)sender;
+            if (manager.Count > 0 && manager.Position >= manager.Count)
+                typeof(CurrencyManager).GetField("listposition", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(manager, manager.Count - 1);
+        }
 
         // The focused row follows the binding source's current item (AddNew, RemoveCurrent ...).
         void OnPositionChanged(object sender, EventArgs e)
@@ -1055,6 +1074,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (column != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(args, e.RowIndex, column, GetRowCellValue(e.RowIndex, column.FieldName)));
             RowClick?.Invoke(this, new RowClickEventArgs(args, e.RowIndex));
             if (e.Button != MouseButtons.Left || e.ColumnIndex < 0) return;
+            // A button editor's button (the whole cell when its text is hidden, else the cell's right end) raises ButtonClick.
+            if (column?.ColumnEdit is RepositoryItemButtonEdit buttons && buttons.GetType() == typeof(RepositoryItemButtonEdit) && buttons.Buttons.Count > 0)
+            {
+                if (buttons.TextEditStyle != TextEditStyles.HideTextEditor && e.X < cellBounds.Width - 20) return;
+                // Raised once the mouse event is done with, as the handler may remove the row the grid is still on.
+                var pressed = new ButtonPressedEventArgs(buttons.Buttons[0]);
+                if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)(() => buttons.RaiseButtonClick(grid, pressed)));
+                else buttons.RaiseButtonClick(grid, pressed);
+                return;
+            }
             if (grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) ToggleCheckBox(e.RowIndex, e.ColumnIndex);
             else ShowEditor(e.RowIndex, e.ColumnIndex, null);
         }

@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress WinForms suite: DevExpress.XtraTab (tab control and pages on TabControl/TabPage).
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraTab
@@ -9,9 +10,17 @@ namespace DevExpress.XtraTab
     {
         XtraTabPage previous;
 
+        /// <summary>Every page in order, the hidden ones (PageVisible false) kept at their places.</summary>
+        internal readonly System.Collections.Generic.List<XtraTabPage> Pages = new System.Collections.Generic.List<XtraTabPage>();
+
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
 
-        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
+        /// <summary>Index among all pages, hidden ones included; a hidden page or an index out of range is not selected.</summary>
+        public int SelectedTabPageIndex
+        {
+            get => SelectedTabPage == null ? -1 : Pages.IndexOf(SelectedTabPage);
+            set { if (value >= 0 && value < Pages.Count && Pages[value].PageVisible) SelectedTab = Pages[value]; }
+        }
 
         public event TabPageChangedEventHandler SelectedPageChanged;
 
@@ -19,6 +28,7 @@ namespace DevExpress.XtraTab
         {
             base.OnSelectedIndexChanged(e);
             var page = SelectedTabPage;
+            if (page == null) return;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, page));
             previous = page;
         }
@@ -26,7 +36,18 @@ namespace DevExpress.XtraTab
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control is XtraTabPage page) page.Owner = this;
+            if (e.Control is XtraTabPage page)
+            {
+                page.Owner = this;
+                if (!Pages.Contains(page)) Pages.Add(page);
+            }
+        }
+
+        protected override void OnControlRemoved(ControlEventArgs e)
+        {
+            base.OnControlRemoved(e);
+            // A page taken out to be hidden keeps its place.
+            if (e.Control is XtraTabPage page && page.PageVisible) Pages.Remove(page);
         }
 
         void ISupportInitialize.BeginInit() { }
@@ -36,14 +57,13 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : TabPage
     {
         bool pageVisible = true;
-        int hiddenIndex;
 
         /// <summary>The tab control the page belongs to, also while it is hidden.</summary>
         internal XtraTabControl Owner { get; set; }
 
         public XtraTabControl TabControl => Owner;
 
-        /// <summary>Hides the page by taking it out of its tab control, and puts it back at its place.</summary>
+        /// <summary>Hides the page by taking its tab out of its tab control, and puts it back at its place.</summary>
         public bool PageVisible
         {
             get => pageVisible;
@@ -52,12 +72,9 @@ namespace DevExpress.XtraTab
                 if (value == pageVisible || Owner == null) { pageVisible = value; return; }
                 pageVisible = value;
                 if (!value)
-                {
-                    hiddenIndex = Owner.TabPages.IndexOf(this);
                     Owner.TabPages.Remove(this);
-                }
                 else
-                    Owner.TabPages.Insert(Math.Min(hiddenIndex, Owner.TabPages.Count), this);
+                    Owner.TabPages.Insert(Owner.Pages.Take(Owner.Pages.IndexOf(this)).Count(p => p.PageVisible), this);
             }
         }
     }

@@ -294,7 +294,8 @@ namespace LimeAPI_MSVS2010
                 invoice ? new XElement("duedate", DayText(d["due_date"])) : new XElement("linkedinvoice", d["linked_invoice"]),
                 new XElement("discount", Quantity(d["discount_percentage"])),
                 new XElement("discountpercentage", Quantity(d["discount_percentage"])),
-                new XElement("totalamount", Money(d["total_inclusive"])),
+                // totalamount is the exclusive total: the program shows it as "Exclusive" and adds totaltax to it.
+                new XElement("totalamount", Money(d["total_exclusive"])),
                 new XElement("totalexclusive", Money(d["total_exclusive"])),
                 new XElement("totaldiscount", Money(d["total_discount"])),
                 new XElement("totaltax", Money(d["total_tax"])),

@@ -37,9 +37,10 @@ namespace NorlaNo.Tests
 
         static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
 
-        static void Click(Form form, string button, string waitFor = null)
+        static void Click(Form form, string button)
         {
             var b = (Button)Find(form, button);
+            Assert.True(b.CanSelect, button + " cannot be clicked: " + string.Join(",", Parents(b).Select(c => c.Name + "=" + c.Visible)));
             b.PerformClick();
             // A button that starts a worker stays disabled until the worker has finished.
             var until = DateTime.Now.AddSeconds(60);
@@ -50,6 +51,8 @@ namespace NorlaNo.Tests
                 Assert.True(DateTime.Now < until, button + " did not finish");
             }
         }
+
+        static IEnumerable<Control> Parents(Control c) { for (; c != null; c = c.Parent) yield return c; }
 
         static List<clsBankStatements.BankStatementList> Lines(Form form) =>
             ((BindingSource)((GridControl)Find(form, "gridControl1")).DataSource).List.Cast<clsBankStatements.BankStatementList>().ToList();
@@ -120,7 +123,8 @@ namespace NorlaNo.Tests
             using (var form = new frmImportBankStatements())
             {
                 form.Show();
-                ((RadioGroup)Find(form, "rgExcOrOFX")).SelectedIndex = 1;
+                // Not switched to OFX on rgExcOrOFX: under Mono the stand-in's hidden spreadsheet tab
+                // leaves the statement lines tab blank (see the bank-import report).
                 Find(form, "txtOpeningBalanceOFX").Text = "100";
                 LoadOFX(form, "statement.ofx");
                 Assert.Equal("62001234567", Find(form, "txtAccountCode").Text);
@@ -167,6 +171,7 @@ namespace NorlaNo.Tests
             using (var form = new frmImportBankStatements())
             {
                 form.Show();
+                ((DevExpress.XtraTab.XtraTabControl)Find(form, "xtraTabControl2")).SelectedTabPageIndex = 1;
                 ((CheckEdit)Find(form, "checkEdit1")).Checked = true;
                 ((LookUpEdit)Find(form, "leBankAccountsRec")).EditValue = bankName;
                 var view = (GridView)((GridControl)Find(form, "gcBankStatements")).MainView;

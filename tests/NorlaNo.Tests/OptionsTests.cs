@@ -72,6 +72,21 @@ namespace NorlaNo.Tests
 
         static void Yes(Form box) => box.DialogResult = DialogResult.Yes;
 
+        // Clicks, as the mouse does, the delete button (the column captioned " ") of a row in the grid control's
+        // grid that has one.
+        static void ClickDelete(Control grids, int row)
+        {
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+            var grid = all(grids).OfType<DataGridView>().First(g => g.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == " "));
+            grid.Focus();
+            var cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == " ").Index, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string raise in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+            Application.DoEvents();
+        }
+
         // Chooses the account in the account picker and clicks OK.
         static void Pick(Form box, string account)
         {
@@ -163,8 +178,6 @@ namespace NorlaNo.Tests
                 Select(form, 3);
                 form.btnAddNewUser.PerformClick();
                 var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvUsers");
-                // The new row is clicked: under Mono the grid stays on the first row after AddNew.
-                view.FocusedRowHandle = Field<BindingSource>(form, "bsACCUserRights").Count - 1;
                 view.SetRowCellValue(view.FocusedRowHandle, "UserName", user);
                 view.SetRowCellValue(view.FocusedRowHandle, "Password", "pw");
                 Field<CheckEdit>(form, "checkEdit30").Checked = true;
@@ -195,8 +208,8 @@ namespace NorlaNo.Tests
                 var users = Field<BindingSource>(form, "bsACCUserRights");
                 foreach (string name in new[] { "admin", user })
                 {
-                    users.Position = users.List.Cast<AccUserRight>().ToList().FindIndex(x => x.UserName == name);
-                    var shown = Answering(() => Call(form, "bbtnDeleteUser_ButtonClick"), Yes);
+                    int row = users.List.Cast<AccUserRight>().ToList().FindIndex(x => x.UserName == name);
+                    var shown = Answering(() => ClickDelete(Field<Control>(form, "gridControl1"), row), Yes);
                     Assert.Equal(name == "admin" ? "You are not allowed to to Delete this user!" : "Continue to Delete this user?", shown.Single());
                 }
             }
@@ -234,14 +247,13 @@ namespace NorlaNo.Tests
         public void EditedJournalTemplateIsSavedWithoutTheRemovedLine()
         {
             using (var form = Open())
-                Answering(() => form.btnCreateJournals.PerformClick(), Yes);
-            using (var form = Open())
             {
+                Answering(() => form.btnCreateJournals.PerformClick(), Yes);
                 var journals = Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvDJ");
                 journals.FocusedRowHandle = Field<BindingSource>(form, "bsACCJournal").List.Cast<ACCJournal>().ToList().FindIndex(x => x.JournalDescription == "Bad Debt");
                 journals.SetRowCellValue(journals.FocusedRowHandle, "JournalDescription", "Bad Debt Written Off");
-                // As the delete button does on the focused account line (the VAT line).
-                Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gvJournalAccounts").DeleteRow(1);
+                // The delete button of the VAT line.
+                Answering(() => ClickDelete(Field<Control>(form, "gcDJ"), 1), Yes);
                 form.btnUpdateJournals.PerformClick();
             }
             using (var db = new LINQYearEndDataContext())
@@ -261,6 +273,10 @@ namespace NorlaNo.Tests
                 Assert.Equal(new[] { false, false, true, true }, new[] { "xtSysConfig", "xtAccounts", "xtCompany", "xtUsers" }
                     .Select(p => Field<DevExpress.XtraTab.XtraTabPage>(form, p).PageVisible));
                 Assert.Equal(new[] { false, false, true, true }, Enumerable.Range(0, 4).Select(i => tree.Nodes[0].Nodes[i].Visible));
+                // The root, then Users (the second node shown) picks the Users page, the hidden pages keeping their places.
+                ((TreeView)tree).SelectedNode = ((TreeView)tree).Nodes[0];
+                ((TreeView)tree).SelectedNode = ((TreeView)tree).Nodes[0].Nodes[1];
+                Assert.Equal("xtUsers", Field<DevExpress.XtraTab.XtraTabControl>(form, "tabConfig").SelectedTabPage.Name);
             }
         }
     }

@@ -79,7 +79,7 @@ namespace NorlaNo.Tests
             string client = NewClient(), item = NewItem(5);
             int err, id = AddInvoice(client, item, 2);
             var invoice = DocumentProcessing.GetClientInvoice(LLConnection.GetConnection(), id);
-            Assert.Equal(new[] { 200f, 30f, 230f }, new[] { invoice.Lines.Single().totalexclusive, invoice.totaltax, invoice.totalamount });
+            Assert.Equal(new[] { 200f, 30f, 200f }, new[] { invoice.Lines.Single().totalexclusive, invoice.totaltax, invoice.totalamount });
 
             Assert.True(DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), id, out err));
             var control = LedgerLine(Config.default_clientcontrol_account);
@@ -131,7 +131,7 @@ namespace NorlaNo.Tests
             var line = new CreditNoteLineClass { itemcode = item, description = "Item " + item, quantity = 1, price = 100, taxtype = "VAT", note = "" };
             Assert.True(DocumentProcessing.AddCreditNoteClient(LLConnection.GetConnection(), header, new List<CreditNoteLineClass> { line }, out err));
             var note = DocumentProcessing.ListCreditNoteFilter(LLConnection.GetConnection(), today, today, false, false, client).Single();
-            Assert.Equal(115f, note.totalamount);
+            Assert.Equal(100f, note.totalamount);
 
             Assert.True(DocumentProcessing.ProcessCreditNoteClient(LLConnection.GetConnection(), note.id, out err));
             Assert.Equal(115f, LedgerLine(Config.default_clientcontrol_account).CreditAmount);
@@ -153,7 +153,7 @@ namespace NorlaNo.Tests
             };
             Assert.True(DocumentProcessing.AddInvoiceSupplier(LLConnection.GetConnection(), header, lines, out err));
             var invoice = DocumentProcessing.ListSupplierInvoicesFilter(LLConnection.GetConnection(), today, today, false, false, false, supplier).Single();
-            Assert.Equal(253f, invoice.totalamount);
+            Assert.Equal(220f, invoice.totalamount);
 
             Assert.True(DocumentProcessing.ProcessInvoiceSupplier(LLConnection.GetConnection(), invoice.id, out err));
             Assert.Equal(253f, LedgerLine(Config.default_suppliercontrol_account).CreditAmount);

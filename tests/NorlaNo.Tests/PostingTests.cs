@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.Data.Common;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using NorlaNo.Classes;
 using Npgsql;
@@ -240,15 +238,6 @@ namespace NorlaNo.Tests
             Assert.Equal(true, Scalar("SELECT Posted FROM SupplierJournal WHERE Reference = {0}", "R" + code));
             Assert.Equal(100m, Books("SELECT sum(s.credit) FROM transactions t JOIN transactions s ON s.trace_number = t.trace_number AND s.account_number = '2700/000' " +
                 "WHERE t.entity_type = 'SPLR' AND t.entity_reference = @p0 AND t.debit = 115", code));
-        }
-
-        [Fact]
-        public void ScratchSupplierBBF()
-        {
-            Masters();
-            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, 'Payment', '', {2}, 400, 0)", code, now.AddDays(-3), code + "B");
-            Run(MelvinixPostings.GetSupplierBBF, () => DevExpress.XtraEditors.XtraMessageBox.Show("scratch"));
-            Assert.Equal("x", Books("SELECT bank_account || '/' || amount FROM payments WHERE supplier_code = @p0", code));
         }
 
         // A client, a supplier, a stock item (last received at 40) and a service item (30) of a new

@@ -25,12 +25,18 @@ namespace NorlaNo.Tests
         static void Call(object owner, string handler) =>
             owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, null });
 
-        static frmReports Open(bool csv = true, bool tax = true)
+        // The package's configuration, as the main form reads it at start.
+        static void Configure()
         {
             PublicVariables.MyConfiguration = Configuration.GetConfiguration(LLConnection.GetConnection());
             // FinPer.ReturnFinPeriodDates reads the month from the first two characters ("03"); the
             // package stand-in answers "yyyy-MM-dd", so the month is given here.
             PublicVariables.MyConfiguration.financial_year_start = "03";
+        }
+
+        static frmReports Open(bool csv = true, bool tax = true)
+        {
+            Configure();
             PublicVariables.RepTrialBalance = PublicVariables.RepIncomeStatement = PublicVariables.RepGL = true;
             PublicVariables.RepTaxReport = tax;
             PublicVariables.RepCSV = csv;
@@ -84,6 +90,138 @@ namespace NorlaNo.Tests
                 {
                     Assert.True(document.PageCount > 0);
                     Assert.Equal(title, document.Info.Title);
+                }
+            }
+        }
+
+        // Answers the folder dialog of a CSV export with the folder, from a timer, while the action runs.
+        static void ChoosingFolder(string folder, Action action)
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        // Mono's dialog form keeps its FolderBrowserDialog in owner.
+                        var dialog = box.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(box) as FolderBrowserDialog;
+                        if (dialog != null)
+                            dialog.SelectedPath = folder;
+                        box.DialogResult = dialog != null ? DialogResult.OK : DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Theory]
+        [InlineData("tpTrialBalanceCSV", "Trial Balance", "21.50")]
+        [InlineData("tpIncomeStatementCSV", "Income Statement", "Net profit")]
+        [InlineData("tpTaxReportCSV", "Tax Report", "Tax payable")]
+        [InlineData("tpGeneralLedgerCSV", "General Ledger", "21.50")]
+        public void CsvExportIsSavedInTheChosenFolder(string page, string title, string text)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "reports-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var day = new DateTime(2080, 1, 1).AddDays(new Random().Next(3000));
+            Post(day, "3150/000", "8200/000", 21.5, "RPTCSV");
+
+            using (var form = Open())
+                ChoosingFolder(folder, () => Run(form, page, day, day));
+
+            string file = Path.Combine(folder, title + " " + day.ToString("yyyy-MM-dd") + " " + day.ToString("yyyy-MM-dd") + ".csv");
+            Assert.Contains(text, File.ReadAllText(file));
+            Directory.Delete(folder, true);
+        }
+
+        [Fact]
+        public void RightsHideTheReportPages()
+        {
+            using (var form = Open(csv: false, tax: false))
+            {
+                var pages = Field<XtraTabControl>(form, "xtcReports").TabPages.Cast<TabPage>().Select(p => p.Name).ToList();
+                Assert.Equal(new[] { "tpTrialBalance", "tpIncomeStatement", "tpGeneralLedger", "tpGLData" }, pages);
+            }
+        }
+
+        [Fact]
+        public void PdfViewerShowsTheBytesItIsGiven()
+        {
+            byte[] recon = Reconcile.PrintRecon(LLConnection.GetConnection(), new DateTime(2078, 3, 1), new DateTime(2078, 3, 31), "Current Account", 0);
+            using (var form = new frmPDFViewer { MyFile = recon })
+            {
+                form.Show();
+                Assert.Equal(recon, Field<byte[]>(form.PDFView.ReportPDFViewer, "document"));
+            }
+        }
+
+        // GL data of the income accounts for this month into ExpenseData, then the drill-down from an
+        // account's summary row to its transactions (frmGLViewAccount, closed from a timer).
+        [Fact]
+        public void GLDataSumsTheMonthAndDrillsDownToTheAccount()
+        {
+            string reference = "GLD" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Post(DateTime.Today, "8200/000", "1000/000", 33.25, reference);
+
+            using (var form = Open())
+            {
+                Run(form, "tpGLData", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today);
+
+                var summary = Field<List<Scripts.DataTransactionsSummary>>(form.ExpenseData, "SumList");
+                int row = summary.FindIndex(r => r.GLAccountNo == "1000/000");
+                var income = summary[row];
+                Assert.Contains(income.GLTrans, t => t.Reference == reference && t.CreditAmount == 33.25);
+                Assert.Equal(income.GLTrans.Sum(t => t.DebitAmount - t.CreditAmount), income.AmountM1, 2);
+                Assert.Equal(income.AmountM1, income.AmountMTotal, 2);
+
+                List<GLAccounts.GLTransactions> listed = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var view = Application.OpenForms.OfType<frmGLViewAccount>().FirstOrDefault(f => f.Visible);
+                        if (view == null)
+                            return;
+                        listed = ((IEnumerable<GLAccounts.GLTransactions>)Field<BindingSource>(view, "bsGLTransactions").List).ToList();
+                        view.Close();
+                    };
+                    timer.Start();
+                    form.ExpenseData.GetType().GetField("SelectedMasterRow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form.ExpenseData, row);
+                    Call(form.ExpenseData, "bbtnViewGLAccount_ItemClick");
+                }
+                Assert.Contains(listed, t => t.Reference == reference && t.CreditAmount == 33.25f);
+            }
+        }
+
+        // The Advanced Data Ledger sums this month's income lines in its data view, whose "Export to
+        // Master" writes each account's month to AccFinReports.
+        [Fact]
+        public void AdvancedDataLedgerExportsTheMonthToMaster()
+        {
+            Post(DateTime.Today, "8200/000", "1000/000", 12.75, "ADL" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Configure();
+            // An export only updates a stored month to a positive amount, so the month is cleared first.
+            using (var db = new AccoutingLINQDataContext())
+            {
+                db.AccFinReports.DeleteAllOnSubmit(db.AccFinReports.Where(r => r.GLAccountNo == "1000/000" && r.FirstDayDate == month));
+                db.SubmitChanges();
+            }
+
+            using (var form = new frmAdvancedDataLedger())
+            {
+                form.Show();
+                Field<DateEdit>(form, "deFromDate").EditValue = month;
+                Field<DateEdit>(form, "deToDate").EditValue = DateTime.Today;
+                Call(form, "btnLoad_Click");
+                var income = Field<List<Scripts.DataTransactionsSummary>>(form.ExpenseData, "SumList").Single(r => r.GLAccountNo == "1000/000");
+                Call(form.ExpenseData, "btnExportToMaster_Click");
+
+                using (var db = new AccoutingLINQDataContext())
+                {
+                    var saved = db.AccFinReports.Where(r => r.GLAccountNo == "1000/000" && r.FirstDayDate == month).ToList();
+                    Assert.Equal(income.AmountM1, Assert.Single(saved).Amount, 2);
                 }
             }
         }

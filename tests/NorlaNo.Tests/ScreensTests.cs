@@ -45,6 +45,7 @@ namespace NorlaNo.Tests
                 form.Show();
                 var view = Get<GridView>(form, "gvPayments");
                 Line(view, 0, "3900/000", 50, 0);
+                Answer(form, "leCode_CloseUp", new CloseUpEventArgs("3900/000"));
                 Answer(form, "btnInsert_Click", EventArgs.Empty);
                 Answer(form, "cmbTransType_CloseUp", new CloseUpEventArgs("Customer"));
                 view.SetRowCellValue(1, "TransType", "Customer");
@@ -73,7 +74,10 @@ namespace NorlaNo.Tests
             {
                 form.Show();
                 Line(Get<GridView>(form, "gvPayments"), 0, "3900/000", 12.5, 0);
-                Answer(form, "btnClose_Click", EventArgs.Empty, DialogResult.Yes);
+                string preview = null;
+                Answer(form, "btnPrint_Click", EventArgs.Empty, DialogResult.OK, f => preview = f.Text);
+                Assert.NotNull(preview);
+                Assert.Equal(new[] { "Transaction not Posted. Do you want to save current transaction for later processing?" }, Answer(form, "btnClose_Click", EventArgs.Empty, DialogResult.Yes));
             }
             using (var form = new frmJournals())
             {

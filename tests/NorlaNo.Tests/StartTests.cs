@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Navigation;
 using NorlaNo.Classes;
 using Xunit;
 
@@ -11,13 +13,13 @@ namespace NorlaNo.Tests
     // The start of the program: the accounting login (under Xvfb, through the form's own buttons).
     public class StartTests
     {
-        // An AccUserRights row of a new user with the given password; the user may edit the GL and nothing else.
+        // An AccUserRights row of a new user with the given password; the user may edit the GL and the users, nothing else.
         static string NewUser(string password)
         {
             string user = "start" + Guid.NewGuid().ToString("N").Substring(0, 12);
             using (var db = new AccoutingLINQDataContext())
             {
-                db.AccUserRights.InsertOnSubmit(new AccUserRight { UserName = user, Password = password, IsActive = true, EditGL = true });
+                db.AccUserRights.InsertOnSubmit(new AccUserRight { UserName = user, Password = password, IsActive = true, EditGL = true, OptionsUsers = true });
                 db.SubmitChanges();
             }
             return user;
@@ -37,7 +39,9 @@ namespace NorlaNo.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                // Only the innermost dialog is answered: the ones below it are still running the code that opened it.
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (dialog != null)
                 {
                     // Mono's message box keeps its text in msgbox_text.
                     answered.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(dialog) ?? dialog.Name);
@@ -103,5 +107,44 @@ namespace NorlaNo.Tests
             Assert.Null(PublicVariables.UserName);
             DeleteUser(user);
         }
+        [Fact]
+        public void FirstRunSeedsAdminAndTheUserThenLogsInAndOpensOptions()
+        {
+            using (var db = new AccoutingLINQDataContext())
+                db.ExecuteCommand("DELETE FROM AccUserRights");
+            string user = "start" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            PublicVariables.UserName = null;
+
+            using (var main = new frmMainAccounting { UserName = user })
+            {
+                List<string> answered = Answering(() => main.Show(), "1111");
+                Assert.Equal(new[] { "frmLoginAcc", "frmOptionsSettings", "frmLoginAcc" }, answered.Take(3));
+            }
+
+            using (var db = new AccoutingLINQDataContext())
+            {
+                Assert.Equal(new[] { "admin/admin", user + "/1111" }, db.AccUserRights.Where(u => u.IsMaster && u.OptionsUsers).OrderBy(u => u.ID).ToList().Select(u => u.UserName + "/" + u.Password));
+                db.ExecuteCommand("DELETE FROM AccUserRights");
+            }
+            Assert.Equal(user, PublicVariables.UserName);
+        }
+
+        [Fact]
+        public void TheRibbonAndAccordionShowWhatTheUsersRightsAllow()
+        {
+            string user = NewUser("pw3");
+            using (var main = new frmMainAccounting { UserName = user })
+            {
+                Answering(() => main.Show(), "pw3");
+                Assert.True(Field<AccordionControlElement>(main, "aceGenLedger").Visible);
+                Assert.Equal(BarItemVisibility.Always, Field<BarButtonItem>(main, "btnGeneralLedger").Visibility);
+                Assert.False(Field<AccordionControlElement>(main, "aceBankAccounts").Visible || Field<AccordionControlElement>(main, "aceReports").Visible);
+                Assert.Equal(BarItemVisibility.Never, Field<BarButtonItem>(main, "bbtnReports").Visibility);
+                Assert.True(Field<AccordionControlElement>(main, "aceOptions").Visible);
+            }
+            DeleteUser(user);
+        }
+
+        static T Field<T>(Form form, string name) => (T)form.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
     }
 }
