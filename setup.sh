@@ -2,6 +2,7 @@
 # Installs what the program needs on a new machine and starts its two database servers on
 # loopback: MariaDB (the program's SQL database, reached through the SQL Server stand-in) and
 # PostgreSQL (the accounting package stand-in's books). Idempotent; used by .ci/run and start.sh.
+# With FRESH=1 (as .ci/run does) both databases are dropped first and made anew.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -22,6 +23,7 @@ if ! mariadb-admin ping --silent 2>/dev/null; then
   (mariadbd --user=mysql --bind-address=127.0.0.1 --port=3306 >/tmp/mariadb.log 2>&1 &)
   for i in $(seq 1 60); do mariadb-admin ping --silent 2>/dev/null && break; sleep 1; done
 fi
+[ "${FRESH:-}" = 1 ] && mariadb -e "DROP DATABASE IF EXISTS NewDataSQL"
 mariadb -e "CREATE DATABASE IF NOT EXISTS NewDataSQL;
   CREATE USER IF NOT EXISTS 'norlano'@'127.0.0.1' IDENTIFIED BY 'norlano';
   CREATE USER IF NOT EXISTS 'norlano'@'localhost' IDENTIFIED BY 'norlano';
@@ -44,5 +46,6 @@ fi
 export PGPASSWORD=postgres
 psql -h 127.0.0.1 -U postgres -tAc "SELECT 1 FROM pg_roles WHERE rolname='norlano'" | grep -q 1 \
   || psql -h 127.0.0.1 -U postgres -qc "CREATE ROLE norlano LOGIN PASSWORD 'norlano'"
+[ "${FRESH:-}" = 1 ] && psql -h 127.0.0.1 -U postgres -qc "DROP DATABASE IF EXISTS bookset WITH (FORCE)"
 psql -h 127.0.0.1 -U postgres -tAc "SELECT 1 FROM pg_database WHERE datname='bookset'" | grep -q 1 \
   || psql -h 127.0.0.1 -U postgres -qc "CREATE DATABASE bookset OWNER norlano"

@@ -269,7 +269,7 @@ INSERT INTO configuration (name, value) VALUES
     ('default_supplierinterest_account', '3900/000'),
     ('default_clientinterest_account', '2750/000'),
     ('account_number_mask', '0000/000'),
-    ('financial_year_start', to_char(date_trunc('year', current_date), 'YYYY-MM-DD')),
+    ('financial_year_start', to_char(date_trunc('year', current_date), 'MM-DD')),
     ('default_tax_type', 'VAT'),
     ('credit_check_enabled', 'false')
 ON CONFLICT DO NOTHING;

@@ -39,8 +39,9 @@ namespace NorlaNo.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // Only the innermost dialog is answered: the ones below it are still running the code that opened it.
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                // Only the innermost dialog of this thread is answered: the ones below it are still running the code that
+                // opened it, and other threads' dialogs belong to other tests.
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !f.InvokeRequired);
                 if (dialog != null)
                 {
                     // Mono's message box keeps its text in msgbox_text.
