@@ -172,10 +172,11 @@ namespace NorlaNo.Tests
             int invoice = Convert.ToInt32(Scalar("SELECT ID FROM SupplierInvoiceHeader WHERE SupplierInvoiceNumber = {0}", code));
             Sql("INSERT INTO SupplierInvoiceLines (InvoiceID, SupplierInvoiceNumber, Description, DefaultExpenseAccount, TAX, Total, Posted) VALUES ({0}, {1}, 'Paper', '3900/000', 15, 230, 0)",
                 invoice, code);
-            Sql("INSERT INTO SupplierDebitNoteHeader (Address1, Address2, Address3, Address4, AddressCode, ByUser, Closed, Currency, DebitNoteDate, DebitNoteNumber, " +
+            // Both journals take their document's ID as reference: the debit note's must differ from the invoice's.
+            Sql("INSERT INTO SupplierDebitNoteHeader (ID, Address1, Address2, Address3, Address4, AddressCode, ByUser, Closed, Currency, DebitNoteDate, DebitNoteNumber, " +
                 "DefaultExpenseAccount, ExchangeRate, Exclusive, Inclusive, IsInternational, Notes, Paid, Posted, SupplierInvoiceID, SupplierInvoiceNumber, SupplierName, " +
-                "SupplierNumber, VAT, Vatable) VALUES ('', '', '', '', '', 'me', 1, 'ZAR', {0}, {1}, '3900/000', 1, 100, 115, 0, '', 0, 0, {2}, {3}, 'S', {3}, 15, 1)",
-                now, code + "D", invoice, code);
+                "SupplierNumber, VAT, Vatable) VALUES ({4}, '', '', '', '', '', 'me', 1, 'ZAR', {0}, {1}, '3900/000', 1, 100, 115, 0, '', 0, 0, {2}, {3}, 'S', {3}, 15, 1)",
+                now, code + "D", invoice, code, invoice + 1000000);
             int note = Convert.ToInt32(Scalar("SELECT ID FROM SupplierDebitNoteHeader WHERE DebitNoteNumber = {0}", code + "D"));
             Sql("INSERT INTO SupplierDebitNoteLines (DebitNoteNumber, DebitNoteID, DefaultExpenseAccount, Description, DebitQuantity, InvoiceQuantity, Posted, PartNumber, " +
                 "TAX, Total, UnitPrice, Warehouse) VALUES ({0}, {1}, '3900/000', 'Paper back', 1, 1, 0, 'X', 15, 115, 115, 'W')", code + "D", note);
