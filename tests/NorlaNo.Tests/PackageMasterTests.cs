@@ -191,6 +191,8 @@ namespace NorlaNo.Tests
         // Removes what an earlier run of a test left in the package's database.
         private static void Clear(string sql)
         {
+            // The package makes its books on the first connection.
+            Assert.True(LLConnection.TestConnection());
             using (var conn = new NpgsqlConnection(System.Configuration.ConfigurationManager.AppSettings["AccDirectConnection"]))
             {
                 conn.Open();
