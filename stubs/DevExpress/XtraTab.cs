@@ -72,7 +72,11 @@ namespace DevExpress.XtraTab
                 if (value == pageVisible || Owner == null) { pageVisible = value; return; }
                 pageVisible = value;
                 if (!value)
+                {
                     Owner.TabPages.Remove(this);
+                    // Mono leaves the page selected in its stead hidden.
+                    Owner.SelectedTab?.Show();
+                }
                 else
                     Owner.TabPages.Insert(Owner.Pages.Take(Owner.Pages.IndexOf(this)).Count(p => p.PageVisible), this);
             }

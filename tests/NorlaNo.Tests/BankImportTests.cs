@@ -123,8 +123,10 @@ namespace NorlaNo.Tests
             using (var form = new frmImportBankStatements())
             {
                 form.Show();
-                // Not switched to OFX on rgExcOrOFX: under Mono the stand-in's hidden spreadsheet tab
-                // leaves the statement lines tab blank (see the bank-import report).
+                // OFX hides the spreadsheet tab and leaves the statement lines with their import button.
+                ((RadioGroup)Find(form, "rgExcOrOFX")).SelectedIndex = 1;
+                Application.DoEvents();
+                Assert.True(Find(form, "btnImportBankStatement").Visible);
                 Find(form, "txtOpeningBalanceOFX").Text = "100";
                 LoadOFX(form, "statement.ofx");
                 Assert.Equal("62001234567", Find(form, "txtAccountCode").Text);
