@@ -42,9 +42,9 @@ namespace LimeAPI_MSVS2010
                 if (Scalar("SELECT 1 FROM configuration WHERE name = @p0", name) == null)
                     throw new LimeError(Master.ERROR_UNKNOWN_CONFIGURATION);
                 if (name.EndsWith("_account") && value != "" && !AccountKnown(value))
-                    throw new LimeError(Master.ERROR_UNKNOWN_ACCOUNT);
+                    throw new LimeError(ERROR_UNKNOWN_ACCOUNT);
                 if (name == "default_tax_type" && value != "" && Scalar("SELECT 1 FROM tax_types WHERE upper(name) = upper(@p0)", value) == null)
-                    throw new LimeError(Master.ERROR_UNKNOWN_TAXTYPE);
+                    throw new LimeError(ERROR_UNKNOWN_TAXTYPE);
                 Exec("UPDATE configuration SET value = @p1 WHERE name = @p0", name, value);
             }
             return null;
@@ -126,10 +126,10 @@ namespace LimeAPI_MSVS2010
         {
             string number = Text(data, "accountnumber");
             if (number == "")
-                throw new LimeError(Master.ERROR_REQUIRE_ACCOUNTNUMBER);
+                throw new LimeError(ERROR_REQUIRE_ACCOUNTNUMBER);
             var a = Rows(Master.AccountSelect + " WHERE a.number = @p0", number).FirstOrDefault();
             if (a == null)
-                throw new LimeError(Master.ERROR_UNKNOWN_ACCOUNT);
+                throw new LimeError(ERROR_UNKNOWN_ACCOUNT);
             return new XElement("data", new XElement("account",
                 new XElement("number", a["number"]),
                 new XElement("name", a["name"]),
@@ -147,7 +147,7 @@ namespace LimeAPI_MSVS2010
             XElement account = data.Element("account");
             string number = Text(account, "number"), name = Text(account, "name"), parent = Text(account, "parentaccount");
             if (number == "")
-                throw new LimeError(Master.ERROR_REQUIRE_ACCOUNTNUMBER);
+                throw new LimeError(ERROR_REQUIRE_ACCOUNTNUMBER);
             if (!Master.FitsMask(number, ConfiguredAccount("account_number_mask")))
                 throw new LimeError(Master.ERROR_ACCOUNT_NUMBER_MASK_MISMATCH);
             if (AccountKnown(number))
@@ -175,7 +175,7 @@ namespace LimeAPI_MSVS2010
             {
                 string number = Text(account, "number"), name = Text(account, "name");
                 if (!AccountKnown(number))
-                    throw new LimeError(Master.ERROR_UNKNOWN_ACCOUNT);
+                    throw new LimeError(ERROR_UNKNOWN_ACCOUNT);
                 if (name != "")
                     Exec("UPDATE accounts SET name = @p1 WHERE number = @p0", number, name);
                 if (Text(account, "reportcategory") != "")
@@ -192,7 +192,7 @@ namespace LimeAPI_MSVS2010
             {
                 string number = element.Value.Trim();
                 if (!AccountKnown(number))
-                    throw new LimeError(Master.ERROR_UNKNOWN_ACCOUNT);
+                    throw new LimeError(ERROR_UNKNOWN_ACCOUNT);
                 if ((bool)Scalar(Master.AccountInUse, number))
                     throw new LimeError(Master.ERROR_ACCOUNT_IN_USE);
                 Exec("DELETE FROM accounts WHERE number = @p0", number);
@@ -289,7 +289,7 @@ namespace LimeAPI_MSVS2010
             XElement bank = data.Element("bankaccount");
             string name = (string)Scalar("SELECT name FROM bank_accounts WHERE upper(name) = upper(@p0)", Text(bank, "name"));
             if (name == null)
-                throw new LimeError(Master.ERROR_UNKNOWN_BANKACCOUNT);
+                throw new LimeError(ERROR_UNKNOWN_BANKACCOUNT);
             Master.SaveBankAccount(this, bank, name);
             return null;
         }
@@ -331,10 +331,10 @@ namespace LimeAPI_MSVS2010
         {
             string code = Text(data, "clientcode");
             if (code == "")
-                throw new LimeError(Master.ERROR_REQUIRE_CLIENTCODE);
+                throw new LimeError(ERROR_REQUIRE_CLIENTCODE);
             var c = Rows("SELECT c.*, " + Master.Balance("CLNT", "c") + " AS balance FROM clients c WHERE upper(code) = upper(@p0)", code).FirstOrDefault();
             if (c == null)
-                throw new LimeError(Master.ERROR_UNKNOWN_CLIENT);
+                throw new LimeError(ERROR_UNKNOWN_CLIENT);
             return new XElement("data", new XElement("client",
                 new XElement("code", c["code"]),
                 new XElement("name", c["name"]),
@@ -391,7 +391,7 @@ namespace LimeAPI_MSVS2010
                 throw new LimeError(Master.ERROR_REQUIRE_SUPPLIERCODE);
             var s = Rows("SELECT s.*, " + Master.Balance("SPLR", "s") + " AS balance FROM suppliers s WHERE upper(code) = upper(@p0)", code).FirstOrDefault();
             if (s == null)
-                throw new LimeError(Master.ERROR_UNKNOWN_SUPPLIER);
+                throw new LimeError(ERROR_UNKNOWN_SUPPLIER);
             return new XElement("data", new XElement("supplier",
                 new XElement("code", s["code"]),
                 new XElement("name", s["name"]),
@@ -443,7 +443,7 @@ namespace LimeAPI_MSVS2010
                  Text(item, "supplier"), Text(item, "barcode"),
                  Master.KnownAccount(this, item, "controlaccount", ConfiguredAccount("default_stock_account"), Master.ERROR_UNKNOWN_CONTROLACCOUNT),
                  Master.KnownAccount(this, item, "contraaccount", ConfiguredAccount("default_costofsale_account"), Master.ERROR_UNKNOWN_CONTRAACCOUNT),
-                 Master.KnownAccount(this, item, "salesaccount", ConfiguredAccount("default_sales_account"), Master.ERROR_UNKNOWN_ACCOUNT));
+                 Master.KnownAccount(this, item, "salesaccount", ConfiguredAccount("default_sales_account"), ERROR_UNKNOWN_ACCOUNT));
             return null;
         }
 
@@ -477,7 +477,7 @@ namespace LimeAPI_MSVS2010
             Exec("UPDATE inventory_items SET control_account = @p1, contra_account = @p2, sales_account = @p3 WHERE code = @p0", i["code"],
                  Master.KnownAccount(this, item, "controlaccount", (string)i["control_account"], Master.ERROR_UNKNOWN_CONTROLACCOUNT),
                  Master.KnownAccount(this, item, "contraaccount", (string)i["contra_account"], Master.ERROR_UNKNOWN_CONTRAACCOUNT),
-                 Master.KnownAccount(this, item, "salesaccount", (string)i["sales_account"], Master.ERROR_UNKNOWN_ACCOUNT));
+                 Master.KnownAccount(this, item, "salesaccount", (string)i["sales_account"], ERROR_UNKNOWN_ACCOUNT));
             return null;
         }
 
@@ -506,16 +506,13 @@ namespace LimeAPI_MSVS2010
     internal static class Master
     {
         internal const int ERROR_INVALID_REQUEST = 4;
-        internal const int ERROR_REQUIRE_ACCOUNTNUMBER = 1000;
         internal const int ERROR_REQUIRE_ACCOUNTTYPE = 1001;
-        internal const int ERROR_REQUIRE_CLIENTCODE = 1008;
         internal const int ERROR_REQUIRE_CODE = 1009;
         internal const int ERROR_REQUIRE_FINCATEGORY = 1021;
         internal const int ERROR_REQUIRE_NAME = 1032;
         internal const int ERROR_REQUIRE_REPORTCATEGORY = 1039;
         internal const int ERROR_REQUIRE_SHORTDESCRIPTION = 1042;
         internal const int ERROR_REQUIRE_SUPPLIERCODE = 1045;
-        internal const int ERROR_REQUIRE_ITEMCODE = 1062;
         internal const int ERROR_REQUIRE_ITEM_TYPE = 1067;
         internal const int ERROR_INVALID_ACTIVE = 2002;
         internal const int ERROR_INVALID_FINCATEGORY = 2021;
@@ -529,21 +526,15 @@ namespace LimeAPI_MSVS2010
         internal const int ERROR_DUPLICATE_INVENTORY_ITEM = 3005;
         internal const int ERROR_DUPLICATE_BANKACCOUNT = 3007;
         internal const int ERROR_UNKNOWN_DUPLICATE = 3020;
-        internal const int ERROR_UNKNOWN_CLIENT = 4000;
-        internal const int ERROR_UNKNOWN_ACCOUNT = 4001;
         internal const int ERROR_UNKNOWN_DISCOUNTACCOUNT = 4002;
         internal const int ERROR_UNKNOWN_INTERESTACCOUNT = 4003;
         internal const int ERROR_UNKNOWN_CLIENTCONTROLACCOUNT = 4004;
         internal const int ERROR_UNKNOWN_CONTROLACCOUNT = 4005;
         internal const int ERROR_UNKNOWN_CONTRAACCOUNT = 4006;
-        internal const int ERROR_UNKNOWN_SUPPLIER = 4007;
         internal const int ERROR_UNKNOWN_ACCOUNTSUBTYPE = 4008;
-        internal const int ERROR_UNKNOWN_TAXTYPE = 4015;
         internal const int ERROR_UNKNOWN_CONFIGURATION = 4016;
-        internal const int ERROR_UNKNOWN_BANKACCOUNT = 4017;
         internal const int ERROR_UNKNOWN_REPORTCATEGORY = 4023;
         internal const int ERROR_UNKNOWN_ACCOUNTTYPE = 4024;
-        internal const int ERROR_UNKNOWN_ITEMCODE = 4025;
         internal const int ERROR_ACCOUNT_IN_USE = 15001;
         internal const int ERROR_ACCOUNT_NUMBER_MASK_MISMATCH = 16001;
 
@@ -647,14 +638,14 @@ namespace LimeAPI_MSVS2010
             string value = Books.Text(parent, name);
             if (value == "")
                 return "";
-            return (string)books.Scalar("SELECT name FROM tax_types WHERE upper(name) = upper(@p0)", value) ?? throw new LimeError(ERROR_UNKNOWN_TAXTYPE);
+            return (string)books.Scalar("SELECT name FROM tax_types WHERE upper(name) = upper(@p0)", value) ?? throw new LimeError(Books.ERROR_UNKNOWN_TAXTYPE);
         }
 
         internal static Dictionary<string, object> Item(Books books, string code)
         {
             if (code == "")
-                throw new LimeError(ERROR_REQUIRE_ITEMCODE);
-            return books.ItemRecord(code) ?? throw new LimeError(ERROR_UNKNOWN_ITEMCODE);
+                throw new LimeError(Books.ERROR_REQUIRE_ITEMCODE);
+            return books.ItemRecord(code) ?? throw new LimeError(Books.ERROR_UNKNOWN_ITEMCODE);
         }
 
         // Writes the request's fields over the bank account's; making it the default takes the
@@ -667,9 +658,9 @@ namespace LimeAPI_MSVS2010
             if (account == "")
                 account = (string)b["account_number"];
             if (account == "")
-                throw new LimeError(ERROR_REQUIRE_ACCOUNTNUMBER);
+                throw new LimeError(Books.ERROR_REQUIRE_ACCOUNTNUMBER);
             if (!books.AccountKnown(account))
-                throw new LimeError(ERROR_UNKNOWN_ACCOUNT);
+                throw new LimeError(Books.ERROR_UNKNOWN_ACCOUNT);
             bool isDefault = Flag(bank, "default", (bool)b["is_default"]);
             if (isDefault)
                 books.Exec("UPDATE bank_accounts SET is_default = false WHERE name <> @p0", name);
