@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using NorlaNo.Classes;
 using Npgsql;
@@ -59,10 +60,7 @@ namespace NorlaNo.Tests
         public void OpeningBalancesAreBroughtForwardAgainstSuspense()
         {
             Masters();
-            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, 'Invoice', {0}, '', 250, 1)", code, now.AddDays(-3));
-            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, 'Invoice', '', {0}, -400, 1)",
-                code, now.AddDays(-3));
-            Sql("UPDATE AccConfig SET EnableBBF = 1, BBFCompleted = 0");
+            Balances();
 
             // Other clients with a balance may be unknown to the package: their messages are answered.
             Run(() => MelvinixPostings.CustomersProcessBBF(now.Date), () => MelvinixPostings.SuppliersProcessBBF(now.Date), MelvinixPostings.UpdateBBFCompleted);
@@ -89,10 +87,7 @@ namespace NorlaNo.Tests
         {
             Masters();
             Grv();
-            Sql("INSERT INTO CCVHeader (CCVNumber, SupplierNumber, CCVDate, Posted, Processed, SNotes) VALUES ({0}, {1}, {2}, 0, 1, ''), ({3}, {1}, {2}, 0, 0, '')",
-                code + "R", code, now, code + "N");
-            Sql("INSERT INTO CCVLine (CCVNumber, PartNumber, Description, Quantity, UnitPrice, TAX) VALUES ({0}, {1}, 'Drill', 2, 50, 15), ({2}, {1}, 'Drill', 1, 50, 15)",
-                code + "R", Stock, code + "N");
+            SupplierReturns();
             Run(MelvinixPostings.GetGRVToPost, MelvinixPostings.GetSupplierCreditNotesToPost);
             Assert.Equal(true, Scalar("SELECT Posted FROM CCVHeader WHERE CCVNumber = {0}", code + "R"));
             // A return not yet processed in the stock system waits.
@@ -150,10 +145,7 @@ namespace NorlaNo.Tests
             // The sold invoice the note refers to, posted earlier at cost 45.
             Sql("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, ClosedDate, Cancelled, IsWholesale, TransactionClosed, Posted, Notes) VALUES ({0}, {0}, {1}, 0, 0, 1, 1, '')", code, now);
             Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, UnitPrice, Discount, TAX, LastReceivedCost) VALUES ({0}, {1}, 'Drill', 2, 100, 0, 15, 45)", code, Stock);
-            Sql("INSERT INTO CreditNoteHeader (CreditNoteNumber, InvoiceNumber, CustomerNumber, CreditNoteDate, IsWholesale, Posted, Notes) VALUES ({0}, {1}, {1}, {2}, 0, 0, '')",
-                code + "C", code, now);
-            Sql("INSERT INTO CreditNoteLine (CreditNoteNumber, PartNumber, Description, InvoiceQty, Quantity, `Unit Price`, Total, CreditQty, TAX) VALUES ({0}, {1}, 'Drill', 2, 1, 100, 100, 1, 15)",
-                code + "C", Stock);
+            CreditNote();
             Run(MelvinixPostings.GetClientCreditNotesToPost);
             Assert.Equal(true, Scalar("SELECT Posted FROM CreditNoteHeader WHERE CreditNoteNumber = {0}", code + "C"));
             // Added, not processed.
@@ -167,19 +159,7 @@ namespace NorlaNo.Tests
         public void SupplierInvoiceAndDebitNoteAreJournalledWithTheirVat()
         {
             Masters();
-            Sql("INSERT INTO SupplierInvoiceHeader (SupplierInvoiceNumber, SupplierNumber, SupplierName, InvoiceDate, DefaultExpenseAccount, Posted) VALUES ({0}, {0}, 'S', {1}, '3900/000', 0)",
-                code, now);
-            int invoice = Convert.ToInt32(Scalar("SELECT ID FROM SupplierInvoiceHeader WHERE SupplierInvoiceNumber = {0}", code));
-            Sql("INSERT INTO SupplierInvoiceLines (InvoiceID, SupplierInvoiceNumber, Description, DefaultExpenseAccount, TAX, Total, Posted) VALUES ({0}, {1}, 'Paper', '3900/000', 15, 230, 0)",
-                invoice, code);
-            // Both journals take their document's ID as reference: the debit note's must differ from the invoice's.
-            Sql("INSERT INTO SupplierDebitNoteHeader (ID, Address1, Address2, Address3, Address4, AddressCode, ByUser, Closed, Currency, DebitNoteDate, DebitNoteNumber, " +
-                "DefaultExpenseAccount, ExchangeRate, Exclusive, Inclusive, IsInternational, Notes, Paid, Posted, SupplierInvoiceID, SupplierInvoiceNumber, SupplierName, " +
-                "SupplierNumber, VAT, Vatable) VALUES ({4}, '', '', '', '', '', 'me', 1, 'ZAR', {0}, {1}, '3900/000', 1, 100, 115, 0, '', 0, 0, {2}, {3}, 'S', {3}, 15, 1)",
-                now, code + "D", invoice, code, invoice + 1000000);
-            int note = Convert.ToInt32(Scalar("SELECT ID FROM SupplierDebitNoteHeader WHERE DebitNoteNumber = {0}", code + "D"));
-            Sql("INSERT INTO SupplierDebitNoteLines (DebitNoteNumber, DebitNoteID, DefaultExpenseAccount, Description, DebitQuantity, InvoiceQuantity, Posted, PartNumber, " +
-                "TAX, Total, UnitPrice, Warehouse) VALUES ({0}, {1}, '3900/000', 'Paper back', 1, 1, 0, 'X', 15, 115, 115, 'W')", code + "D", note);
+            var (invoice, note) = SupplierDocuments();
 
             Run(MelvinixPostings.GetSupplierInvoicesToPost, MelvinixPostings.GetSupplierDebitNotesToPost);
             Assert.Equal(true, Scalar("SELECT MIN(Posted) FROM SupplierInvoiceLines WHERE InvoiceID = {0}", invoice));
@@ -198,9 +178,7 @@ namespace NorlaNo.Tests
         public void ClientReceiptAndSupplierPaymentGoThroughTheBank()
         {
             Masters();
-            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, 'Payment', {2}, '', -50, 0)", code, now, code + "R");
-            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, 'Payment', {2}, {3}, 200, 0)",
-                code, now, Bank, code + "P");
+            ReceiptAndPayment();
             Run(MelvinixPostings.GetCustomerReceiptsToPost, MelvinixPostings.GetSupplierPaymentsToPost);
             Assert.Equal(true, Scalar("SELECT Posted FROM JOURNAL WHERE Reference = {0}", code + "R"));
             Assert.Equal(true, Scalar("SELECT Posted FROM SupplierJournal WHERE Reference = {0}", code + "P"));
@@ -213,21 +191,16 @@ namespace NorlaNo.Tests
         public void OtherJournalsFollowTheirTemplatesAndAnUnbalancedOneIsLoggedAndLeft()
         {
             Masters();
-            Template("CLNT", "A" + code, Config.default_sales_account, Config.default_tax_account);
+            Journals();
             Template("CLNT", "U" + code, Config.default_sales_account, "3900/000");
-            Template("SPLR", "R" + code, "2700/000", Config.default_tax_account);
-            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, {2}, {2}, '', 115, 0), ({0}, {1}, {3}, {3}, '', 115, 0)",
-                code, now, "A" + code, "U" + code);
-            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, {2}, '', {2}, 115, 0)",
-                code, now, "R" + code);
+            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, {2}, {2}, '', 115, 0)", code, now, "U" + code);
             try
             {
                 Run(MelvinixPostings.GetCustOtherJournals, MelvinixPostings.GetSuppOtherJournals);
             }
             finally
             {
-                Sql("DELETE FROM AccJournalAccounts WHERE JournalID IN (SELECT ID FROM ACCJournals WHERE JournalDescription LIKE {0})", "_" + code);
-                Sql("DELETE FROM ACCJournals WHERE JournalDescription LIKE {0}", "_" + code);
+                DropTemplates();
             }
             Assert.Equal(true, Scalar("SELECT Posted FROM JOURNAL WHERE Reference = {0}", "A" + code));
             Assert.Equal("115.00/100.00/15.00", Books("SELECT sum(t.debit) || '/' || sum(s.credit) || '/' || sum(v.credit) FROM transactions t, transactions s, transactions v " +
@@ -241,9 +214,77 @@ namespace NorlaNo.Tests
                 "WHERE t.entity_type = 'SPLR' AND t.entity_reference = @p0 AND t.debit = 115", code));
         }
 
+        [Fact]
+        public void TheMainWindowPostsADaysDocumentsOfEveryKindUnderItsLock()
+        {
+            // A user who may process, the options completed, nobody else processing.
+            string user = "post" + code;
+            using (var db = new AccoutingLINQDataContext())
+            {
+                db.AccUserRights.InsertOnSubmit(new AccUserRight { UserName = user, Password = "pw", IsActive = true, AllowProcessing = true });
+                db.SubmitChanges();
+            }
+            Sql("UPDATE AccConfig SET ConfigCompleted = 1");
+            Sql("UPDATE ProcessingLock SET AccountingUpdate = 0");
+            MasterRows();
+            Balances();
+            Grv();
+            SupplierReturns();
+            Invoice(code, code);
+            CreditNote();
+            var (invoice, note) = SupplierDocuments();
+            ReceiptAndPayment();
+            Journals();
+            try
+            {
+                using (var main = new frmMainAccounting { UserName = user })
+                {
+                    StartTests.Answering(() => main.Show(), "pw");
+                    // The run goes on in the background worker until its completion hides the progress panel;
+                    // the message boxes it opens (clients of other tests unknown to the package) are closed on its thread.
+                    Control panel = (Control)typeof(frmMainAccounting).GetField("progressPanel1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    Assert.Equal(true, Scalar("SELECT AccountingUpdate FROM ProcessingLock"));
+                    for (DateTime end = DateTime.Now.AddMinutes(10); panel.Visible && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                    {
+                        Application.DoEvents();
+                        foreach (Form box in Application.OpenForms.Cast<Form>().ToArray().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm" && f.InvokeRequired))
+                            box.BeginInvoke((MethodInvoker)box.Close);
+                    }
+                    Assert.False(panel.Visible);
+                }
+            }
+            finally
+            {
+                DropTemplates();
+                Sql("DELETE FROM AccUserRights WHERE UserName = {0}", user);
+            }
+            Assert.Equal(false, Scalar("SELECT AccountingUpdate FROM ProcessingLock WHERE AccountingUpdateUser = {0}", user));
+            Assert.Equal(new object[] { true, true, true }, Flags());
+            Assert.Equal(new object[] { true, true, true, true, true, true, true, true, true, true, true }, new[] {
+                Scalar("SELECT MIN(BBFCompleted) FROM AccConfig"), Scalar("SELECT Posted FROM GRVHeader WHERE GRVNumber = {0}", code),
+                Scalar("SELECT Posted FROM CCVHeader WHERE CCVNumber = {0}", code + "R"), Scalar("SELECT Posted FROM InvoiceHeader WHERE InvoiceNumber = {0}", code),
+                Scalar("SELECT Posted FROM CreditNoteHeader WHERE CreditNoteNumber = {0}", code + "C"), Scalar("SELECT MIN(Posted) FROM SupplierInvoiceLines WHERE InvoiceID = {0}", invoice),
+                Scalar("SELECT MIN(Posted) FROM SupplierDebitNoteLines WHERE DebitNoteID = {0}", note), Scalar("SELECT Posted FROM JOURNAL WHERE Reference = {0}", code + "R"),
+                Scalar("SELECT Posted FROM SupplierJournal WHERE Reference = {0}", code + "P"), Scalar("SELECT Posted FROM JOURNAL WHERE Reference = {0}", "A" + code),
+                Scalar("SELECT Posted FROM SupplierJournal WHERE Reference = {0}", "R" + code) });
+            // Each reached the books: the documents under the client's and supplier's code, the balances against suspense,
+            // the captured supplier documents as journals under their IDs.
+            Assert.Equal("CLNT_CREDIT_NOTE,CLNT_INVOICE,JOURNAL,PAYMENT,RECEIPT,SPLR_CREDIT_NOTE,SPLR_INVOICE",
+                         Books("SELECT string_agg(DISTINCT document_type, ',' ORDER BY document_type) FROM transactions WHERE entity_reference = @p0", code));
+            Assert.Equal("250.00/400.00", Books("SELECT sum(credit) || '/' || sum(debit) FROM transactions WHERE account_number = @p1 AND user_reference = @p0", code, Suspense));
+            Assert.Equal(2L, Books("SELECT count(DISTINCT user_reference) FROM transactions WHERE user_reference IN (@p0, @p1) AND account_number = '3900/000'",
+                                   invoice.ToString(), note.ToString()));
+        }
+
         // A client, a supplier, a stock item (last received at 40) and a service item (30) of a new
         // group, posted by the run's first steps.
         private void Masters()
+        {
+            MasterRows();
+            Run(MelvinixPostings.GetInventoryToPost, MelvinixPostings.GetCustToPost, MelvinixPostings.GetSuppToPost);
+        }
+
+        private void MasterRows()
         {
             Sql("INSERT INTO Codes (CodeType, Code, CodeNo1, CodeNo2, CodeNo3) VALUES ('InventoryGroup', {0}, {0}, {1}, {2})",
                 code, Config.default_sales_account, Config.default_costofsale_account);
@@ -253,7 +294,6 @@ namespace NorlaNo.Tests
             Sql("INSERT INTO Inventory (PartNumber, Description, Barcode, InventoryGroup, TaxType, Supplier, UnitPrice, LastReceivedCost, OnHandQty, Active, Deleted, " +
                 "LabourItem, NonStockItem, Posted) VALUES ({0}, 'Drill', '1', {1}, 'VAT', {1}, 100, 40, 0, 1, 0, 0, 0, 0), ({2}, 'Labour', '2', {1}, 'VAT', {1}, 200, 30, 0, 1, 0, 1, 1, 0)",
                 Stock, code, Service);
-            Run(MelvinixPostings.GetInventoryToPost, MelvinixPostings.GetCustToPost, MelvinixPostings.GetSuppToPost);
         }
 
         private object[] Flags()
@@ -276,6 +316,76 @@ namespace NorlaNo.Tests
                 number, client, now);
             Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, UnitPrice, Discount, TAX, LastReceivedCost) VALUES " +
                 "({0}, {1}, 'Drill', 2, 100, 0, 15, 40), ({0}, {2}, 'Labour', 1, 200, 0, 15, 30)", number, Stock, Service);
+        }
+
+        // Balances of the client (250 owed) and the supplier (400 owing) from before the initial date, to be brought forward.
+        private void Balances()
+        {
+            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, 'Invoice', {0}, '', 250, 1)", code, now.AddDays(-3));
+            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, 'Invoice', '', {0}, -400, 1)",
+                code, now.AddDays(-3));
+            Sql("UPDATE AccConfig SET EnableBBF = 1, BBFCompleted = 0");
+        }
+
+        // Two of the stock item returned to the supplier (processed) and one more not yet processed.
+        private void SupplierReturns()
+        {
+            Sql("INSERT INTO CCVHeader (CCVNumber, SupplierNumber, CCVDate, Posted, Processed, SNotes) VALUES ({0}, {1}, {2}, 0, 1, ''), ({3}, {1}, {2}, 0, 0, '')",
+                code + "R", code, now, code + "N");
+            Sql("INSERT INTO CCVLine (CCVNumber, PartNumber, Description, Quantity, UnitPrice, TAX) VALUES ({0}, {1}, 'Drill', 2, 50, 15), ({2}, {1}, 'Drill', 1, 50, 15)",
+                code + "R", Stock, code + "N");
+        }
+
+        // One of the stock item credited on the invoice of the same number as the code.
+        private void CreditNote()
+        {
+            Sql("INSERT INTO CreditNoteHeader (CreditNoteNumber, InvoiceNumber, CustomerNumber, CreditNoteDate, IsWholesale, Posted, Notes) VALUES ({0}, {1}, {1}, {2}, 0, 0, '')",
+                code + "C", code, now);
+            Sql("INSERT INTO CreditNoteLine (CreditNoteNumber, PartNumber, Description, InvoiceQty, Quantity, `Unit Price`, Total, CreditQty, TAX) VALUES ({0}, {1}, 'Drill', 2, 1, 100, 100, 1, 15)",
+                code + "C", Stock);
+        }
+
+        // A captured supplier invoice of 230 and a debit note of 115 on it; returns their IDs.
+        private (int, int) SupplierDocuments()
+        {
+            Sql("INSERT INTO SupplierInvoiceHeader (SupplierInvoiceNumber, SupplierNumber, SupplierName, InvoiceDate, DefaultExpenseAccount, Posted) VALUES ({0}, {0}, 'S', {1}, '3900/000', 0)",
+                code, now);
+            int invoice = Convert.ToInt32(Scalar("SELECT ID FROM SupplierInvoiceHeader WHERE SupplierInvoiceNumber = {0}", code));
+            Sql("INSERT INTO SupplierInvoiceLines (InvoiceID, SupplierInvoiceNumber, Description, DefaultExpenseAccount, TAX, Total, Posted) VALUES ({0}, {1}, 'Paper', '3900/000', 15, 230, 0)",
+                invoice, code);
+            // Both journals take their document's ID as reference: the debit note's must differ from the invoice's.
+            Sql("INSERT INTO SupplierDebitNoteHeader (ID, Address1, Address2, Address3, Address4, AddressCode, ByUser, Closed, Currency, DebitNoteDate, DebitNoteNumber, " +
+                "DefaultExpenseAccount, ExchangeRate, Exclusive, Inclusive, IsInternational, Notes, Paid, Posted, SupplierInvoiceID, SupplierInvoiceNumber, SupplierName, " +
+                "SupplierNumber, VAT, Vatable) VALUES ({4}, '', '', '', '', '', 'me', 1, 'ZAR', {0}, {1}, '3900/000', 1, 100, 115, 0, '', 0, 0, {2}, {3}, 'S', {3}, 15, 1)",
+                now, code + "D", invoice, code, invoice + 1000000);
+            int note = Convert.ToInt32(Scalar("SELECT ID FROM SupplierDebitNoteHeader WHERE DebitNoteNumber = {0}", code + "D"));
+            Sql("INSERT INTO SupplierDebitNoteLines (DebitNoteNumber, DebitNoteID, DefaultExpenseAccount, Description, DebitQuantity, InvoiceQuantity, Posted, PartNumber, " +
+                "TAX, Total, UnitPrice, Warehouse) VALUES ({0}, {1}, '3900/000', 'Paper back', 1, 1, 0, 'X', 15, 115, 115, 'W')", code + "D", note);
+            return (invoice, note);
+        }
+
+        // A client receipt of 50 and a supplier payment of 200.
+        private void ReceiptAndPayment()
+        {
+            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, 'Payment', {2}, '', -50, 0)", code, now, code + "R");
+            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, 'Payment', {2}, {3}, 200, 0)",
+                code, now, Bank, code + "P");
+        }
+
+        // A client journal of 115 on a sales/VAT template and a supplier journal of 115 on a 2700/VAT template.
+        private void Journals()
+        {
+            Template("CLNT", "A" + code, Config.default_sales_account, Config.default_tax_account);
+            Template("SPLR", "R" + code, "2700/000", Config.default_tax_account);
+            Sql("INSERT INTO JOURNAL (Client, JournalDate, JournalDesc, Reference, RefInv, Amount, Posted) VALUES ({0}, {1}, {2}, {2}, '', 115, 0)", code, now, "A" + code);
+            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, {2}, '', {2}, 115, 0)",
+                code, now, "R" + code);
+        }
+
+        private void DropTemplates()
+        {
+            Sql("DELETE FROM AccJournalAccounts WHERE JournalID IN (SELECT ID FROM ACCJournals WHERE JournalDescription LIKE {0})", "_" + code);
+            Sql("DELETE FROM ACCJournals WHERE JournalDescription LIKE {0}", "_" + code);
         }
 
         private static void Template(string type, string description, string account1, string account2)

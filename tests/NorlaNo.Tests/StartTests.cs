@@ -33,7 +33,7 @@ namespace NorlaNo.Tests
 
         // Runs the action while answering the dialogs it opens: a login gets the password and a click on Login, any
         // other dialog (Options, a message box) is closed. Returns what was answered: a message's text or a dialog's name.
-        static List<string> Answering(Action action, string password = null)
+        internal static List<string> Answering(Action action, string password = null)
         {
             var answered = new List<string>();
             var timer = new Timer { Interval = 100 };
