@@ -212,7 +212,7 @@ namespace NorlaNo
             // 
             // coltotalamount
             // 
-            this.coltotalamount.Caption = "Total";
+            this.coltotalamount.Caption = "Exclusive";
             this.coltotalamount.DisplayFormat.FormatString = "{0:N2}";
             this.coltotalamount.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.coltotalamount.FieldName = "totalamount";

@@ -106,20 +106,13 @@ namespace NorlaNo {
                 string ChartCode = leAccounts.Text.Trim();
 
                 if (ChartCode != "") {
-                    // The change is applied only when the caller has set Success to true before
-                    // this click; otherwise the user gets the error message and SelectedAccNumber
-                    // keeps its previous value.
-                    if (this.Success) {
-                        this.SelectedAccNumber = ChartCode;
+                    this.SelectedAccNumber = ChartCode;
+                    this.Success = true;
 
-                        XtraMessageBox.Show("Account Number changed", "Update", MessageBoxButtons.OK,
-                                             MessageBoxIcon.Information);
-                        this.Dispose();
-                        this.Close();
-                    } else {
-                        XtraMessageBox.Show("Account Number could not be changed", "Update", MessageBoxButtons.OK,
-                                             MessageBoxIcon.Error);
-                    }
+                    XtraMessageBox.Show("Account Number changed", "Update", MessageBoxButtons.OK,
+                                         MessageBoxIcon.Information);
+                    this.Dispose();
+                    this.Close();
                 } else {
                     XtraMessageBox.Show("Please select an Account Number before changing.", "Update", MessageBoxButtons.OK,
                                          MessageBoxIcon.Error);

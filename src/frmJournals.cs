@@ -138,6 +138,8 @@ namespace NorlaNo
                     bsJournalRecord.AddNew();
                     Records[0].TransactionDate = DateTime.Now;
                     Records[0].TransType = "Account";
+                    Records[0].Reference = "";
+                    Records[0].Description = "";
                 }    
                 
             }

@@ -339,8 +339,9 @@ namespace LimeAPI_MSVS2010
         // account (physical items), the item's cost account (other items) or the line's account,
         // and the tax accounts. A credit note posts the reverse of its kind of invoice. Physical
         // items leave stock on a client invoice and a supplier credit note (refused with 14001 when
-        // short; cost of sales against stock at their cost) and come in on a supplier invoice and a
-        // client credit note.
+        // short; cost of sales against stock at their cost) and come in on a supplier invoice. A
+        // client credit note posts only the client, sales and tax sides: its caller journals the
+        // cost and adds the stock back itself.
         private void ProcessDocument(XElement data, DocumentKind kind, string type)
         {
             var d = Document(data, kind, type);
@@ -383,16 +384,16 @@ namespace LimeAPI_MSVS2010
                     : physical(i) ? AccountOf(item, "control_account", "default_stock_account")
                     : AccountOf(item, "contra_account", "default_costofsale_account");
                 side(account, exclusive, !debitControl, description);
-                if (!physical(i))
+                if (!physical(i) || client && !invoice)
                     continue;
                 string stockAccount = AccountOf(item, "control_account", "default_stock_account");
                 string costAccount = AccountOf(item, "contra_account", "default_costofsale_account");
                 if (client)
                 {
-                    // Cost of sales at the stock's cost: out on an invoice, back in on a credit note.
-                    decimal cost = stockOut ? TakeStock(reference, quantity) : ReturnStock(reference, quantity, date);
-                    side(costAccount, cost, stockOut, description);
-                    side(stockAccount, cost, !stockOut, description);
+                    // Cost of sales at the stock's cost.
+                    decimal cost = TakeStock(reference, quantity);
+                    side(costAccount, cost, true, description);
+                    side(stockAccount, cost, false, description);
                 }
                 else if (stockOut)
                 {

@@ -290,17 +290,6 @@ namespace LimeAPI_MSVS2010
             return Math.Round(cost, 2);
         }
 
-        // Puts returned goods back at the average cost of the lots held (or the last purchase
-        // price when none is left) and returns their cost.
-        internal decimal ReturnStock(string itemCode, decimal quantity, DateTime date)
-        {
-            object price = Scalar("SELECT CASE WHEN sum(quantity) > 0 THEN sum(quantity * purchase_price) / sum(quantity) END FROM stock_items WHERE item_code = @p0", itemCode)
-                ?? Scalar("SELECT purchase_price FROM stock_items WHERE item_code = @p0 ORDER BY purchase_date DESC, id DESC LIMIT 1", itemCode);
-            decimal unit = price == null ? 0 : Convert.ToDecimal(price);
-            PutStock(itemCode, quantity, unit, date);
-            return Math.Round(quantity * unit, 2);
-        }
-
         internal void PutStock(string itemCode, decimal quantity, decimal price, DateTime date)
         {
             Exec("INSERT INTO stock_items (item_code, quantity, purchase_price, purchase_date) VALUES (@p0, @p1, @p2, @p3)", itemCode, quantity, price, date);

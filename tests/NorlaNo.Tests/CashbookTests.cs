@@ -201,6 +201,9 @@ namespace NorlaNo.Tests
                 ((DevExpress.XtraEditors.LookUpEdit)Find(form, "leEntity")).EditValue = client;
                 Assert.Equal(115f.ToString("N2"), Find(form, "txtUnallocated").Text);
                 Assert.Equal(id, Rows<DocumentProcessing.ClientInvoiceList>(form, "grdInvoices").Single().id);
+                // The invoice of 115 is listed at its exclusive amount, under that name.
+                Assert.Equal("Exclusive 100", View(form, "grdInvoices").Columns.Single(c => c.FieldName == "totalamount").Caption + " "
+                                              + Rows<DocumentProcessing.ClientInvoiceList>(form, "grdInvoices").Single().totalamount);
 
                 Find(form, "txtAmount").Text = "115";
                 Assert.Empty(Click(form, "btnAllocate"));

@@ -185,6 +185,8 @@ namespace NorlaNo.Tests
                 // Exclusive, tax, and the total worked out by the form.
                 Assert.Equal(new[] { 300f, 45f }, new[] { float.Parse(Find(invoice, "txtTotalAmount").Text), float.Parse(Find(invoice, "txtTotalTax").Text) });
                 Assert.Equal(345f.ToString("0.00"), Find(invoice, "txtTotal").Text);
+                // The list shows the same amount under the name the document gives it.
+                Assert.Equal(Find(invoice, "labelControl9").Text, View(list, "grdDocuments").Columns.Single(c => c.FieldName == "totalamount").Caption + ":");
             }
         }
 

@@ -122,7 +122,7 @@ namespace NorlaNo.Tests
         }
 
         [Fact]
-        public void ClientCreditNoteIsAddedListedAndProcessedBackIntoStock()
+        public void ClientCreditNoteIsAddedListedAndProcessedLeavingTheStockToItsCaller()
         {
             string client = NewClient(), item = NewItem(2);
             int err;
@@ -135,7 +135,7 @@ namespace NorlaNo.Tests
 
             Assert.True(DocumentProcessing.ProcessCreditNoteClient(LLConnection.GetConnection(), note.id, out err));
             Assert.Equal(115f, LedgerLine(Config.default_clientcontrol_account).CreditAmount);
-            Assert.Equal(3f, StockCount(item));
+            Assert.Equal(2f, StockCount(item));
             Assert.Empty(DocumentProcessing.ListCreditNoteFilter(LLConnection.GetConnection(), today, today, false, false, client));
         }
 

@@ -140,7 +140,6 @@ namespace NorlaNo.Tests
         [Fact]
         public void ClientCreditNoteIsPostedWithItsCostAndTheStockReturned()
         {
-            Sql("UPDATE AccConfig SET AutoProcess = 0");
             Masters();
             // The sold invoice the note refers to, posted earlier at cost 45.
             Sql("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, ClosedDate, Cancelled, IsWholesale, TransactionClosed, Posted, Notes) VALUES ({0}, {0}, {1}, 0, 0, 1, 1, '')", code, now);
@@ -148,11 +147,11 @@ namespace NorlaNo.Tests
             CreditNote();
             Run(MelvinixPostings.GetClientCreditNotesToPost);
             Assert.Equal(true, Scalar("SELECT Posted FROM CreditNoteHeader WHERE CreditNoteNumber = {0}", code + "C"));
-            // Added, not processed.
-            Assert.Equal("115.00/false", Books("SELECT total_inclusive || '/' || processed FROM credit_notes WHERE user_reference = @p0", code + "C"));
-            Assert.Equal(45m, Books("SELECT sum(debit) FROM transactions WHERE account_number = @p1 AND user_reference = @p0 AND document_type = 'JOURNAL'", code + "C",
-                                    Config.default_stock_account));
-            Assert.Equal(1m, Books("SELECT sum(quantity) FROM stock_items WHERE item_code = @p0 AND purchase_price = 40", Stock));
+            // Added and processed; the cost and the stock come back once, from the program's journal and stock return.
+            Assert.Equal("115.00/true", Books("SELECT total_inclusive || '/' || processed FROM credit_notes WHERE user_reference = @p0", code + "C"));
+            Assert.Equal("45.00/45.00", Books("SELECT sum(credit - debit) FILTER (WHERE account_number = @p1) || '/' || sum(debit - credit) FILTER (WHERE account_number = @p2) " +
+                                              "FROM transactions WHERE user_reference = @p0", code + "C", Config.default_costofsale_account, Config.default_stock_account));
+            Assert.Equal(1m, Books("SELECT sum(quantity) FROM stock_items WHERE item_code = @p0", Stock));
         }
 
         [Fact]

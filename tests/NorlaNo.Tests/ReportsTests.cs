@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using NorlaNo.Classes;
 using NorlaNo.Controls;
@@ -191,6 +192,61 @@ namespace NorlaNo.Tests
                     Call(form.ExpenseData, "bbtnViewGLAccount_ItemClick");
                 }
                 Assert.Contains(listed, t => t.Reference == reference && t.CreditAmount == 33.25f);
+            }
+        }
+
+        // "Change GL Account" on a detail line of the GL data: the account picked in the dialog and
+        // confirmed takes the line, and the view sums it under that account.
+        [Fact]
+        public void ChangeGLAccountMovesTheDetailLineToTheChosenAccount()
+        {
+            string reference = "CGA" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Post(DateTime.Today, "8200/000", "1000/000", 21.5, reference);
+            string target = GLAccounts.ListIncomeAccountsNameOnly(LLConnection.GetConnection()).First(a => a.GLAccountNo != "1000/000").GLAccountNo;
+
+            using (var form = Open())
+            {
+                Run(form, "tpGLData", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today);
+                var data = form.ExpenseData;
+                var rows = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
+                Field<GridView>(data, "gvSummary").FocusedRowHandle = rows.FindIndex(r => r.GLAccountNo == "1000/000");
+                var detail = Field<GridView>(data, "gvDetail");
+                data.GetType().GetField("DetailView", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, detail);
+                data.GetType().GetField("SelectedDetailRow", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(data, Enumerable.Range(0, rows.Single(r => r.GLAccountNo == "1000/000").GLTrans.Count).Single(i => (string)detail.GetRowCellValue(i, "Reference") == reference));
+
+                var answered = new List<string>();
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var boxes = Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm").ToList();
+                        foreach (Form box in boxes)
+                        {
+                            answered.Add(Field<string>(box, "msgbox_text"));
+                            box.DialogResult = DialogResult.Yes;
+                            box.Close();
+                        }
+                        var dialog = Application.OpenForms.OfType<frmChangeGLAccount>().FirstOrDefault(f => f.Visible);
+                        if (dialog == null || boxes.Any())
+                            return;
+                        // Picked and confirmed once; a dialog still open after that is closed.
+                        if (answered.Contains(dialog.Text))
+                        {
+                            dialog.DialogResult = DialogResult.Cancel;
+                            return;
+                        }
+                        answered.Add(dialog.Text);
+                        Field<LookUpEdit>(dialog, "leAccounts").SelectedText = target;
+                        dialog.BeginInvoke((MethodInvoker)dialog.btnChangeAcc.PerformClick);
+                    };
+                    timer.Start();
+                    Call(data, "bbtnChangeGLAcc_ItemClick");
+                }
+                Assert.Equal(new[] { "Change GL Account", "Continue to change Account Number?", "Account Number changed" }, answered);
+                var summary = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
+                Assert.Contains(summary.Single(r => r.GLAccountNo == target).GLTrans, t => t.Reference == reference);
+                Assert.DoesNotContain(summary.Single(r => r.GLAccountNo == "1000/000").GLTrans, t => t.Reference == reference);
             }
         }
 

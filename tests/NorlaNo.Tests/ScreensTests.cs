@@ -67,6 +67,26 @@ namespace NorlaNo.Tests
         }
 
         [Fact]
+        public void JournalIsPostedFromItsFirstLineWithNoReferenceTyped()
+        {
+            Sql("DELETE FROM ACCStoredData WHERE TType = 'Journals'");
+            using (var form = new frmJournals())
+            {
+                form.Show();
+                var view = Get<GridView>(form, "gvPayments");
+                view.SetRowCellValue(0, "Number", "3900/000");
+                view.SetRowCellValue(0, "Debit", 10.0);
+                Answer(form, "btnInsert_Click", EventArgs.Empty);
+                view.FocusedRowHandle = 1;
+                Line(view, 1, "8200/000", 0, 10);
+                Assert.Equal("The entries have been posted.", Answer(form, "btnPost_Click", EventArgs.Empty, DialogResult.Yes).Last());
+            }
+            string trace = Ledger("8200/000").Single().TraceNumber;
+            Assert.Contains(GLAccounts.ListTransactions(LLConnection.GetConnection(), DateTime.Today, DateTime.Today, "3900/000"),
+                            t => t.TraceNumber == trace && t.DebitAmount == 10 && t.Reference == "");
+        }
+
+        [Fact]
         public void UnpostedJournalIsStoredOnCloseAndRestoredOnTheNextOpen()
         {
             Sql("DELETE FROM ACCStoredData WHERE TType = 'Journals'");
