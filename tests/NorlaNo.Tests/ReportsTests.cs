@@ -246,7 +246,7 @@ namespace NorlaNo.Tests
                 Assert.Equal(new[] { "Change GL Account", "Continue to change Account Number?", "Account Number changed" }, answered);
                 var summary = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
                 Assert.Contains(summary.Single(r => r.GLAccountNo == target).GLTrans, t => t.Reference == reference);
-                Assert.DoesNotContain(summary.Single(r => r.GLAccountNo == "1000/000").GLTrans, t => t.Reference == reference);
+                Assert.DoesNotContain(summary.Where(r => r.GLAccountNo != target).SelectMany(r => r.GLTrans), t => t.Reference == reference);
             }
         }
 
