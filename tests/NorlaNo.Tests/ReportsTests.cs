@@ -209,11 +209,12 @@ namespace NorlaNo.Tests
                 Run(form, "tpGLData", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today);
                 var data = form.ExpenseData;
                 var rows = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
-                Field<GridView>(data, "gvSummary").FocusedRowHandle = rows.FindIndex(r => r.GLAccountNo == "1000/000");
+                int row = rows.FindIndex(r => r.GLAccountNo == "1000/000");
+                Field<GridView>(data, "gvSummary").FocusedRowHandle = row;
                 var detail = Field<GridView>(data, "gvDetail");
                 data.GetType().GetField("DetailView", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, detail);
                 data.GetType().GetField("SelectedDetailRow", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .SetValue(data, Enumerable.Range(0, rows.Single(r => r.GLAccountNo == "1000/000").GLTrans.Count).Single(i => (string)detail.GetRowCellValue(i, "Reference") == reference));
+                    .SetValue(data, Enumerable.Range(0, rows[row].GLTrans.Count).Single(i => (string)detail.GetRowCellValue(i, "Reference") == reference));
 
                 var answered = new List<string>();
                 using (var timer = new Timer { Interval = 100 })
