@@ -111,6 +111,7 @@ namespace NorlaNo {
 
                     XtraMessageBox.Show("Account Number changed", "Update", MessageBoxButtons.OK,
                                          MessageBoxIcon.Information);
+                    this.DialogResult = DialogResult.OK;
                     this.Dispose();
                     this.Close();
                 } else {

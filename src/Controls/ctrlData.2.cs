@@ -33,9 +33,10 @@ namespace NorlaNo.Controls
             // rather than the one from the previous call. AccType and pnlTop are not reset, so in
             // that case they keep their earlier values.
             ExpenseAccounts = new List<GLAccounts.GLExpenseAccountsList>();
-            // Stores a reference to the caller's list, not a copy, so later changes the caller
-            // makes to that list are seen through DetailListBackup.
+            // Stores references to the caller's lists, not copies, so later changes the caller
+            // makes to them are seen through DetailListBackup and DetailIncomeListBackup.
             DetailListBackup = DetailList;
+            DetailIncomeListBackup = IncomeList;
             // Each case loads the name list for its category into ExpenseAccounts, whatever the
             // category is. It also sets AccType, and only the text "Expense" opens the profit
             // section further down.

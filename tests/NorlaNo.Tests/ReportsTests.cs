@@ -195,21 +195,35 @@ namespace NorlaNo.Tests
             }
         }
 
-        // "Change GL Account" on a detail line of the GL data: the account picked in the dialog and
-        // confirmed takes the line, and the view sums it under that account.
+        // "Change GL Account" on a detail line of the expense GL data: the account picked in the
+        // dialog and confirmed takes the line, the view sums it under that account, the profit rows
+        // keep their sales, and the Reports window answers again once the dialog has gone.
         [Fact]
         public void ChangeGLAccountMovesTheDetailLineToTheChosenAccount()
         {
             string reference = "CGA" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            Post(DateTime.Today, "8200/000", "1000/000", 21.5, reference);
-            string target = GLAccounts.ListIncomeAccountsNameOnly(LLConnection.GetConnection()).First(a => a.GLAccountNo != "1000/000").GLAccountNo;
+            Post(DateTime.Today, "3150/000", "8200/000", 21.5, reference);
+            string target = "3900/000";
+            // A sale of the month in the stock system (already posted), for the Sales row.
+            using (var db = new LINQYearEndDataContext())
+            {
+                db.ExecuteCommand("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, ClosedDate, Cancelled, IsWholesale, TransactionClosed, Posted, Notes) " +
+                                  "VALUES ({0}, {0}, {1}, 0, 0, 1, 1, '')", reference, DateTime.Now);
+                db.ExecuteCommand("INSERT INTO InvoiceLine (InvoiceNumber, Description, Quantity, TAX, LastReceivedCost, Discounted_Total) VALUES ({0}, 'Drill', 1, 15, 40, 115)", reference);
+            }
 
             using (var form = Open())
             {
+                var page = Field<XtraTabPage>(form, "tpGLData");
+                Field<XtraTabControl>(form, "xtcReports").SelectedTabPage = page;
+                Application.DoEvents();
+                Field<RadioGroup>(page.Controls[0], "rgGLData").SelectedIndex = 1;
                 Run(form, "tpGLData", new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1), DateTime.Today);
                 var data = form.ExpenseData;
                 var rows = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
-                int row = rows.FindIndex(r => r.GLAccountNo == "1000/000");
+                int row = rows.FindIndex(r => r.GLAccountNo == "3150/000");
+                double sales = Field<List<Scripts.DataTransactionsSummaryNoDetail>>(data, "SumIncomeList").Single(r => r.GLAccountNo == "SALES").AmountMTotal;
+                Assert.True(sales >= 100);
                 Field<GridView>(data, "gvSummary").FocusedRowHandle = row;
                 var detail = Field<GridView>(data, "gvDetail");
                 data.GetType().GetField("DetailView", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, detail);
@@ -248,6 +262,8 @@ namespace NorlaNo.Tests
                 var summary = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
                 Assert.Contains(summary.Single(r => r.GLAccountNo == target).GLTrans, t => t.Reference == reference);
                 Assert.DoesNotContain(summary.Where(r => r.GLAccountNo != target).SelectMany(r => r.GLTrans), t => t.Reference == reference);
+                Assert.Equal(sales, Field<List<Scripts.DataTransactionsSummaryNoDetail>>(data, "SumIncomeList").Single(r => r.GLAccountNo == "SALES").AmountMTotal, 2);
+                Assert.True(form.Enabled);
             }
         }
 
