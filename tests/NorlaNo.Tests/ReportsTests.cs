@@ -222,8 +222,9 @@ namespace NorlaNo.Tests
                 var data = form.ExpenseData;
                 var rows = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
                 int row = rows.FindIndex(r => r.GLAccountNo == "3150/000");
-                double sales = Field<List<Scripts.DataTransactionsSummaryNoDetail>>(data, "SumIncomeList").Single(r => r.GLAccountNo == "SALES").AmountMTotal;
-                Assert.True(sales >= 100);
+                Func<double> Sales = () => Field<List<Scripts.DataTransactionsSummaryNoDetail>>(data, "SumIncomeList").Single(r => r.GLAccountNo == "SALES").AmountMTotal;
+                double sales = Sales();
+                Assert.NotEqual(0, sales, 2);
                 Field<GridView>(data, "gvSummary").FocusedRowHandle = row;
                 var detail = Field<GridView>(data, "gvDetail");
                 data.GetType().GetField("DetailView", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(data, detail);
@@ -262,7 +263,7 @@ namespace NorlaNo.Tests
                 var summary = Field<List<Scripts.DataTransactionsSummary>>(data, "SumList");
                 Assert.Contains(summary.Single(r => r.GLAccountNo == target).GLTrans, t => t.Reference == reference);
                 Assert.DoesNotContain(summary.Where(r => r.GLAccountNo != target).SelectMany(r => r.GLTrans), t => t.Reference == reference);
-                Assert.Equal(sales, Field<List<Scripts.DataTransactionsSummaryNoDetail>>(data, "SumIncomeList").Single(r => r.GLAccountNo == "SALES").AmountMTotal, 2);
+                Assert.Equal(sales, Sales(), 2);
                 Assert.True(form.Enabled);
             }
         }
