@@ -16,9 +16,11 @@ namespace NorlaNo.Classes
         {
             using (MemoryStream memory = new MemoryStream(FileData))
             {
-                FileStream stream = new FileStream(FileName, FileMode.Create, FileAccess.Write);
-                memory.WriteTo(stream);
-                stream.Close();
+                using (FileStream stream = new FileStream(FileName, FileMode.Create, FileAccess.Write))
+                {
+                    memory.WriteTo(stream);
+                    stream.Close();
+                }
                 memory.Close();
             }
            

@@ -21,9 +21,11 @@ namespace NorlaNo.Classes
         {
             using (MemoryStream mem = new MemoryStream(FileData))
             {
-                FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write);
-                mem.WriteTo(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write))
+                {
+                    mem.WriteTo(fs);
+                    fs.Close();
+                }
                 mem.Close();
             }
         }
