@@ -88,7 +88,7 @@ namespace NorlaNo.Classes
 
         public static List<ClientList> ListClients(LimeAPI_MSVS2010.LimeConnection connection)
         {
-            // Returned empty, not null, when the status is not 1000 or no client element is found.
+            // Returned empty, not null, when no client element is found; a status other than 1000 throws.
             List<ClientList> clients = new List<ClientList>();
             using (connection)
             {
@@ -109,6 +109,10 @@ namespace NorlaNo.Classes
                         clients.Add(k);
                     }
                     connection.Close();
+                }
+                else
+                {
+                    throw new InvalidOperationException("Request failed: " + Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription());
                 }
             }
 
@@ -132,14 +136,13 @@ namespace NorlaNo.Classes
         /// <param name="connection">LimeApi Connection</param>
         public static Client GetClient(LimeAPI_MSVS2010.LimeConnection connection, string clientcode)
         {
-            // Created up front, so when the status is not 1000 or the response holds no client
-            // element the caller gets a Client whose fields are all null, not a null reference.
+            // Created up front, so when the response holds no client element the caller gets a
+            // Client whose fields are all null, not a null reference; a status other than 1000 throws.
             Client k = new Client();
             using (connection)
             {
-                // clientcode is escaped but not trimmed, and the Replace then strips every
-                // backslash from the whole request, so a code such as A\B is sent as AB.
-                string xmlRequest = ("<request><function><name>GetClient</name><data><clientcode>"+SecurityElement.Escape(clientcode)+"</clientcode></data></function></request>").Replace("\\", String.Empty); ;
+                // clientcode is escaped but not trimmed, and sent as given, backslashes included.
+                string xmlRequest = "<request><function><name>GetClient</name><data><clientcode>"+SecurityElement.Escape(clientcode)+"</clientcode></data></function></request>";
                 LimeResult result = connection.SendRequest(xmlRequest, Convert.ToUInt32(xmlRequest.Length));
                 result.GetStatus();
                 if (1000 == result.GetStatus())
@@ -173,6 +176,10 @@ namespace NorlaNo.Classes
                         k.notes = (string)acc.Element("notes");
                     }
                     connection.Close();
+                }
+                else
+                {
+                    throw new InvalidOperationException("Request failed: " + Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription());
                 }
             }
 

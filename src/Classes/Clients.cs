@@ -125,7 +125,7 @@ namespace NorlaNo.Classes
         }
 
         /// <summary>
-        /// Returns an empty list when the request fails, the same as when there are no clients.
+        /// Throws InvalidOperationException when the request fails.
         /// </summary>
         public static List<ClientList> ListClients(LimeConnection connection)
         {
@@ -148,6 +148,7 @@ namespace NorlaNo.Classes
                 if (1000 != result.GetStatus())
                 {
                     ErrorMessage = "Request failed: " + Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();
+                    throw new InvalidOperationException(ErrorMessage);
 
                 }
                 else
@@ -178,8 +179,8 @@ namespace NorlaNo.Classes
         }
 
         /// <summary>
-        /// Returns a Client with every field null when the request fails or no client element comes
-        /// back.
+        /// Returns a Client with every field null when no client element comes back. Throws
+        /// InvalidOperationException when the request fails.
         /// </summary>
         public static Client GetClient(LimeConnection connection, string clientcode)
         {
@@ -193,15 +194,15 @@ namespace NorlaNo.Classes
                 LimeResult result;
                 // Unlike the other requests, clientcode is escaped but not trimmed.
                 string LimeRequest = "<request><function><name>GetClient</name><data><clientcode>" + SecurityElement.Escape(clientcode) + "</clientcode></data></function></request>";
-                // Backslashes are stripped after escaping, so a clientcode containing one is sent
-                // without it, e.g. A\1 goes out as A1.
-                string strRemoveQuotes = LimeRequest.Replace("\\", string.Empty);
+                // The escaped request is sent as built, so a clientcode keeps any backslashes.
+                string strRemoveQuotes = LimeRequest;
                 // function to get a client
                 result = connection.SendRequest(strRemoveQuotes, Convert.ToUInt32(strRemoveQuotes.Length));
                 int Status = result.GetStatus();
                 if (1000 != result.GetStatus())
                 {
                     ErrorMessage = "Request failed: " + Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();
+                    throw new InvalidOperationException(ErrorMessage);
 
                 }
                 else
