@@ -314,8 +314,7 @@ namespace NorlaNo.Classes
 
                 //check that the request executed successfully
                 int ResultStatus = Result.GetStatus();
-                // The result of the call is not reported back. The caller gets no signal of
-                // success or failure from this method.
+                // A status other than 1000 is reported to the caller as an exception.
                 String ResultDescription = Result.GetErrorDescription();
                 if (1000 == Result.GetStatus())
                 {
@@ -325,6 +324,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     String main = "Request failed: " + Convert.ToString(Result.GetStatus()) + " " + Result.GetErrorDescription();
+                    throw new InvalidOperationException(main);
                 }
                 connection.Close();
             }
@@ -641,7 +641,7 @@ namespace NorlaNo.Classes
                 String request = "<request><function><name>UpdateCompanyDetails</name><data><company>"
                 + "<name>" + SecurityElement.Escape(CI.name) + "</name>"
                 + "<registeredname>" + SecurityElement.Escape(CI.registeredname) + "</registeredname>"
-                + "<registrationnumber>" + SecurityElement.Escape(CI.registrationnumber).Replace("/", "&#x2F;") + "</registrationnumber>"
+                + "<registrationnumber>" + (SecurityElement.Escape(CI.registrationnumber) ?? "").Replace("/", "&#x2F;") + "</registrationnumber>"
                 + "<taxnumber>" + SecurityElement.Escape(CI.taxnumber) + "</taxnumber>"
                 + "<taxoffice>" + SecurityElement.Escape(CI.taxoffice) + "</taxoffice>"
                 + "<vatregistrationnumber>" + SecurityElement.Escape(CI.vatregistrationnumber) + "</vatregistrationnumber>"

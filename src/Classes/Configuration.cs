@@ -291,7 +291,7 @@ namespace NorlaNo.Classes
         /// Writes eleven default ledger account settings in one SetConfiguration request, pairing
         /// each trimmed argument with its setting name; Cust arguments map to the client settings
         /// and Supp arguments to the supplier settings, and Services goes to
-        /// default_services_rendered_account. Callers receive no status from this method.
+        /// default_services_rendered_account. A status other than 1000 throws InvalidOperationException.
         /// </summary>
         public static void SetAccountsConfiguration(LimeConnection connection, string SalesAccount, string CostOfSale,
             string Stock, string Tax, string CustControl, string CustDisc, string CustInt, string SuppControl, string SuppDisc, string SuppInt, string Services)
@@ -358,6 +358,7 @@ namespace NorlaNo.Classes
                 if (1000 != responseStr.GetStatus())
                 {
                     string Message = ("Request failed: " + Convert.ToString(responseStr.GetStatus()) + " " + responseStr.GetErrorDescription());
+                    throw new InvalidOperationException(Message);
                 }
                 else
                 {
@@ -571,13 +572,13 @@ namespace NorlaNo.Classes
             {
                 // Only three fields are escaped. An & in name or registeredname becomes &amp;, so
                 // "A & B" is sent as "A &amp; B". A / in registrationnumber becomes the character
-                // reference &#x2F;, which an XML parser reads back as /. Those three properties
-                // must be non-null because Replace is called on them; the rest are concatenated
-                // directly, and a null one becomes an empty element.
+                // reference &#x2F;, which an XML parser reads back as /. name and registeredname
+                // must be non-null because Replace is called on them; the rest, registrationnumber
+                // included, may be null and then become an empty element.
                 string LReq = "<request><function><name>UpdateCompanyDetails</name><data><company>"
                 + "<name>" + CI.name.Replace("&","&amp;") + "</name>"
                 + "<registeredname>" + CI.registeredname.Replace("&", "&amp;") + "</registeredname>"
-                + "<registrationnumber>" + CI.registrationnumber.Replace("/","&#x2F;") + "</registrationnumber>"
+                + "<registrationnumber>" + (CI.registrationnumber ?? "").Replace("/","&#x2F;") + "</registrationnumber>"
                 + "<taxnumber>" + CI.taxnumber + "</taxnumber>"
                 + "<taxoffice>" + CI.taxoffice + "</taxoffice>"
                 + "<vatregistrationnumber>" + CI.vatregistrationnumber + "</vatregistrationnumber>"

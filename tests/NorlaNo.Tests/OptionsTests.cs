@@ -151,8 +151,10 @@ namespace NorlaNo.Tests
                 bool added = company == null;
                 if (added)
                     db.Parameters.InsertOnSubmit(company = new Parameter { RegisteredName = "Test (Pty) Ltd", RegistrationNumber = "2001/000001/07" });
-                string old = company.TradingName;
+                string old = company.TradingName, number = company.RegistrationNumber;
                 company.TradingName = name;
+                // A company without a registration number is sent with an empty one.
+                company.RegistrationNumber = null;
                 db.SubmitChanges();
                 using (var form = Open())
                 {
@@ -164,6 +166,7 @@ namespace NorlaNo.Tests
                 if (added)
                     db.Parameters.DeleteOnSubmit(company);
                 company.TradingName = old;
+                company.RegistrationNumber = number;
                 db.SubmitChanges();
             }
             Configuration.UpdateCompanyDetails(LLConnection.GetConnection(), before);
