@@ -605,9 +605,9 @@ namespace NorlaNo.Classes
                 {
                     String limeResponse = limeResult.GetDataBuffer();
 
-                    // Only a reply without the text error is parsed for the invoice; any reply
-                    // containing it goes to the error branch below.
-                    if (limeResponse.Contains("error") == false)
+                    // Only a reply without an error element under a function element is parsed for
+                    // the invoice; any reply carrying one goes to the error branch below.
+                    if (XDocument.Parse(limeResponse).Descendants("function").Elements("error").Any() == false)
                     {
                         XDocument errorDoc = XDocument.Parse(limeResponse);
 
@@ -646,7 +646,7 @@ namespace NorlaNo.Classes
                         }
 
                         // Lines is created only on this success path, so it is non-null exactly
-                        // when the reply had no error text, and it is an empty list when the reply
+                        // when the reply had no error element, and it is an empty list when the reply
                         // held no item element.
                         header.Lines = new List<GetInvoiceLineClass>();
 
@@ -1219,7 +1219,7 @@ namespace NorlaNo.Classes
                 {
                     String limeResponse = limeResult.GetDataBuffer();
 
-                    if (limeResponse.Contains("error") == false)
+                    if (XDocument.Parse(limeResponse).Descendants("function").Elements("error").Any() == false)
                     {
                         XDocument errorDoc = XDocument.Parse(limeResponse);
 
@@ -1248,7 +1248,7 @@ namespace NorlaNo.Classes
                             header.note = (String)acc.Element("note");
                         }
 
-                        // Lines is created only when the reply had no error text, so it is
+                        // Lines is created only when the reply had no error element, so it is
                         // non-null exactly on this path.
                         header.Lines = new List<GetCreditNoteLineClass>();
 
@@ -1522,9 +1522,9 @@ namespace NorlaNo.Classes
                 {
                     String limeResponse = limeResult.GetDataBuffer();
 
-                    // Only a reply without the text error is parsed; any other reply leaves the
+                    // Only a reply without an error element is parsed; any other reply leaves the
                     // default header.
-                    if (limeResponse.Contains("error") == false)
+                    if (XDocument.Parse(limeResponse).Descendants("function").Elements("error").Any() == false)
                     {
                         XDocument errorDoc = XDocument.Parse(limeResponse);
 
@@ -2385,7 +2385,7 @@ namespace NorlaNo.Classes
                 {
                     String limeResponse = limeResult.GetDataBuffer();
 
-                    if (limeResponse.Contains("error") == false)
+                    if (XDocument.Parse(limeResponse).Descendants("function").Elements("error").Any() == false)
                     {
                         XDocument errorDoc = XDocument.Parse(limeResponse);
 
@@ -2413,7 +2413,7 @@ namespace NorlaNo.Classes
                             header.note = (String)acc.Element("note");
                         }
 
-                        // Lines is created only when the reply had no error text, so it is
+                        // Lines is created only when the reply had no error element, so it is
                         // non-null exactly on this path.
                         header.Lines = new List<GetSupplierCreditNoteLineClass>();
 
