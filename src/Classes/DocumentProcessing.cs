@@ -89,7 +89,7 @@ namespace NorlaNo.Classes
                                     "<reference>" + EscapeXml(InvoiceHeader.reference.Trim()) + "</reference>" +
                                     "<date>" + date + "</date>" +
                                     "<duedate>" + duedate + "</duedate>" +
-                                    "<discountpercentage>" + InvoiceHeader.discount.ToString() + "</discountpercentage>" +
+                                    "<discountpercentage>" + InvoiceHeader.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                                     "<physicaladdress1>" + EscapeXml(InvoiceHeader.physicaladdress1.Trim()) + "</physicaladdress1>" +
                                     "<physicaladdress2>" + EscapeXml(InvoiceHeader.physicaladdress2.Trim()) + "</physicaladdress2>" +
                                     "<physicaladdress3>" + EscapeXml(InvoiceHeader.physicaladdress3.Trim()) + "</physicaladdress3>" +
@@ -109,9 +109,9 @@ namespace NorlaNo.Classes
                         "<item>" +
                             "<itemcode>" + EscapeXml(line.itemcode.Trim()) + "</itemcode>" +
                             "<description>" + EscapeXml(line.description.Trim()) + "</description>" +
-                            "<quantity>" + line.quantity.ToString() + "</quantity>" +
-                            "<price>" + line.price.ToString() + "</price>" +
-                            "<discountpercentage>" + line.discount.ToString() + "</discountpercentage>" +
+                            "<quantity>" + line.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                            "<price>" + line.price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                            "<discountpercentage>" + line.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                             "<taxtype>" + EscapeXml(line.taxtype) + "</taxtype>" +
                             "<position>" + line.position.ToString() + "</position>" +
                             "<priceisinclusive>" + "false" + "</priceisinclusive>" +
@@ -507,7 +507,7 @@ namespace NorlaNo.Classes
             using (connection) //at the end of this will be an automatic call to connection.Dispose()
             {
                 // The allocation element holds only the invoice id and the amount; Amount is
-                // written with float.ToString and InvoiceID with Int32.ToString.
+                // written in the invariant culture and InvoiceID with Int32.ToString.
                 String RequestString =
                     "<request>" +
                         "<function>" +
@@ -515,7 +515,7 @@ namespace NorlaNo.Classes
                             "<data>" +
                                 "<receiptallocation>" +
                                     "<invoiceid>" + InvoiceID.ToString() + "</invoiceid>" +
-                                    "<amount>" + Amount.ToString() + "</amount>" +
+                                    "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>" +
                                 "</receiptallocation>" +
                             "</data>" +
                         "</function>" +
@@ -918,7 +918,7 @@ namespace NorlaNo.Classes
                                     "<clientcode>" + EscapeXml(CreditNoteHeader.clientcode.Trim()) + "</clientcode>" +
                                     "<reference>" + EscapeXml(CreditNoteHeader.reference.Trim()) + "</reference>" +
                                     "<date>" + date + "</date>" +
-                                    "<discount>" + CreditNoteHeader.discount.ToString() + "</discount>" +
+                                    "<discount>" + CreditNoteHeader.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discount>" +
                                     "<physicaladdress1>" + EscapeXml(CreditNoteHeader.physicaladdress1.Trim()) + "</physicaladdress1>" +
                                     "<physicaladdress2>" + EscapeXml(CreditNoteHeader.physicaladdress2.Trim()) + "</physicaladdress2>" +
                                     "<physicaladdress3>" + EscapeXml(CreditNoteHeader.physicaladdress3.Trim()) + "</physicaladdress3>" +
@@ -935,9 +935,9 @@ namespace NorlaNo.Classes
                         "<item>" +
                             "<itemcode>" + EscapeXml(line.itemcode.Trim()) + "</itemcode>" +
                             "<description>" + EscapeXml(line.description.Trim()) + "</description>" +
-                            "<quantity>" + line.quantity.ToString() + "</quantity>" +
-                            "<price>" + line.price.ToString() + "</price>" +
-                            "<discountpercentage>" + line.discount.ToString() + "</discountpercentage>" +
+                            "<quantity>" + line.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                            "<price>" + line.price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                            "<discountpercentage>" + line.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                             "<taxtype>" + EscapeXml(line.taxtype) + "</taxtype>" +
                             "<note>" + EscapeXml(line.note) + "</note>" +
                             "<priceisinclusive>" + "false" + "</priceisinclusive>" + 
@@ -1388,7 +1388,7 @@ namespace NorlaNo.Classes
                                     "<sourceinvoicenumber>" + EscapeXml(GRVHeader.reference.Trim()) + "</sourceinvoicenumber>" +
                                     "<date>" + date + "</date>" +
                                     "<duedate>" + duedate + "</duedate>" +
-                                    "<discountpercentage>" + GRVHeader.discount.ToString() + "</discountpercentage>" +
+                                    "<discountpercentage>" + GRVHeader.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                                     "<physicaladdress1>" + EscapeXml(GRVHeader.physicaladdress1.Trim()) + "</physicaladdress1>" +
                                     "<physicaladdress2>" + EscapeXml(GRVHeader.physicaladdress2.Trim()) + "</physicaladdress2>" +
                                     "<physicaladdress3>" + EscapeXml(GRVHeader.physicaladdress3.Trim()) + "</physicaladdress3>" +
@@ -1409,9 +1409,9 @@ namespace NorlaNo.Classes
                             "<item>" +
                                 "<accountnumber>" + EscapeXml(PublicVariables.MyConfiguration.default_services_rendered_account) + "</accountnumber>" +
                                 "<description>" + EscapeXml(line.description.Trim()) + "</description>" +
-                                "<quantity>" + line.quantity.ToString() + "</quantity>" +
-                                "<price>" + line.price.ToString() + "</price>" +
-                                "<discountpercentage>" + line.discount.ToString() + "</discountpercentage>" +
+                                "<quantity>" + line.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                                "<price>" + line.price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                                "<discountpercentage>" + line.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                                 "<taxtype>" + EscapeXml(line.taxtype) + "</taxtype>" +
                                 "<position>" + line.position.ToString() + "</position>" +
                                 "<priceisinclusive>" + "false" + "</priceisinclusive>" + 
@@ -1425,9 +1425,9 @@ namespace NorlaNo.Classes
                             "<item>" +
                                 "<itemcode>" + EscapeXml(line.itemcode.Trim()) + "</itemcode>" +
                                 "<description>" + EscapeXml(line.description.Trim()) + "</description>" +
-                                "<quantity>" + line.quantity.ToString() + "</quantity>" +
-                                "<price>" + line.price.ToString() + "</price>" +
-                                "<discountpercentage>" + line.discount.ToString() + "</discountpercentage>" +
+                                "<quantity>" + line.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                                "<price>" + line.price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                                "<discountpercentage>" + line.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                                 "<taxtype>" + EscapeXml(line.taxtype) + "</taxtype>" +
                                 "<position>" + line.position.ToString() + "</position>" +
                                 "<priceisinclusive>" + "false" + "</priceisinclusive>" +
@@ -2001,7 +2001,7 @@ namespace NorlaNo.Classes
                             "<data>" +
                                 "<paymentallocation>" +
                                     "<invoiceid>" + InvoiceID.ToString() + "</invoiceid>" +
-                                    "<amount>" + Amount.ToString() + "</amount>" +
+                                    "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>" +
                                 "</paymentallocation>" +
                             "</data>" +
                         "</function>" +
@@ -2089,7 +2089,7 @@ namespace NorlaNo.Classes
                                     "<suppliercode>" + EscapeXml(CreditNoteHeader.suppliercode.Trim()) + "</suppliercode>" +
                                     "<reference>" + EscapeXml(CreditNoteHeader.reference.Trim()) + "</reference>" +
                                     "<date>" + date + "</date>" +
-                                    "<discount>" + CreditNoteHeader.discount.ToString() + "</discount>" +
+                                    "<discount>" + CreditNoteHeader.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discount>" +
                                     "<physicaladdress1>" + EscapeXml(CreditNoteHeader.physicaladdress1.Trim()) + "</physicaladdress1>" +
                                     "<physicaladdress2>" + EscapeXml(CreditNoteHeader.physicaladdress2.Trim()) + "</physicaladdress2>" +
                                     "<physicaladdress3>" + EscapeXml(CreditNoteHeader.physicaladdress3.Trim()) + "</physicaladdress3>" +
@@ -2105,9 +2105,9 @@ namespace NorlaNo.Classes
                         "<item>" +
                             "<itemcode>" + EscapeXml(line.itemcode.Trim()) + "</itemcode>" +
                             "<description>" + EscapeXml(line.description.Trim()) + "</description>" +
-                            "<quantity>" + line.quantity.ToString() + "</quantity>" +
-                            "<price>" + line.price.ToString() + "</price>" +
-                            "<discountpercentage>" + line.discount.ToString() + "</discountpercentage>" +
+                            "<quantity>" + line.quantity.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                            "<price>" + line.price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                            "<discountpercentage>" + line.discount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                             "<taxtype>" + EscapeXml(line.taxtype) + "</taxtype>" +
                             "<note>" + EscapeXml(line.note) + "</note>" +
                             "<priceisinclusive>" + "false" + "</priceisinclusive>" + 

@@ -301,7 +301,7 @@ namespace NorlaNo.Classes
                 + @"<reference>" + EscapeXml(InvoiceHeader.reference.Trim()) + "</reference>"
                 + @"<date>" + date + "</date>"
                 + @"<duedate>" + duedate + "</duedate>"
-                + @"<discountpercentage>" + InvoiceHeader.discount + "</discountpercentage>"
+                + @"<discountpercentage>" + Convert.ToString(InvoiceHeader.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>"
                 + @"<physicaladdress1>" + EscapeXml(InvoiceHeader.physicaladdress1.Trim()) + "</physicaladdress1>"
                 + @"<physicaladdress2>" + EscapeXml(InvoiceHeader.physicaladdress2.Trim()) + "</physicaladdress2>"
                 + @"<physicaladdress3>" + EscapeXml(InvoiceHeader.physicaladdress3.Trim()) + "</physicaladdress3>"
@@ -318,9 +318,9 @@ namespace NorlaNo.Classes
                     // escaped but not trimmed.
                     string strLines = "<item><itemcode>"+EscapeXml(l.itemcode.Trim())+"</itemcode>" +
                         "<description>"+EscapeXml(l.description.Trim())+"</description>" +
-                        "<quantity>"+l.quantity+"</quantity>" +
-                        "<price>"+l.price+"</price>" +
-                        "<discountpercentage>"+l.discount+"</discountpercentage>" +
+                        "<quantity>"+Convert.ToString(l.quantity, System.Globalization.CultureInfo.InvariantCulture)+"</quantity>" +
+                        "<price>"+Convert.ToString(l.price, System.Globalization.CultureInfo.InvariantCulture)+"</price>" +
+                        "<discountpercentage>"+Convert.ToString(l.discount, System.Globalization.CultureInfo.InvariantCulture)+"</discountpercentage>" +
                         "<taxtype>"+EscapeXml(l.taxtype)+"</taxtype>" +
                         "<position>"+l.position+"</position>" +
                     "<priceisinclusive>false</priceisinclusive></item>";
@@ -623,11 +623,11 @@ namespace NorlaNo.Classes
 
             using (connection)
             {
-                // The amount is written with the float's default string form.
+                // The amount is written with the invariant culture's string form.
                 string strRequest = @"<request><function><name>AllocateInvoiceReceipts</name>" +
                 @"<data><receiptallocation>" +
                 @"<invoiceid>" + InvoiceID + "</invoiceid>"
-                + @"<amount>" + Amount + "</amount>"
+                + @"<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
                 + @"</receiptallocation></data></function></request>";
             
                 //Posting
@@ -699,7 +699,7 @@ namespace NorlaNo.Classes
                     string strTemp = result.GetDataBuffer();
                     // Lines is only created on this branch. A non-null Lines therefore means the
                     // invoice was read successfully.
-                    if (!(strTemp.Contains("error")))
+                    if (!XDocument.Parse(strTemp).Descendants("error").Any())
                     {
 
                         XDocument xDocxDoc = XDocument.Parse(strTemp);
@@ -911,7 +911,7 @@ namespace NorlaNo.Classes
                 @"<clientcode>" + EscapeXml(CreditNoteHeader.clientcode.Trim()) + "</clientcode>"
                 + @"<reference>" + EscapeXml(CreditNoteHeader.reference.Trim()) + "</reference>"
                 + @"<date>" + date + "</date>"
-                + @"<discount>" + CreditNoteHeader.discount + "</discount>"
+                + @"<discount>" + Convert.ToString(CreditNoteHeader.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discount>"
                 + @"<physicaladdress1>" + EscapeXml(CreditNoteHeader.physicaladdress1.Trim()) + "</physicaladdress1>"
                 + @"<physicaladdress2>" + EscapeXml(CreditNoteHeader.physicaladdress2.Trim()) + "</physicaladdress2>"
                 + @"<physicaladdress3>" + EscapeXml(CreditNoteHeader.physicaladdress3.Trim()) + "</physicaladdress3>"
@@ -926,9 +926,9 @@ namespace NorlaNo.Classes
                     // element.
                     string strLines = "<item><itemcode>" + EscapeXml(l.itemcode.Trim()) + "</itemcode>" +
                         "<description>" + EscapeXml(l.description.Trim()) + "</description>" +
-                        "<quantity>" + l.quantity + "</quantity>" +
-                        "<price>" + l.price + "</price>" +
-                        "<discountpercentage>" + l.discount + "</discountpercentage>" +
+                        "<quantity>" + Convert.ToString(l.quantity, System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                        "<price>" + Convert.ToString(l.price, System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                        "<discountpercentage>" + Convert.ToString(l.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                         "<taxtype>" + EscapeXml(l.taxtype) + "</taxtype>" +
                         "<note>" + EscapeXml(l.note) + "</note>" +
                     "<priceisinclusive>false</priceisinclusive></item>";
@@ -1133,7 +1133,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strTemp = result.GetDataBuffer();
-                    if (!(strTemp.Contains("error")))
+                    if (!XDocument.Parse(strTemp).Descendants("error").Any())
                     {
 
                         XDocument xDocxDoc = XDocument.Parse(strTemp);
@@ -1231,7 +1231,7 @@ namespace NorlaNo.Classes
                 + @"<sourceinvoicenumber>" + EscapeXml(GRVHeader.reference.Trim()) + "</sourceinvoicenumber>"
                 + @"<date>" + date + "</date>"
                 + @"<duedate>" + duedate + "</duedate>"
-                + @"<discountpercentage>" + GRVHeader.discount + "</discountpercentage>"
+                + @"<discountpercentage>" + Convert.ToString(GRVHeader.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>"
                 + @"<physicaladdress1>" + EscapeXml(GRVHeader.physicaladdress1.Trim()) + "</physicaladdress1>"
                 + @"<physicaladdress2>" + EscapeXml(GRVHeader.physicaladdress2.Trim()) + "</physicaladdress2>"
                 + @"<physicaladdress3>" + EscapeXml(GRVHeader.physicaladdress3.Trim()) + "</physicaladdress3>"
@@ -1251,9 +1251,9 @@ namespace NorlaNo.Classes
                         // from the configuration.
                         string strLines = "<item><accountnumber>"+ PublicVariables.MyConfiguration.default_services_rendered_account + "</accountnumber>" +
                         "<description>"+EscapeXml(l.description.Trim())+"</description>" +
-                        "<quantity>"+l.quantity+"</quantity>" +
-                        "<price>"+l.price+"</price>" +
-                        "<discountpercentage>"+l.discount+"</discountpercentage>" +
+                        "<quantity>"+Convert.ToString(l.quantity, System.Globalization.CultureInfo.InvariantCulture)+"</quantity>" +
+                        "<price>"+Convert.ToString(l.price, System.Globalization.CultureInfo.InvariantCulture)+"</price>" +
+                        "<discountpercentage>"+Convert.ToString(l.discount, System.Globalization.CultureInfo.InvariantCulture)+"</discountpercentage>" +
                         "<taxtype>"+EscapeXml(l.taxtype)+"</taxtype>" +
                         "<position>"+l.position+"</position>" +
                         "<priceisinclusive>false</priceisinclusive></item>";
@@ -1263,9 +1263,9 @@ namespace NorlaNo.Classes
                     {
                        string strLines2 = "<item><itemcode>" + EscapeXml(l.itemcode.Trim()) + "</itemcode>" +
                         "<description>" + EscapeXml(l.description.Trim()) + "</description>" +
-                        "<quantity>" + l.quantity + "</quantity>" +
-                        "<price>" + l.price + "</price>" +
-                        "<discountpercentage>" + l.discount + "</discountpercentage>" +
+                        "<quantity>" + Convert.ToString(l.quantity, System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                        "<price>" + Convert.ToString(l.price, System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                        "<discountpercentage>" + Convert.ToString(l.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                         "<taxtype>" + EscapeXml(l.taxtype) + "</taxtype>" +
                         "<position>" + l.position + "</position>" +
                         "<priceisinclusive>false</priceisinclusive></item>";
@@ -1345,7 +1345,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strTemp = result.GetDataBuffer();
-                    if (!(strTemp.Contains("error")))
+                    if (!XDocument.Parse(strTemp).Descendants("error").Any())
                     {
 
                         XDocument xDocxDoc = XDocument.Parse(strTemp);
@@ -1674,7 +1674,7 @@ namespace NorlaNo.Classes
                 string strRequest = @"<request><function><name>AllocateInvoicePayment</name>" +
                 @"<data><paymentallocation>" +
                 @"<invoiceid>" + InvoiceID + "</invoiceid>"
-                + @"<amount>" + Amount + "</amount>"
+                + @"<amount>" + Convert.ToString(Amount, System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
                 + @"</paymentallocation></data></function></request>";
 
 
@@ -1735,7 +1735,7 @@ namespace NorlaNo.Classes
                 @"<suppliercode>" + EscapeXml(CreditNoteHeader.suppliercode.Trim()) + "</suppliercode>"
                 + @"<reference>" + EscapeXml(CreditNoteHeader.reference.Trim()) + "</reference>"
                 + @"<date>" + date + "</date>"
-                + @"<discount>" + CreditNoteHeader.discount + "</discount>"
+                + @"<discount>" + Convert.ToString(CreditNoteHeader.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discount>"
                 + @"<physicaladdress1>" + EscapeXml(CreditNoteHeader.physicaladdress1.Trim()) + "</physicaladdress1>"
                 + @"<physicaladdress2>" + EscapeXml(CreditNoteHeader.physicaladdress2.Trim()) + "</physicaladdress2>"
                 + @"<physicaladdress3>" + EscapeXml(CreditNoteHeader.physicaladdress3.Trim()) + "</physicaladdress3>"
@@ -1752,9 +1752,9 @@ namespace NorlaNo.Classes
                     // null.
                     string strLines = "<item><itemcode>" + EscapeXml(l.itemcode.Trim()) + "</itemcode>" +
                         "<description>" + EscapeXml(l.description.Trim()) + "</description>" +
-                        "<quantity>" + l.quantity + "</quantity>" +
-                        "<price>" + l.price + "</price>" +
-                        "<discountpercentage>" + l.discount + "</discountpercentage>" +
+                        "<quantity>" + Convert.ToString(l.quantity, System.Globalization.CultureInfo.InvariantCulture) + "</quantity>" +
+                        "<price>" + Convert.ToString(l.price, System.Globalization.CultureInfo.InvariantCulture) + "</price>" +
+                        "<discountpercentage>" + Convert.ToString(l.discount, System.Globalization.CultureInfo.InvariantCulture) + "</discountpercentage>" +
                         "<taxtype>" + EscapeXml(l.taxtype) + "</taxtype>" +
                         "<note>" + EscapeXml(l.note) + "</note>" +
                         "<priceisinclusive>false</priceisinclusive></item>";
@@ -1960,7 +1960,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strTemp = result.GetDataBuffer();
-                    if (!(strTemp.Contains("error")))
+                    if (!XDocument.Parse(strTemp).Descendants("error").Any())
                     {
 
                         XDocument xDocxDoc = XDocument.Parse(strTemp);
