@@ -148,19 +148,18 @@ namespace NorlaNo.Classes
                             //Create Stock
                             using (LINQYearEndDataContext _db = new LINQYearEndDataContext())
                             {
-                                // First() throws when the part is not in Inventories. By then
-                                // AddCreditNoteClient has already succeeded but the note is not
-                                // yet marked posted, so it stays unposted in the stock database.
-                                string _InvGroup = _db.Inventories.Where(x => x.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper()).Select(x => x.InventoryGroup).First();
+                                // When the part is not in Inventories, the group is null and
+                                // the configured default cost-of-sale account is used below.
+                                string _InvGroup = _db.Inventories.Where(x => x.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper()).Select(x => x.InventoryGroup).FirstOrDefault();
                                 // Code1 is upper-cased but _InvGroup is not, so the group matches
                                 // only when it is stored in upper case. With no matching Codes row
-                                // the account stays null rather than "0", and the default below is
-                                // not used.
+                                // the account is null, and the default below is used as for "0".
                                 string _InvAccount = _db.Codes.Where(C => C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == _InvGroup).Select(C => C.CodeNo3).FirstOrDefault();
 
-                                // A CodeNo3 of "0" means the group has no account of its own, so
-                                // the configured default cost-of-sale account is used.
-                                if (_InvAccount == "0")
+                                // A CodeNo3 of "0", or no code row at all, means the group has no
+                                // account of its own, so the configured default cost-of-sale
+                                // account is used.
+                                if (_InvAccount == null || _InvAccount == "0")
                                 {
                                     _InvAccount = PublicVariables.MyConfiguration.default_costofsale_account;
                                 }
@@ -214,6 +213,7 @@ namespace NorlaNo.Classes
 
                         //Update Credit Note
                         FeroxPostings.UpdateCreditNotePosted(CNH.CreditNoteNumber.Trim()); //Posted
+                        _Ret = true;
 
                         //Post Credit
                         if (_AutoProcess)
@@ -478,10 +478,10 @@ namespace NorlaNo.Classes
                     List<CCVHeader> _SuppCCV = new List<CCVHeader>();
 
                     // CleanupSupplierCreditNotes has just cleared NULL text columns and NULL
-                    // Posted, and removed headers with no supplier. Only credit notes already
-                    // processed in the stock database and not yet posted are taken, from the
-                    // accounting start period on.
-                    _SuppCCV = linqdb.CCVHeaders.Where(I => I.Posted == false && I.CCVDate >= _FromDate && I.Processed == true).OrderBy(I => I.CCVNumber).ToList();
+                    // Posted. Only credit notes that have a supplier, are already processed in
+                    // the stock database and are not yet posted are taken, from the accounting
+                    // start period on.
+                    _SuppCCV = linqdb.CCVHeaders.Where(I => I.Posted == false && I.CCVDate >= _FromDate && I.Processed == true && I.SupplierNumber != null).OrderBy(I => I.CCVNumber).ToList();
 
                     foreach (CCVHeader item in _SuppCCV)
                     {
@@ -593,10 +593,6 @@ namespace NorlaNo.Classes
                     linqdb.ExecuteCommand("UPDATE CCVHeader SET SNotes = ''  WHERE SNotes IS NULL");
 
                     linqdb.ExecuteCommand("UPDATE CCVHeader SET Posted = 0  WHERE Posted IS NULL");
-
-                    // Credit notes with no supplier are deleted here, whereas GRVs with no
-                    // supplier code are kept and marked posted.
-                    linqdb.ExecuteCommand("DELETE FROM CCVHeader  WHERE SupplierNumber IS NULL");
                 }
             }
             catch (Exception)
