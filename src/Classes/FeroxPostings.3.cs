@@ -35,6 +35,8 @@ namespace NorlaNo.Classes
             // This pass takes unposted entries dated before the period start. GetSuppOtherJournals
             // takes those on or after it.
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             var SPayments = new List<SupplierPayments>();
 
             try
@@ -56,9 +58,9 @@ namespace NorlaNo.Classes
                                      DispNo = x.Reference.Trim(),
                                      TransType = "Supplier",
                                      TaxType =                                 //TaxType
-                                             x.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14",
+                                             x.JournalDate >= VatCutOver ? "VAT" : "VAT14",
                                      PaymentType = P.PaymentMethod,                       //PaymentType
-                                     AmountExcl = x.Amount > 0 ? (float)(Convert.ToDecimal(x.Amount) / ((x.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 15 : 0) / 100 + 1)) : 0f,
+                                     AmountExcl = x.Amount > 0 ? (float)(Convert.ToDecimal(x.Amount) / ((x.JournalDate >= VatCutOver ? 15m : 14m) / 100 + 1)) : 0f,
                                      AmountIncl = (float)x.Amount
                                  }).ToList();
 
@@ -129,6 +131,8 @@ namespace NorlaNo.Classes
         public static void GetSuppOtherJournals()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             var sJournals = new List<SupplierJournal>();
 
             try
@@ -177,13 +181,12 @@ namespace NorlaNo.Classes
                     var bankacc = new List<BankAccounts.BankAccountList>();
                     bankacc = BankAccounts.ListBankAccounts(LLConnection.GetConnection());
 
-                    // First throws if no default account exists, or if a configured cash, credit
-                    // EFT or EFT name has no match. The outer catch then stops the run before any
-                    // journal is posted.
-                    string DefaultAccnt = bankacc.Where(x => x.Default == true).Select(x => x.AccountNumber).First();
-                    string CashAcc = bankacc.Where(x => x.Name.Trim() == ACFG.CashBankAccount.Trim()).Select(x => x.AccountNumber).First();
-                    string CrEftAcc = bankacc.Where(x => x.Name.Trim() == ACFG.CreditEFTBankAccount.Trim()).Select(x => x.AccountNumber).First();
-                    string EftAcc = bankacc.Where(x => x.Name.Trim() == ACFG.EFTBankAccount.Trim()).Select(x => x.AccountNumber).First();
+                    // Each lookup gives null if no default account exists, or if a configured cash,
+                    // credit EFT or EFT name has no match.
+                    string DefaultAccnt = bankacc.Where(x => x.Default == true).Select(x => x.AccountNumber).FirstOrDefault();
+                    string CashAcc = bankacc.Where(x => x.Name.Trim() == ACFG.CashBankAccount.Trim()).Select(x => x.AccountNumber).FirstOrDefault();
+                    string CrEftAcc = bankacc.Where(x => x.Name.Trim() == ACFG.CreditEFTBankAccount.Trim()).Select(x => x.AccountNumber).FirstOrDefault();
+                    string EftAcc = bankacc.Where(x => x.Name.Trim() == ACFG.EFTBankAccount.Trim()).Select(x => x.AccountNumber).FirstOrDefault();
 
                     foreach (SupplierJournal sup in sJournals)
                     {
@@ -239,10 +242,9 @@ namespace NorlaNo.Classes
                                         decimal VATPer = AccGeneral.GetVatPercentage();
 
                                         // The rate comes from the journal date, not from the
-                                        // stored percentage. Dates on or after the cut-over string
-                                        // get 15, and earlier ones get 14. A journal at exactly
-                                        // midnight on the cut-over day still gets 14.
-                                        if (sup.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01"))
+                                        // stored percentage. Dates on or after the cut-over day
+                                        // get 15, and earlier ones get 14.
+                                        if (sup.JournalDate >= VatCutOver)
                                         {
                                             VATPer = 15;
                                         }
@@ -343,8 +345,11 @@ namespace NorlaNo.Classes
                                     }
                                 }
                             }
-                            catch (Exception)
-                            { // ignored 
+                            catch (Exception ex)
+                            {
+                                _loging.Log(DateTime.Now, ferox.PubClass.PUserName, FeroxDataLib.AuditTrail.FunctionType.Add, FeroxDataLib.AuditTrail.ActionType.Exeption,
+                                                    sup.Reference, FeroxDataLib.AuditTrail.ObjectType.Invoice, ex.Message, "", "", "Acc supp Journal");
+                                XtraMessageBox.Show(ex.ToString());
                             }
 
 

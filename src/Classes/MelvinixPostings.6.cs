@@ -48,6 +48,8 @@ namespace NorlaNo.Classes
         public static void GetSupplierBBF()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<SupplierPayments> Payments = new List<SupplierPayments>();
 
             try
@@ -76,10 +78,10 @@ namespace NorlaNo.Classes
                         SuppName = RemoveSpecialChars( h.P.SupplierName),
                         DispNo = h.J.Reference.Trim(),
                         TransType = "Supplier",
-                        TaxType = h.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14",
+                        TaxType = h.J.JournalDate >= VatCutOver ? "VAT" : "VAT14",
                         PaymentType = h.P.PaymentMethod,
                         AmountExcl = h.J.Amount > 0 ? (float)((Convert.ToDecimal(h.J.Amount)) /
-                        ((h.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 0.15m : 0) + 1)) : 0f,
+                        ((h.J.JournalDate >= VatCutOver ? 0.15m : 0.14m) + 1)) : 0f,
                         AmountIncl = (float)h.J.Amount
                     }).ToList();
 
@@ -145,6 +147,8 @@ namespace NorlaNo.Classes
         public static void GetSuppOtherJournals()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
      
             List<SupplierJournal> lstSJ = new List<SupplierJournal>();
 
@@ -177,10 +181,10 @@ namespace NorlaNo.Classes
                     // Each lookup uses First, so a missing default bank, or a config account name
                     // absent from the bank list, throws before any journal is touched, and the
                     // outer catch reports it.
-                    string BankAcc = lstBankAccs.Where(x => x.Default == true).Select(x => x.AccountNumber).First();
-                    string CashAcc = lstBankAccs.Where(x => x.Name.Trim() == ACFG.CashBankAccount.Trim()).Select(x => x.AccountNumber).First();
-                    string CrCardAcc = lstBankAccs.Where(x => x.Name.Trim() == ACFG.CreditEFTBankAccount.Trim()).Select(x => x.AccountNumber).First();
-                    string DebCardAcc = lstBankAccs.Where(x => x.Name.Trim() == ACFG.EFTBankAccount.Trim()).Select(x => x.AccountNumber).First();
+                    string BankAcc = lstBankAccs.Where(x => x.Default == true).Select(x => x.AccountNumber).FirstOrDefault();
+                    string CashAcc = lstBankAccs.Where(x => x.Name.Trim() == ACFG.CashBankAccount.Trim()).Select(x => x.AccountNumber).FirstOrDefault();
+                    string CrCardAcc = lstBankAccs.Where(x => x.Name.Trim() == ACFG.CreditEFTBankAccount.Trim()).Select(x => x.AccountNumber).FirstOrDefault();
+                    string DebCardAcc = lstBankAccs.Where(x => x.Name.Trim() == ACFG.EFTBankAccount.Trim()).Select(x => x.AccountNumber).FirstOrDefault();
 
                     foreach (var dg in SJournals)
                     {
@@ -239,7 +243,7 @@ namespace NorlaNo.Classes
 
                                         // The rate is set from the journal date: 15 on or after
                                         // the cutoff in the code, 14 before it.
-                                        _VatPercentage = dg.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 15 : 14;
+                                        _VatPercentage = dg.JournalDate >= VatCutOver ? 15 : 14;
 
                                         string _VATAccno = GetVATAccountNumber();
 
@@ -335,7 +339,12 @@ namespace NorlaNo.Classes
 
 
                                 }
-                                catch (Exception) { }
+                                catch (Exception ex)
+                                {
+                                    _loging.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.ACCOUNT, AuditTrail.ActionType.ADDED, dg.Reference, AuditTrail.ObjectType.AccountingAdmin,
+                                   ex.Message, "", "", "Acc supp Journal", null);
+                                    DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString());
+                                }
                             }
                         }
 
