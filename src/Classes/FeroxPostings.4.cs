@@ -372,8 +372,8 @@ namespace NorlaNo.Classes {
                               where x.ID == RecID
                               select x).FirstOrDefault();
                     // The header is saved before its lines. If the second SubmitChanges fails, the
-                    // header stays Posted while its lines do not. The empty catch hides that
-                    // failure, and also hides a missing header.
+                    // header stays Posted while its lines do not. Any failure, including a missing
+                    // header, is shown to the user.
                     SH.Posted = true;
                     dbl.SubmitChanges();
 
@@ -386,7 +386,8 @@ namespace NorlaNo.Classes {
                     }
                     dbl.SubmitChanges();
                 }
-            } catch (Exception) {
+            } catch (Exception exc) {
+                XtraMessageBox.Show(exc.ToString());
             }
         }
         #endregion Suppliers Invoices
@@ -498,7 +499,7 @@ namespace NorlaNo.Classes {
                               where x.ID == RecID
                               select x).FirstOrDefault();
                     // As with invoices, the header and its lines are saved in two separate
-                    // submits, and any exception is swallowed.
+                    // submits, and any exception is shown to the user.
                     SH.Posted = true;
                     dbl.SubmitChanges();
 
@@ -511,7 +512,8 @@ namespace NorlaNo.Classes {
                     }
                     dbl.SubmitChanges();
                 }
-            } catch (Exception) {
+            } catch (Exception exc) {
+                XtraMessageBox.Show(exc.ToString());
             }
         }
 
@@ -523,11 +525,12 @@ namespace NorlaNo.Classes {
         /// <param name="BBFDate"></param>
         public static void CustomersProcessBBF(DateTime BBFDate) {
             var ListCust = new List<FeroxDataLib.Customers.CustList>(); // Retreve Valid Customer accounts only 
-            var dbl = new AccoutingLINQDataContext();
             var ACCC = new AccConfig();
-            // Takes the first config row. If there is no row, reading SuspenseAccount throws, and
-            // nothing in this method catches it.
-            ACCC = dbl.AccConfigs.FirstOrDefault();
+            using (var dbl = new AccoutingLINQDataContext()) {
+                // Takes the first config row. If there is no row, reading SuspenseAccount throws, and
+                // nothing in this method catches it.
+                ACCC = dbl.AccConfigs.FirstOrDefault();
+            }
             var SuspenseAccNumber = ACCC.SuspenseAccount;
             // The passed-in date is overwritten, so every brought-forward entry is dated with the
             // configured initial date.
@@ -594,9 +597,10 @@ namespace NorlaNo.Classes {
         /// <param name="BBFDate"></param>
         public static void SuppliersProcessBBF(DateTime BBFDate) {
             var ListSupp = new List<FeroxDataLib.SupplierLINQ.SuppNameList>();
-            var dbl = new AccoutingLINQDataContext();
             var ACCC = new AccConfig();
-            ACCC = dbl.AccConfigs.FirstOrDefault();
+            using (var dbl = new AccoutingLINQDataContext()) {
+                ACCC = dbl.AccConfigs.FirstOrDefault();
+            }
             var SuspenseAccNumber = ACCC.SuspenseAccount;
             // As with customers, the posting date comes from the configured initial date rather
             // than from the argument.
