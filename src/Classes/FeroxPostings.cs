@@ -129,9 +129,8 @@ namespace NorlaNo.Classes
                                 creditNoteLineClass.taxtype = TaxType;
                                 creditNoteLineClass.note = "";
                                 creditNoteLineClass.isService = InventoryDLLINQ.IsNonStockInvItem(invoiceLine.PartNumber.Trim().ToUpper());
-                                // Calling .Value throws if LastReceivedCost is null, and that
-                                // aborts the rest of the run. The invoice lines use ?? 0 instead.
-                                creditNoteLineClass.lrc = (float)invoiceLine.LastReceivedCost.Value;
+                                // A null LastReceivedCost is sent as 0, as on the invoice lines.
+                                creditNoteLineClass.lrc = (float)(invoiceLine.LastReceivedCost ?? 0);
                                 list4.Add(creditNoteLineClass);
                             }
                             int id = 0;
@@ -219,13 +218,12 @@ namespace NorlaNo.Classes
                                                     invGroup = "*";
                                                 }
                                                 // The group's cost account comes from CodeNo3. The
-                                                // literal "0" means the default cost-of-sale account
-                                                // is used. A missing code row gives null, which is
-                                                // passed on as the account number.
+                                                // literal "0", or a missing code row (null), means
+                                                // the default cost-of-sale account is used.
                                                 string codeNo3 = Enumerable.FirstOrDefault<string>(from C in yearEndDataContext2.Codes
                                                                                                    where C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == invGroup
                                                                                                    select C.CodeNo3);
-                                                string codeNo = (codeNo3 == "0") ? PublicVariables.MyConfiguration.default_costofsale_account : codeNo3;
+                                                string codeNo = (codeNo3 == null || codeNo3 == "0") ? PublicVariables.MyConfiguration.default_costofsale_account : codeNo3;
                                                 List<Transactions.JournalRecord> list6 = new List<Transactions.JournalRecord>();
                                                 // For stock lines, the returned goods move back out
                                                 // of cost of sale and into stock. Credit and debit
@@ -327,9 +325,9 @@ namespace NorlaNo.Classes
                                 num4++;
                                 list9.Add(InvLine);
                             }
-                            // With no positive lines, no invoice is added and the sale is still
-                            // marked posted. A returns-only exchange is therefore not picked up
-                            // again.
+                            // With no positive lines, no invoice is added and the sale is marked
+                            // posted once its credit note was added. Such a returns-only exchange
+                            // is therefore not picked up again.
                             if (list9.Count > 0)
                             {
                                 int num5 = 0;
@@ -345,9 +343,10 @@ namespace NorlaNo.Classes
                                         List<DocumentProcessing.ClientInvoiceList> list10 = new List<DocumentProcessing.ClientInvoiceList>();
                                         // This lists the customer's unprocessed invoices dated
                                         // today. Every invoice returned is processed, and the
-                                        // service journals from this sale's lines are added after
-                                        // each one that succeeds.
+                                        // service journals from this sale's lines are added once,
+                                        // after the first one that succeeds.
                                         list10 = DocumentProcessing.ListClientInvoicesFilter(LLConnection.GetConnection(), DateTime.Now, DateTime.Now, false, false, false, invoiceHeader.CustomerNumber);
+                                        bool serviceJournalsAdded = false;
                                         foreach (DocumentProcessing.ClientInvoiceList clientInvoiceList in list10)
                                         {
                                             int num6 = 0;
@@ -355,7 +354,11 @@ namespace NorlaNo.Classes
                                             System.Threading.Thread.Sleep(500);
                                             if (flag7)
                                             {
-                                                AddInvoiceServiceItemJournals(invoiceHeaderClass, list9);
+                                                if (!serviceJournalsAdded)
+                                                {
+                                                    AddInvoiceServiceItemJournals(invoiceHeaderClass, list9);
+                                                    serviceJournalsAdded = true;
+                                                }
                                             }
                                             else
                                             {
@@ -372,9 +375,10 @@ namespace NorlaNo.Classes
                                                         int num7 = 0;
                                                         bool flag9 = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), clientInvoiceList.id, out num7);
                                                         System.Threading.Thread.Sleep(500);
-                                                        if (flag9)
+                                                        if (flag9 && !serviceJournalsAdded)
                                                         {
                                                             AddInvoiceServiceItemJournals(invoiceHeaderClass, list9);
+                                                            serviceJournalsAdded = true;
                                                         }
                                                     }
                                                 }
@@ -395,7 +399,7 @@ namespace NorlaNo.Classes
                                     }
                                 }
                             }
-                            else
+                            else if (flag || list4.Count == 0)
                             {
                                 UpdateCustInvoicePosted(invoiceHeader.InvoiceNumber.Trim());
                             }
@@ -463,8 +467,9 @@ namespace NorlaNo.Classes
                                         // The list covers the past year, so older unprocessed
                                         // invoices for this customer are processed in the same
                                         // pass. Service journals from this sale's lines are added
-                                        // after each one that succeeds.
+                                        // once, after the first one that succeeds.
                                         list13 = DocumentProcessing.ListClientInvoicesFilter(LLConnection.GetConnection(), DateTime.Now.AddYears(-1), DateTime.Now, false, false, false, invoiceHeader.CustomerNumber);
+                                        bool serviceJournalsAdded = false;
                                         foreach (DocumentProcessing.ClientInvoiceList clientInvoiceList in list13)
                                         {
                                             int num11 = 0;
@@ -472,7 +477,11 @@ namespace NorlaNo.Classes
                                             System.Threading.Thread.Sleep(500);
                                             if (flag11)
                                             {
-                                                AddInvoiceServiceItemJournals(invoiceHeaderClass, list12);
+                                                if (!serviceJournalsAdded)
+                                                {
+                                                    AddInvoiceServiceItemJournals(invoiceHeaderClass, list12);
+                                                    serviceJournalsAdded = true;
+                                                }
                                             }
                                             else
                                             {
@@ -485,9 +494,10 @@ namespace NorlaNo.Classes
                                                         int num12 = 0;
                                                         bool flag13 = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), clientInvoiceList.id, out num12);
                                                         System.Threading.Thread.Sleep(500);
-                                                        if (flag13)
+                                                        if (flag13 && !serviceJournalsAdded)
                                                         {
                                                             AddInvoiceServiceItemJournals(invoiceHeaderClass, list12);
+                                                            serviceJournalsAdded = true;
                                                         }
                                                     }
                                                 }
