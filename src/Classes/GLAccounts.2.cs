@@ -455,10 +455,13 @@ namespace NorlaNo.Classes
                 if (status != 1000)
                 {                    
                     string strError = "Request failed: " + System.Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();                   
+                    DevExpress.XtraEditors.XtraMessageBox.Show(strError);
                 }
                 else
                 {
                     var dataReturn = result.GetDataBuffer();                    
+                    if (dataReturn.Contains("error"))
+                        DevExpress.XtraEditors.XtraMessageBox.Show("The Account Type could not be added.", "Add Account Type", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
 
                 connection.Close();
@@ -539,11 +542,13 @@ namespace NorlaNo.Classes
                 if (status != 1000)
                 {                   
                     string strError = "Request failed: " + System.Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();                    
+                    DevExpress.XtraEditors.XtraMessageBox.Show(strError);
                 }
                 else
                 {
                     var dataReturn = result.GetDataBuffer();
-
+                    if (dataReturn.Contains("error"))
+                        DevExpress.XtraEditors.XtraMessageBox.Show("The Account could not be updated.", "Update Account", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
 
                 connection.Close();
@@ -970,7 +975,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListExpenseAccounts(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
@@ -998,7 +1003,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListAllAccounts(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
@@ -1020,7 +1025,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListIncomeAccountsNameOnly(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
@@ -1046,7 +1051,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListExpenseAccountsNameOnly(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
@@ -1070,7 +1075,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListAssetAccountsNameOnly(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
@@ -1094,7 +1099,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListLiabilityAccountsNameOnly(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
@@ -1118,7 +1123,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListEquityAccountsNameOnly(LimeConnection connection)
         {
             var accounts = new List<GLMainAccounts>();
-            accounts = ListAccounts(Classes.LLConnection.GetConnection());
+            accounts = ListAccounts(connection);
 
             var retVar = new List<GLExpenseAccountsList>();
 
