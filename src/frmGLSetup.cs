@@ -104,7 +104,7 @@ namespace NorlaNo
         }
 
         /// <summary>
-        /// UpdateAccount tells nothing of the outcome, so the reloaded list is what shows it.
+        /// UpdateAccount shows a message when the update fails; the reloaded list shows the result.
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {

@@ -4,7 +4,7 @@
  * treats only status 1000 as success, and parses the reply with LINQ to XML. On any other status
  * it returns an empty or default result. Each of these methods wraps the connection it is given in
  * a using block, so the caller must supply a fresh connection for every call. Many helpers call
- * ListAccounts on a connection from LLConnection.GetConnection() and then filter or reshape that
+ * ListAccounts on the connection they are given and then filter or reshape that
  * number-sorted list; GetGLAccounts turns it into ID/ParentID rows for a tree.
  * GetTransactionDocumentType works apart from the service and queries the local database through
  * LINQ to SQL.
@@ -341,8 +341,8 @@ namespace NorlaNo.Classes
 
         /// <summary>
         /// Creates an account type from three trimmed, XML-escaped values. A null argument throws
-        /// NullReferenceException at Trim before anything is sent, and nothing about the outcome is
-        /// returned.
+        /// NullReferenceException at Trim before anything is sent. A failure is shown in a message box;
+        /// nothing about the outcome is returned.
         /// </summary>
         public static void AddAccountType(LimeConnection connection, string name, string Description, string FinCategory)
         {
@@ -363,10 +363,15 @@ namespace NorlaNo.Classes
                 if (result.GetStatus() != 1000)
                 {
                     string temp = "Request failed: " + (Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription());
+                    XtraMessageBox.Show(temp);
                 }
                 else
                 {
                     string buffer = result.GetDataBuffer();
+                    if (buffer.Contains("error"))
+                    {
+                        XtraMessageBox.Show("The Account Type could not be added.", "Add Account Type", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
                 // Closes explicitly; the using block then disposes the same connection on exit.
@@ -439,7 +444,7 @@ namespace NorlaNo.Classes
 
         /// <summary>
         /// Sends an update for one account, identified by number, with a new name and report
-        /// category; it returns nothing to the caller.
+        /// category; a failure is shown in a message box and nothing is returned to the caller.
         /// </summary>
         public static void UpdateAccount(LimeConnection connection, string number, string name, string reportcategory)
         {
@@ -462,10 +467,15 @@ namespace NorlaNo.Classes
                 if (result.GetStatus() != 1000)
                 {
                     string temp = "Request failed: " + (Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription());
+                    XtraMessageBox.Show(temp);
                 }
                 else
                 {
                     string buffer = result.GetDataBuffer();
+                    if (buffer.Contains("error"))
+                    {
+                        XtraMessageBox.Show("The Account could not be updated.", "Update Account", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
 
                 connection.Close();
@@ -961,9 +971,8 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListExpenseAccounts(LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            // The account list comes from ListAccounts on a connection from
-            // LLConnection.GetConnection().
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            // The account list comes from ListAccounts on the given connection.
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 
@@ -991,7 +1000,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListAllAccounts(LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 
@@ -1012,7 +1021,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListIncomeAccountsNameOnly (LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 
@@ -1038,7 +1047,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListExpenseAccountsNameOnly(LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 
@@ -1062,7 +1071,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListAssetAccountsNameOnly(LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 
@@ -1086,7 +1095,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListLiabilityAccountsNameOnly(LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 
@@ -1110,7 +1119,7 @@ namespace NorlaNo.Classes
         public static List<GLExpenseAccountsList> ListEquityAccountsNameOnly(LimeConnection connection)
         {
             List<GLMainAccounts> AccountList = new List<GLMainAccounts>();
-            AccountList = ListAccounts(LLConnection.GetConnection());
+            AccountList = ListAccounts(connection);
 
             List<GLExpenseAccountsList> ExpenseList = new List<GLExpenseAccountsList>();
 

@@ -83,6 +83,11 @@ namespace NorlaNo.Tests
                 Get<TextEdit>(form, "txtAccountName").Text = "";
                 Assert.Equal(new[] { "Please enter an Account Number and Name." }, Click(form, "btnUpdate_Click"));
                 Assert.Equal("Sales", GLAccounts.ListAccounts(LLConnection.GetConnection()).Single(a => a.GLAccountNo == "1000/000").GLAccountName);
+
+                // An account number that is not in the chart cannot be updated, and says so.
+                Get<TextEdit>(form, "txtAccountNo").Text = "7991/002";
+                Get<TextEdit>(form, "txtAccountName").Text = "MSTEST No such account";
+                Assert.Equal(new[] { "The Account could not be updated." }, Click(form, "btnUpdate_Click"));
             }
         }
 
