@@ -3,6 +3,7 @@ using MelvinixDataLib;
 using LimeAPI_MSVS2010;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Security;
 using System.Xml.Linq;
@@ -69,7 +70,7 @@ namespace NorlaNo.Classes
                                  "<active>" + active.ToString().ToLower() + "</active>" +
                                  "<taxonpurchase>" + SecurityElement.Escape(taxonpurchase.Trim()) + "</taxonpurchase>" +
                                  "<taxonsale>" + SecurityElement.Escape(taxonsale.Trim()) + "</taxonsale>" +
-                                 "<sellingprice>" + sellingprice + "</sellingprice>" +
+                                 "<sellingprice>" + sellingprice.ToString(CultureInfo.InvariantCulture) + "</sellingprice>" +
                                  "<supplier>" + SecurityElement.Escape(supplier.Trim()) + "</supplier>" +
                                  "<barcode>" + SecurityElement.Escape(barcode.Trim()) + "</barcode>" +
                                  "<controlaccount>" + SecurityElement.Escape(controlaccount.Trim()) + "</controlaccount>" +
@@ -141,8 +142,8 @@ namespace NorlaNo.Classes
                 string request = "<request><function><name>AddStock</name><data><stock>" +
                                      "<date>" + StockDate1 + "</date>" +
                                      "<itemcode>" + SecurityElement.Escape(code.Trim()) + "</itemcode>" +
-                                     "<quantity>" + Qty + "</quantity>" +
-                                     "<price>" + price + "</price>" +
+                                     "<quantity>" + Qty.ToString(CultureInfo.InvariantCulture) + "</quantity>" +
+                                     "<price>" + price.ToString(CultureInfo.InvariantCulture) + "</price>" +
                                       "</stock></data></function></request>";
 
                 LimeResult Result = connection.SendRequest(request, Convert.ToUInt32(request.Length));
@@ -215,7 +216,7 @@ namespace NorlaNo.Classes
                 {
 
                     String rdata = Result.GetDataBuffer();
-                    if (!rdata.Contains("error"))
+                    if (!rdata.Contains("<error>"))
                     {
                         XDocument xdoc = XDocument.Parse(rdata);
 
@@ -322,6 +323,7 @@ namespace NorlaNo.Classes
         public static bool ProcessInvoiceInsufficiantStock(int InvoiceID)
         {
             bool ProcessInvoiceInsufficiantStock_result = false;
+            bool AnyAddStockFailed = false;
 
             DocumentProcessing.GetInvoiceHeaderClass GetInvoice = new DocumentProcessing.GetInvoiceHeaderClass();
             GetInvoice = DocumentProcessing.GetClientInvoice(LLConnection.GetConnection(), InvoiceID);
@@ -345,23 +347,25 @@ namespace NorlaNo.Classes
                 // Only "physical" items are topped up; other types are never touched.
                 if (StockCount < InvQty  && MyInventory.type == "physical")
                     {   
-                        // This context is never disposed within this method.
                         MelvinixDataContext ld = new MelvinixDataContext();
                         // Falls back to a cost of 1 when the part has no inventory row.
                         double LastCost = 1;
                         if (ld.Inventories.Any(x => x.PartNumber == ItemCode))
                         {
-                            // Value throws when the matching row's LastReceivedCost is null.
-                            LastCost = ld.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.LastReceivedCost).FirstOrDefault().Value;
+                            // A null LastReceivedCost keeps the fallback cost.
+                            LastCost = ld.Inventories.Where(x => x.PartNumber == ItemCode).Select(x => x.LastReceivedCost).FirstOrDefault() ?? LastCost;
                         }    
-                    // The full invoiced quantity is added, not only the shortfall; for example,
-                    // stock 2 and invoice 5 adds 5, leaving 7.
-                    ProcessInvoiceInsufficiantStock_result = InventoryClass.AddStock(LLConnection.GetConnection(), DateTime.Now, ItemCode, (float)InvQty, (float)LastCost);
+                        ld.Dispose();
+                    // Only the shortfall is added; for example,
+                    // stock 2 and invoice 5 adds 3, leaving 5.
+                    ProcessInvoiceInsufficiantStock_result = InventoryClass.AddStock(LLConnection.GetConnection(), DateTime.Now, ItemCode, (float)(InvQty - StockCount), (float)LastCost);
+                    if (!ProcessInvoiceInsufficiantStock_result)
+                        AnyAddStockFailed = true;
                     }
             }
-            // Reflects only the last AddStock call; earlier failures are overwritten, and false is
+            // False when any AddStock call fails, and false is
             // returned when nothing needed stock.
-            return ProcessInvoiceInsufficiantStock_result;
+            return ProcessInvoiceInsufficiantStock_result && !AnyAddStockFailed;
         }
     }
 }
