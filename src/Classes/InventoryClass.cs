@@ -5,13 +5,14 @@
  * stock count is below that total, it calls AddStock with a cost taken from the local Inventories
  * table. AddInventoryItem creates items and UpdateInventoryItemAccounts changes their accounts.
  * Every request method disposes the connection it is given and treats status 1000 as success; a
- * reply containing the text "error" counts as failure, and its error code is looked up in
+ * reply containing the text "error" (an error element, for GetInventoryItem) counts as failure, and its error code is looked up in
  * PublicVariables.MyErrorMessages.
  */
 using DevExpress.XtraEditors;
 using LimeAPI_MSVS2010;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Security;
 using System.Xml.Linq;
@@ -56,6 +57,7 @@ namespace NorlaNo.Classes
             // Holds the result of the most recent AddStock call; it stays false when no item
             // needed stock.
             bool ReturnS = false;
+            bool Failed = false;
             DocumentProcessing.GetInvoiceHeaderClass getInvoiceHeader = new DocumentProcessing.GetInvoiceHeaderClass();
             // A connection is requested for each API call, because every request method disposes
             // the one it receives.
@@ -74,7 +76,7 @@ namespace NorlaNo.Classes
                 // stockcount 0 and type null. The physical check below then skips it.
                 IITem = GetInventoryItem(LLConnection.GetConnection(), TempItemCode);
                 // For example, InvQty 5 against a stockcount of 4 enters this branch, and AddStock
-                // is then asked for the full 5, not the shortfall of 1.
+                // is then asked for the shortfall of 1.
                 if (IITem.stockcount < TempQty)
                 {
                     // Only items of type "physical" get stock added; other types are left as they
@@ -83,20 +85,22 @@ namespace NorlaNo.Classes
                     {
                         MelvinixDataContext dbContext = new MelvinixDataContext();
                         // The unit cost defaults to 1 and is replaced by LastReceivedCost only
-                        // when an Inventories row has this part number.
+                        // when an Inventories row has this part number and a cost.
                         double? tC = 1;
                         if (dbContext.Inventories.Any(x => x.PartNumber == TempItemCode))
                         {
-                            tC = dbContext.Inventories.Where(x => x.PartNumber == TempItemCode).Select(x => x.LastReceivedCost).FirstOrDefault();
+                            tC = dbContext.Inventories.Where(x => x.PartNumber == TempItemCode).Select(x => x.LastReceivedCost).FirstOrDefault() ?? tC;
 
                         }
+                        dbContext.Dispose();
                         // The stock is dated now, so the top-up is booked on the day this check
                         // runs.
-                        ReturnS = AddStock(LLConnection.GetConnection(), DateTime.Now, TempItemCode, (float)TempQty, (float)tC);
+                        ReturnS = AddStock(LLConnection.GetConnection(), DateTime.Now, TempItemCode, (float)(TempQty - IITem.stockcount), (float)tC);
+                        if (!ReturnS) Failed = true;
                     }
                 }
             }
-            return ReturnS;
+            return ReturnS && !Failed;
         }
         /// <summary>
         /// One row per item code, holding the code and the total invoiced quantity as a double.
@@ -127,7 +131,7 @@ namespace NorlaNo.Classes
                 // item text cannot break the request XML.
                 string inp_data = @"<request><function><name>AddInventoryItem</name><data><inventoryitem><code>" + SecurityElement.Escape(code.Trim()) + "</code><shortdescription>" + SecurityElement.Escape(shortdescription.Trim()) + "</shortdescription><longdescription>" + SecurityElement.Escape(longdescription.Trim()) + "</longdescription>" +
                     "<category>" + SecurityElement.Escape(category.Trim()) + "</category><type>" + SecurityElement.Escape(type.Trim()) + "</type><active>" + active.ToString().ToLower() + "</active>" +
-                    "<taxonpurchase>" + SecurityElement.Escape(taxonpurchase.Trim()) + "</taxonpurchase><taxonsale>" + SecurityElement.Escape(taxonsale.Trim()) + "</taxonsale><sellingprice>" + sellingprice.ToString() + "</sellingprice>" +
+                    "<taxonpurchase>" + SecurityElement.Escape(taxonpurchase.Trim()) + "</taxonpurchase><taxonsale>" + SecurityElement.Escape(taxonsale.Trim()) + "</taxonsale><sellingprice>" + sellingprice.ToString(CultureInfo.InvariantCulture) + "</sellingprice>" +
                     "<supplier>" + SecurityElement.Escape(supplier.Trim()) + "</supplier><barcode>" + SecurityElement.Escape(barcode.Trim()) + "</barcode>" +
                     "<controlaccount>" + SecurityElement.Escape(controlaccount.Trim()) + "</controlaccount>" +
                     "<contraaccount>" + SecurityElement.Escape(contraaccount.Trim()) + "</contraaccount>" +
@@ -202,8 +206,8 @@ namespace NorlaNo.Classes
                 string inp_data = @"<request><function><name>AddStock</name><data><stock>"
                     + "<date>" + Sdate + "</date>" +
                     "<itemcode>" + SecurityElement.Escape(code.Trim()) + "</itemcode>" +
-                    "<quantity>" + Qty.ToString() + "</quantity>" +
-                    "<price>" + price.ToString() + "</price>" +
+                    "<quantity>" + Qty.ToString(CultureInfo.InvariantCulture) + "</quantity>" +
+                    "<price>" + price.ToString(CultureInfo.InvariantCulture) + "</price>" +
                     "</stock></data></function></request>";
 
                 //Convert input string into an unsigned int and pass to overloaded SendRequest method in call below
@@ -282,7 +286,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     string resultCheck = res.GetDataBuffer();
-                    if (!resultCheck.Contains("error"))
+                    if (!resultCheck.Contains("<error>"))
                     {
                         //Mae object from returned string
                         var values = XDocument.Parse(resultCheck);

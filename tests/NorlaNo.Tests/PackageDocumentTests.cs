@@ -101,9 +101,15 @@ namespace NorlaNo.Tests
             Assert.False(DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), id, out err));
             Assert.Equal(LLConnection.ERROR_INSUFFICIENT_STOCK, err);
 
+            // The item is in the sibling's inventory but was never received, so it has no cost.
+            using (var db = new MelvinixDataLib.MelvinixDataContext())
+            {
+                db.Inventories.InsertOnSubmit(new MelvinixDataLib.Inventory { PartNumber = item, Description = "Item " + item });
+                db.SubmitChanges();
+            }
             Assert.True(InventoryClass.ProcessInvoiceInsufficiantStock(id));
             Assert.True(DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), id, out err));
-            Assert.Equal(1f, StockCount(item));
+            Assert.Equal(0f, StockCount(item));
         }
 
         [Fact]
@@ -170,7 +176,7 @@ namespace NorlaNo.Tests
             var journal = new List<Transactions.JournalRecord>
             {
                 new Transactions.JournalRecord { TransactionDate = today, TransType = "Account", Number = "3150/000", Reference = code, Description = "Bad debt", Debit = 12.5 },
-                new Transactions.JournalRecord { TransactionDate = today, TransType = "Customer", Number = client, Reference = code, Description = "Bad debt", Credit = 12.5 }
+                new Transactions.JournalRecord { TransactionDate = today, TransType = "Customer", Number = client, Reference = code, Description = "Bad debt <2 years>", Credit = 12.5 }
             };
             Assert.True(Transactions.AddTransactions(LLConnection.GetConnection(), journal, true, out error, out errorCode));
             Assert.Equal(12.5f, LedgerLine("3150/000").DebitAmount);
