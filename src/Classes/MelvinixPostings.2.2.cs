@@ -131,7 +131,7 @@ namespace NorlaNo.Classes
 		/// <summary>
 		/// Posts each unposted client credit note to the accounting side. Non-stock lines get a
 		/// services journal. Stocked lines get a cost-of-sale and stock journal and their quantity
-		/// added back to stock. The note is then marked posted.
+		/// added back to stock. The note is marked posted once its document is added.
 		/// </summary>
 		public static void GetClientCreditNotesToPost()
         {
@@ -218,6 +218,12 @@ namespace NorlaNo.Classes
 
                             if (isB == true)
                             {
+                                // Reached only when AddCreditNoteClient returned true. A note
+                                // it rejects stays unposted and is picked up again on the next
+                                // run. Once its document is added the note is marked posted, so
+                                // a later error does not add it again on the next run.
+                                UpdateCreditNotePosted(item.CreditNoteNumber.Trim());
+
                                 using (AccoutingLINQDataContext AccountingLinqServices = new AccoutingLINQDataContext())
                                 {
                                     AccConfig Ac = new AccConfig();
@@ -262,6 +268,10 @@ namespace NorlaNo.Classes
                                                 int DocNumberX = 0;
                                                 string DocAlphaX = "";
                                                 bool isJ = Transactions.AddTransactions(LLConnection.GetConnection(), Jrec, true, out DocAlphaX, out DocNumberX);
+                                                if (!isJ)
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + TransHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                                }
 
                                             }
                                         }
@@ -269,14 +279,18 @@ namespace NorlaNo.Classes
                                         {
                                             using (LINQYearEndDataContext linqyc = new LINQYearEndDataContext())
                                             {
-                                                // First throws when the part number has no inventory
-                                                // row. The per-note catch then shows the error and
-                                                // this note is not marked posted.
-                                                string InvGroup = linqyc.Inventories.Where(x => x.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper()).Select(x => x.InventoryGroup).First();
-                                                // A group whose CodeNo3 is "0" posts to the default
-                                                // cost-of-sale account; otherwise CodeNo3 is used as
-                                                // the account number.
-                                                string COSAcc = linqyc.Codes.Where(C => C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == InvGroup).Select(C => C.CodeNo3).FirstOrDefault() == "0" ? PublicVariables.MyConfiguration.default_costofsale_account : linqyc.Codes.Where(C => C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == InvGroup).Select(C => C.CodeNo3).FirstOrDefault();
+                                                // With no inventory row for the part, InvGroup is null
+                                                // and no code row matches, so the default cost-of-sale
+                                                // account is used below.
+                                                string InvGroup = linqyc.Inventories.Where(x => x.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper()).Select(x => x.InventoryGroup).FirstOrDefault();
+                                                // A group whose CodeNo3 is "0", or that has no code
+                                                // row, posts to the default cost-of-sale account;
+                                                // otherwise CodeNo3 is used as the account number.
+                                                string COSAcc = linqyc.Codes.Where(C => C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == InvGroup).Select(C => C.CodeNo3).FirstOrDefault();
+                                                if (COSAcc == null || COSAcc == "0")
+                                                {
+                                                    COSAcc = PublicVariables.MyConfiguration.default_costofsale_account;
+                                                }
 
                                                 List<Transactions.JournalRecord> Jrec = new List<Transactions.JournalRecord>();
                                                 Transactions.JournalRecord Row1 = new Transactions.JournalRecord
@@ -306,22 +320,25 @@ namespace NorlaNo.Classes
                                                 int DocNumberX = 0;
                                                 string DocAlphaX = "";
                                                 bool isJ = Transactions.AddTransactions(LLConnection.GetConnection(), Jrec, true, out DocAlphaX, out DocNumberX);
+                                                if (!isJ)
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + TransHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                                }
 
                                                 // Stock is returned at the item's last received
                                                 // cost, while the journal rows above use the average
                                                 // cost held in lrc.
-                                                double Cost = (double)linqyc.Inventories.Where(x => x.PartNumber == Lineitem.itemcode).Select(x => x.LastReceivedCost).FirstOrDefault();
+                                                double Cost = (double)(linqyc.Inventories.Where(x => x.PartNumber == Lineitem.itemcode).Select(x => x.LastReceivedCost).FirstOrDefault() ?? 0);
 
                                                 bool isO = InventoryClass.AddStock(LLConnection.GetConnection(), DateTime.Now, Lineitem.itemcode, Lineitem.quantity, (float)Cost);
+                                                if (!isO)
+                                                {
+                                                    XtraMessageBox.Show("Stock not returned for credit note " + TransHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                                }
                                             }
                                         }
 
                                     }
-
-                                    // Reached only when AddCreditNoteClient returned true. A note
-                                    // it rejects stays unposted and is picked up again on the next
-                                    // run.
-                                    UpdateCreditNotePosted(item.CreditNoteNumber.Trim());
 
                                     // With auto-processing on, every credit note of this customer
                                     // that ListCreditNoteFilter returns for the current date is

@@ -298,6 +298,10 @@ namespace NorlaNo.Classes
 
                             if (FPost == true)
                             {
+                                // Marked posted as soon as the note is added, so an error on a
+                                // later line cannot make the next run add the note again.
+                                UpdateCreditNotePosted(item.CreditNoteNumber.Trim());
+
                                 using (var DDD = new AccoutingLINQDataContext())
                                 {
                                     AccConfig ACC = new AccConfig();
@@ -342,24 +346,27 @@ namespace NorlaNo.Classes
                                                 //Add the Transaction
                                                 Int32 JR_NO = 0;
                                                 String Err_MSG = "";
-                                                Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO);
+                                                if (!Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO))
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + NewCreditHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                             }
                                         }
                                         else
                                         {
                                             using ( var XXDD = new LINQYearEndDataContext())
                                             {
-                                                // First throws when no inventory row matches the
-                                                // part. The per-note catch then ends this note,
-                                                // leaving any journals already posted for earlier
-                                                // lines in place.
-                                                var InvGroup = (from Inv in XXDD.Inventories where Inv.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper() select Inv.InventoryGroup).First();
+                                                // With no inventory row for the part, or no code row
+                                                // for its group, the default cost-of-sale account is
+                                                // used.
+                                                var InvGroup = (from Inv in XXDD.Inventories where Inv.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper() select Inv.InventoryGroup).FirstOrDefault();
                                                 //Cost of Sale
                                                 string CSaleAcc = (from C in XXDD.Codes where C.CodeType == "InventoryGroup" 
-                                                                    && C.Code1.ToUpper() == InvGroup select C.CodeNo3).FirstOrDefault() == "0" ? 
-                                                                    PublicVariables.MyConfiguration.default_costofsale_account : (from C in XXDD.Codes 
-                                                                    where C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == InvGroup 
-                                                                    select C.CodeNo3).FirstOrDefault();
+                                                                    && C.Code1.ToUpper() == InvGroup select C.CodeNo3).FirstOrDefault();
+                                                if (CSaleAcc == null || CSaleAcc == "0")
+                                                {
+                                                    CSaleAcc = PublicVariables.MyConfiguration.default_costofsale_account;
+                                                }
 
                                                 List<Transactions.JournalRecord> JRList = new List<Transactions.JournalRecord>();
                                                 Transactions.JournalRecord JR = new Transactions.JournalRecord();
@@ -387,23 +394,25 @@ namespace NorlaNo.Classes
                                                 //Add the Transaction
                                                 Int32 JR_NO = 0;
                                                 String Err_MSG = "";
-                                                Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO);
+                                                if (!Transactions.AddTransactions(LLConnection.GetConnection(), JRList, true, out Err_MSG, out JR_NO))
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + NewCreditHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                                 // The stock return is costed at the item's current
                                                 // LastReceivedCost, not at the lrc used in the
                                                 // journal above. The part is matched exactly against
                                                 // the trimmed, upper-cased item code.
                                                 double _Cost = (from Inv in XXDD.Inventories where Inv.PartNumber == Lineitem.itemcode 
-                                                                 select Inv.LastReceivedCost).FirstOrDefault().Value;
+                                                                 select Inv.LastReceivedCost).FirstOrDefault() ?? 0;
                                                 // Quantity is added back to stock dated now rather
                                                 // than on the credit note date.
-                                                InventoryClass.AddStock(LLConnection.GetConnection(), DateTime.Now, Lineitem.itemcode, (float)Lineitem.quantity, (float)_Cost);
+                                                if (!InventoryClass.AddStock(LLConnection.GetConnection(), DateTime.Now, Lineitem.itemcode, (float)Lineitem.quantity, (float)_Cost))
+                                                {
+                                                    XtraMessageBox.Show("Stock not returned for credit note " + NewCreditHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                             }
                                         }
                                     }
-
-                                    // Runs only after every line's journals have been posted;
-                                    // journals already posted remain even if this call throws.
-                                    UpdateCreditNotePosted(item.CreditNoteNumber.Trim());
 
                                     //Post to Ledger
                                     if (IsAuto == true)
@@ -425,6 +434,7 @@ namespace NorlaNo.Classes
                         }
                         catch (Exception Er)
                         {
+                            XtraMessageBox.Show(Er.ToString());
                         }
                     }
                 }
