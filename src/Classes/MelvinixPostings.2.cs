@@ -161,16 +161,16 @@ namespace NorlaNo.Classes
                                 clientdocclass.isService = InventoryDLLINQ.IsNonStockInvItem(dling.PartNumber.Trim().ToUpper());
                                 // Last received cost, multiplied by quantity to give both amounts
                                 // of each journal pair below.
-                                clientdocclass.lrc = (float)dling.LastReceivedCost;
+                                clientdocclass.lrc = dling.LastReceivedCost.HasValue ? (float)dling.LastReceivedCost : 0;
                                 clientclinesclass.Add(clientdocclass);
                             }
 
                             int clientpcode = 0;
 
                             // Only clientretvalue is used from this call; clientpcode is reset
-                            // before the invoice is added. The source invoice is never marked
-                            // posted here, whatever this returns; marking depends only on the
-                            // invoice part.
+                            // before the invoice is added. With no positive lines, the source
+                            // invoice is marked posted only when this add succeeded (or there
+                            // was nothing to credit), so a rejected note is tried again.
                             bool clientretvalue = DocumentProcessing.AddCreditNoteClient(LLConnection.GetConnection(),clientcheaderclass, clientclinesclass, out clientpcode);
                             // Every call to the accounting package is followed by a 500 ms pause.
                             // A credit exchange with three returned lines therefore spends at
@@ -271,7 +271,7 @@ namespace NorlaNo.Classes
                                                                 where a.CodeType == "InventoryGroup"
                                                                 && a.Code1.ToUpper() == invGrp
                                                                 select a.CodeNo3).FirstOrDefault();
-                                                if (vrowa != "0")
+                                                if (vrowa != null && vrowa != "0")
                                                 {
                                                     string vrowb = (from a in yearEndDataContext2.Codes
                                                                     where a.CodeType == "InventoryGroup"
@@ -397,7 +397,8 @@ namespace NorlaNo.Classes
                             }
 
                             // With no positive lines there is nothing to invoice, and the else
-                            // branch marks the source invoice posted straight away.
+                            // branch marks the source invoice posted once its credit note was
+                            // added.
                             if (cclientlinesclass.Count > 0)
                             {
                                 clientpcode = 0;
@@ -418,6 +419,7 @@ namespace NorlaNo.Classes
                                         // arguments, then processes each entry returned.
                                         ftCustInvList = DocumentProcessing.ListClientInvoicesFilter(LLConnection.GetConnection(), DateTime.Now, DateTime.Now, false, false, false, item.CustomerNumber);
 
+                                        bool journalsAdded = false;
                                         foreach (var fttcust in ftCustInvList)
                                         {
                                             int trarv = 0;
@@ -427,11 +429,14 @@ namespace NorlaNo.Classes
 
                                             if (bbb)
                                             {
-                                                // After each successful process, service-item
-                                                // journals are written from this source invoice's
-                                                // header and lines. This happens once per
-                                                // successfully processed entry in the list.
-                                                AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
+                                                // Service-item journals are written once from this
+                                                // source invoice's header and lines, on the first
+                                                // entry processed successfully.
+                                                if (!journalsAdded)
+                                                {
+                                                    AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
+                                                    journalsAdded = true;
+                                                }
                                             }
                                             else
                                             {
@@ -449,9 +454,10 @@ namespace NorlaNo.Classes
                                                         int trarv2 = 0;
                                                         bool bbb2 = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), fttcust.id, out trarv2);
                                                         System.Threading.Thread.Sleep(500);
-                                                        if (bbb2)
+                                                        if (bbb2 && !journalsAdded)
                                                         {
                                                             AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
+                                                            journalsAdded = true;
                                                         }
                                                     }
 
@@ -471,7 +477,7 @@ namespace NorlaNo.Classes
                                     }
                                 }
                             }
-                            else
+                            else if (clientretvalue || clientclinesclass.Count == 0)
                             {
                                 UpdateCustInvoicePosted(item.InvoiceNumber.Trim());
                             }
@@ -520,7 +526,7 @@ namespace NorlaNo.Classes
                                     cclientdocclass.position = pos;
                                     cclientdocclass.priceisinclusive = false;
                                     cclientdocclass.isService = InventoryDLLINQ.IsNonStockInvItem(ling.PartNumber.Trim().ToUpper());
-                                    cclientdocclass.lrc = (float)ling.LastReceivedCost;
+                                    cclientdocclass.lrc = ling.LastReceivedCost.HasValue ? (float)ling.LastReceivedCost : 0;
                                     pos = pos + 1;
                                     cclientlinesclass.Add(cclientdocclass);
 
@@ -546,6 +552,7 @@ namespace NorlaNo.Classes
                                             List<DocumentProcessing.ClientInvoiceList> ftCustInvList = new List<DocumentProcessing.ClientInvoiceList>();
                                             ftCustInvList = DocumentProcessing.ListClientInvoicesFilter(LLConnection.GetConnection(), DateTime.Now.AddYears(-1), DateTime.Now, false, false, false, item.CustomerNumber);
 
+                                            bool journalsAdded = false;
                                             foreach (var fttcust in ftCustInvList)
                                             {
                                                 int trarv = 0;
@@ -554,11 +561,14 @@ namespace NorlaNo.Classes
 
                                                 if (bbb)
                                                 {
-                                                    // Journals are written from this source invoice's
-                                                    // header and lines for each entry processed
-                                                    // successfully, including entries listed from
-                                                    // earlier dates.
-                                                    AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
+                                                    // Journals are written once from this source
+                                                    // invoice's header and lines, on the first entry
+                                                    // processed successfully.
+                                                    if (!journalsAdded)
+                                                    {
+                                                        AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
+                                                        journalsAdded = true;
+                                                    }
                                                 }
                                                 else
                                                 {
@@ -575,9 +585,10 @@ namespace NorlaNo.Classes
                                                             int trarv2 = 0;
                                                             bool bbb2 = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(),fttcust.id, out trarv2);
                                                             System.Threading.Thread.Sleep(500);
-                                                            if (bbb2)
+                                                            if (bbb2 && !journalsAdded)
                                                             {
                                                                 AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
+                                                                journalsAdded = true;
                                                             }
                                                         }
 

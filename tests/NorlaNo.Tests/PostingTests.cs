@@ -112,6 +112,14 @@ namespace NorlaNo.Tests
             // The service line's cost: cost of sale against services rendered.
             Assert.Equal(30m, Books("SELECT sum(credit) FROM transactions WHERE account_number = @p1 AND user_reference = @p0 AND document_type = 'JOURNAL'", code,
                                     Config.default_services_rendered_account));
+
+            // A line with no last received cost goes at a cost of 0.
+            Sql("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, ClosedDate, Cancelled, IsWholesale, TransactionClosed, Posted, Notes) VALUES ({0}, {1}, {2}, 0, 0, 1, 0, '')",
+                code + "Z", code, now);
+            Sql("INSERT INTO InvoiceLine (InvoiceNumber, PartNumber, Description, Quantity, UnitPrice, Discount, TAX, LastReceivedCost) VALUES ({0}, {1}, 'Labour', 1, 200, 0, 15, NULL)",
+                code + "Z", Service);
+            Run(MelvinixPostings.GetInvoicesToPost);
+            Assert.Equal(true, Scalar("SELECT Posted FROM InvoiceHeader WHERE InvoiceNumber = {0}", code + "Z"));
         }
 
         [Fact]
