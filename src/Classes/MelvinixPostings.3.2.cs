@@ -26,6 +26,8 @@ namespace NorlaNo.Classes
         {
 
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<Journal> _OtherTypes = new List<Journal>();
             try
             {
@@ -101,7 +103,7 @@ namespace NorlaNo.Classes
                                 // A hard-coded cut-over date overrides the percentage just read
                                 // from GetVatPercentage. Entries dated on or after it use 15 and
                                 // earlier entries use 14.
-                                if (_J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01"))
+                                if (_J.JournalDate >= VatCutOver)
                                 {
                                     _TaxPerc = 15;
                                 }
@@ -285,6 +287,8 @@ namespace NorlaNo.Classes
             types = TaxTypes.ListTaxTypes(LLConnection.GetConnection());
 
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<SupplierPayments> Payments = new List<SupplierPayments>();
             try
             {
@@ -306,10 +310,10 @@ namespace NorlaNo.Classes
                         SuppName = RemoveSpecialChars(P.SupplierName), 
                         DispNo = J.Reference.Trim(),
                         TransType = "Supplier", 
-                        TaxType = (J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14"),
+                        TaxType = (J.JournalDate >= VatCutOver ? "VAT" : "VAT14"),
                         PaymentType = P.PaymentMethod,
                         Bank = J.JournalType,
-                        AmountExcl = (J.Amount > 0 ? (float)(Convert.ToDecimal(J.Amount)/((J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 15:0)+1)) : 0f),
+                        AmountExcl = (J.Amount > 0 ? (float)(Convert.ToDecimal(J.Amount)/((J.JournalDate >= VatCutOver ? 0.15m : 0.14m) + 1)) : 0f),
                         AmountIncl = (float)J.Amount
 
                     }).ToList();
