@@ -119,16 +119,14 @@ namespace NorlaNo.Classes
                             using (LINQYearEndDataContext YEDB = new LINQYearEndDataContext())
                             {
                                 // The item code here has already been through RemoveAmpersand and
-                                // upper-casing. First throws when no Inventory row matches, which
-                                // ends the method in the catch after the note was added. Lines
-                                // after that one get no journal, and the note is not marked
-                                // posted.
-                                string InvGroup = (from x in YEDB.Inventories where x.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper() select x.InventoryGroup).First();
+                                // upper-casing. When no Inventory row matches, the group is null
+                                // and the configured default cost-of-sale account is used.
+                                string InvGroup = (from x in YEDB.Inventories where x.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper() select x.InventoryGroup).FirstOrDefault();
                                 // CodeNo3 on the group's InventoryGroup code row holds the
                                 // cost-of-sale account number; a value of "0" means the configured
                                 // default account is used instead.
                                 string InvGroupCOS = (from C in YEDB.Codes where C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == InvGroup select C.CodeNo3).FirstOrDefault();
-                                if(InvGroupCOS == "0"){
+                                if(InvGroupCOS == null || InvGroupCOS == "0"){
                                     InvGroupCOS = PublicVariables.MyConfiguration.default_costofsale_account;
                                 }else{
                                     InvGroupCOS = (from C in YEDB.Codes where C.CodeType == "InventoryGroup" && C.Code1.ToUpper() == InvGroup select C.CodeNo3).FirstOrDefault();
@@ -173,6 +171,7 @@ namespace NorlaNo.Classes
 
                         //**** POST CREDIT NOTE WHERE NECESSARY****
                         UpdateCreditNotePosted(CNH.CreditNoteNumber.Trim());
+                        Result = true;
 
                         //**** Processing creditnote ****
                         if (AutoProcess == true)
@@ -395,7 +394,7 @@ namespace NorlaNo.Classes
                     // Only returns with Processed true are taken; others stay unposted until they
                     // are processed in the stock system.
                     supplierCCV = (from I in DB.CCVHeaders
-                            where I.Posted == false && I.CCVDate >= Fromdate && I.Processed == true
+                            where I.Posted == false && I.CCVDate >= Fromdate && I.Processed == true && I.SupplierNumber != null
                             orderby I.CCVNumber
                             select I).ToList();
 
@@ -504,10 +503,6 @@ namespace NorlaNo.Classes
                     DB.ExecuteCommand("UPDATE CCVHeader SET CAddressCode = ''  WHERE CAddressCode IS NULL");
                     DB.ExecuteCommand("UPDATE CCVHeader SET SNotes = ''  WHERE SNotes IS NULL");
                     DB.ExecuteCommand("UPDATE CCVHeader SET Posted = 0  WHERE Posted IS NULL");
-                    // Unlike the goods-received cleanup, headers with no supplier are deleted
-                    // outright rather than being marked posted, so they never reach the posting
-                    // loop. Their CCVLines rows are not touched here.
-                    DB.ExecuteCommand("DELETE FROM CCVHeader  WHERE SupplierNumber IS NULL");
                 }
             }
             catch (Exception)
