@@ -47,6 +47,8 @@ namespace NorlaNo.Classes
         {
             // Only journals dated on or after the accounting start period are considered.
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             var _transactions = new List<Journal>();
             try
             {
@@ -123,7 +125,7 @@ namespace NorlaNo.Classes
                                 // The percentage from GetVatPercentage is replaced by 15 or 14,
                                 // depending on whether the journal falls after the cutoff in the
                                 // code.
-                                if (item.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01")) { _vatPerc = 15; } else { _vatPerc = 14; }
+                                if (item.JournalDate >= VatCutOver) { _vatPerc = 15; } else { _vatPerc = 14; }
                                 string _accVat = GetVATAccountNumber();
                                 // Worked example at 15%: amount 115 gives net 115 / 1.15 = 100 and
                                 // VAT 15; amount -115 gives net -100 and VAT -15.
@@ -278,6 +280,8 @@ namespace NorlaNo.Classes
         public static void GetCustomerReceiptsToPost()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<CustomerReceipts> _crc = new List<CustomerReceipts>();
             try
             {
@@ -299,9 +303,9 @@ namespace NorlaNo.Classes
                         CustName = RemoveSpecialChars(x.C.CustomerName),
                         ReceiptNo = x.J.Reference.Trim(),
                         TransType = "Customer",
-                        TaxType = x.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14",
+                        TaxType = x.J.JournalDate >= VatCutOver ? "VAT" : "VAT14",
                         PaymentType = PaymentType.Cash.ToString(),
-                        AmountExcl = x.J.Amount < 0 ? (float)(x.J.Amount * -1 / (x.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 1.15 : 1.14)) : 0,
+                        AmountExcl = x.J.Amount < 0 ? (float)(x.J.Amount * -1 / (x.J.JournalDate >= VatCutOver ? 1.15 : 1.14)) : 0,
                         AmountIncl = (float)(x.J.Amount * -1),
                     }).ToList();
 
@@ -346,6 +350,8 @@ namespace NorlaNo.Classes
             var _transactions = new List<TaxType>();
             _transactions = TaxTypes.ListTaxTypes(LLConnection.GetConnection());
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
+            // VAT went from 14% to 15% on 1 April 2018.
+            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<SupplierPayments> _spm = new List<SupplierPayments>();
             try
             {
@@ -371,10 +377,10 @@ namespace NorlaNo.Classes
                         SuppName = RemoveSpecialChars(x.P.SupplierName),
                         DispNo = x.J.Reference.Trim(),
                         TransType = "Supplier",
-                        TaxType = x.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? "VAT" : "VAT14",
+                        TaxType = x.J.JournalDate >= VatCutOver ? "VAT" : "VAT14",
                         PaymentType = x.P.PaymentMethod,
                         Bank = x.J.JournalType,
-                        AmountExcl = x.J.Amount > 0 ? (float)(Convert.ToDecimal(x.J.Amount) / ((x.J.JournalDate >= Convert.ToDateTime("01/04/2018 00:00:01") ? 15 : 0) + 1)) : 0,
+                        AmountExcl = x.J.Amount > 0 ? (float)(Convert.ToDecimal(x.J.Amount) / ((x.J.JournalDate >= VatCutOver ? 0.15m : 0.14m) + 1)) : 0,
                         AmountIncl = (float)(x.J.Amount),
 
                     }).ToList();
