@@ -429,7 +429,7 @@ namespace NorlaNo.Classes
         /// <summary>
         /// Marks an invoice header and then all its lines as posted, using two separate
         /// SubmitChanges calls. If the header is missing, setting Posted throws and nothing is
-        /// marked. Every exception is caught and discarded, so the caller gets no signal.
+        /// marked. Any exception is shown in a message box.
         /// </summary>
         public static void UpdateSupplierInvPosted(int RecID)
         {
@@ -449,9 +449,9 @@ namespace NorlaNo.Classes
                     db.SubmitChanges();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString());
             }
         }
         /// <summary>
@@ -549,7 +549,7 @@ namespace NorlaNo.Classes
         }
         /// <summary>
         /// Marks a debit note header and its lines posted in two submits, with the same order,
-        /// missing-header behaviour and silent exception handling as UpdateSupplierInvPosted.
+        /// missing-header behaviour and exception message as UpdateSupplierInvPosted.
         /// </summary>
         public static void UpdateSupplierDNPosted(int RecID)
         {
@@ -567,9 +567,9 @@ namespace NorlaNo.Classes
                     db.SubmitChanges();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.ToString());
             }
         }
         /// <summary>
@@ -582,6 +582,7 @@ namespace NorlaNo.Classes
             AccoutingLINQDataContext alinqdc = new AccoutingLINQDataContext();
             AccConfig accConfig = new AccConfig();
             accConfig = (from a in alinqdc.AccConfigs select a).FirstOrDefault();
+            alinqdc.Dispose();
             string SuspenseAccount = accConfig.SuspenseAccount;
             // Every journal is dated with the configured InitialDate, and the balance is
             // calculated as at that date, whatever value the caller passes.
@@ -651,6 +652,7 @@ namespace NorlaNo.Classes
             AccoutingLINQDataContext alinqdc = new AccoutingLINQDataContext();
             AccConfig accConfig = new AccConfig();
             accConfig = (from a in alinqdc.AccConfigs select a).FirstOrDefault();
+            alinqdc.Dispose();
             string SuspenseAccount = accConfig.SuspenseAccount;
             BBFDate = accConfig.InitialDate;
 
