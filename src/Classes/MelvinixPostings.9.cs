@@ -313,14 +313,14 @@ namespace NorlaNo.Classes
                             orderby I.PartNumber 
                             select new InventoryItemsList()
                             {
-                                Active = (bool)I.Active,
+                                Active = (bool)(I.Active ?? false),
                                 Barcode = I.Barcode,
                                 Description = I.Description,
                                 InventoryGroup = I.InventoryGroup,
-                                LabourItem = (bool)I.LabourItem,
+                                LabourItem = (bool)(I.LabourItem ?? false),
                                 LastReceivedCost = (double)I.LastReceivedCost,
-                                NonStockItem = (bool)I.NonStockItem,
-                                OnHandQty = (double)I.OnHandQty,
+                                NonStockItem = (bool)(I.NonStockItem ?? false),
+                                OnHandQty = (double)(I.OnHandQty ?? 0),
                                 PartNumber = I.PartNumber,
                                 Supplier = I.Supplier,
                                 TaxType = I.TaxType,
@@ -396,16 +396,18 @@ namespace NorlaNo.Classes
                                     }
                                     else
                                     {
-                                        // Find returns null when no message has this code. The
-                                        // exception from reading ErrorMessage is swallowed below,
-                                        // so that item is neither marked posted nor logged.
-                                        string errorMessage = NorlaNo.PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == ERR).ErrorMessage;
+                                        // Find returns null when no message has this code; the
+                                        // code itself is then logged. The item is not marked
+                                        // posted either way.
+                                        var _ErrorObj = NorlaNo.PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == ERR);
+                                        string errorMessage = _ErrorObj != null ? _ErrorObj.ErrorMessage.ToString() : ERR.ToString();
                                         _loging.Log(DateTime.Now, melvinix.PubClass.PUserName, MelvinixDataLib.AuditTrail.FunctionType.Sales, MelvinixDataLib.AuditTrail.ActionType.Other,
                                         i.PartNumber.Trim(), MelvinixDataLib.AuditTrail.ObjectType.Inventory, errorMessage.ToString(), "", "", "Acc Inventory");
                                     }
                                 }
                                 catch (Exception)
                                 {
+                                    randomNumber = randomNumber + 1;
                                     continue;
                                 }
                             }
@@ -439,6 +441,7 @@ namespace NorlaNo.Classes
                     _db.ExecuteCommand("UPDATE Codes SET CodeNo3 = '0'  WHERE CodeNo3 IS NULL");
 
                     _db.ExecuteCommand("DELETE from Inventory  WHERE PartNumber IS NULL");
+                    _db.ExecuteCommand("UPDATE Inventory SET Posted = 0 WHERE Posted IS NULL");
                     _db.ExecuteCommand("UPDATE Inventory SET ReOrderPoint = 0 WHERE ReOrderPoint IS NULL");
                     _db.ExecuteCommand("UPDATE Inventory SET ReOrderQty = 0 WHERE ReOrderQty IS NULL");
                     _db.ExecuteCommand("UPDATE Inventory SET InventoryGroup = '*' WHERE InventoryGroup IS NULL");
