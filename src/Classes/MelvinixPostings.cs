@@ -303,8 +303,8 @@ namespace NorlaNo.Classes
 
         /// <summary>
         /// Posts stock items with Posted 0, resolves the sales and cost-of-sales accounts for each
-        /// item's group and pauses after each call. The cleanup does not touch Posted, so a NULL
-        /// there keeps a row out of the run.
+        /// item's group and pauses after each call. The cleanup turns a NULL Posted into 0, so
+        /// such rows are included in the run.
         /// </summary>
         public static void GetInventoryToPost()
         {
@@ -323,14 +323,14 @@ namespace NorlaNo.Classes
                                           where I.Posted == false
                                           select new InventoryItemsList
                                           {
-                                              Active = (bool)I.Active,
+                                              Active = (bool)(I.Active ?? false),
                                               Barcode = I.Barcode,
                                               Description = I.Description,
                                               InventoryGroup = I.InventoryGroup,
-                                              LabourItem = (bool)I.LabourItem,
+                                              LabourItem = (bool)(I.LabourItem ?? false),
                                               LastReceivedCost = (double)I.LastReceivedCost,
-                                              NonStockItem = (bool)I.NonStockItem,
-                                              OnHandQty = (double)I.OnHandQty,
+                                              NonStockItem = (bool)(I.NonStockItem ?? false),
+                                              OnHandQty = (double)(I.OnHandQty ?? 0),
                                               PartNumber = I.PartNumber,
                                               Supplier = I.Supplier,
                                               TaxType = I.TaxType,
@@ -408,11 +408,10 @@ namespace NorlaNo.Classes
                                     {
 
                                         // Find returns null for a code that is not in the message
-                                        // list. Reading ErrorMessage then throws, the catch below
-                                        // takes over and nothing is logged; the flag stays 0
+                                        // list; the code itself is then logged. The flag stays 0
                                         // either way.
                                         var _ErrorObj = PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == ERR);
-                                        var _ErrorMessage = _ErrorObj.ErrorMessage;
+                                        var _ErrorMessage = _ErrorObj != null ? _ErrorObj.ErrorMessage.ToString() : ERR.ToString();
                                         _loging.Log(DateTime.Now, melvinix.PubClass.PUserName, AuditTrail.FunctionType.INSERT, AuditTrail.ActionType.SUCCESS_ERROR_MESSAGE, item.PartNumber.Trim(), AuditTrail.ObjectType.ERROR, _ErrorMessage.ToString(), "", "", "Acc Inventory", (SqlConnection)null);
                                         
                                     }
@@ -420,8 +419,7 @@ namespace NorlaNo.Classes
                                 }
                                 catch (Exception)
                                 {
-                                    // Skips the increment below, so the next item's description
-                                    // reuses the current suffix.
+                                    GetNo = GetNo + 1;
                                     continue;
                                 }
                             }
@@ -460,6 +458,7 @@ namespace NorlaNo.Classes
                     // Runs before the defaults, so no item reaches the posting loop with a NULL
                     // part number, where Trim would throw.
                     linqContext.ExecuteCommand("DELETE from Inventory  WHERE PartNumber IS NULL");
+                    linqContext.ExecuteCommand("UPDATE Inventory SET Posted = 0 WHERE Posted IS NULL");
                     linqContext.ExecuteCommand("UPDATE Inventory SET ReOrderPoint = 0 WHERE ReOrderPoint IS NULL");
                     linqContext.ExecuteCommand("UPDATE Inventory SET ReOrderQty = 0 WHERE ReOrderQty IS NULL");
                     // Items without a group get "*". That value is looked up as a group code and
