@@ -22,7 +22,8 @@ namespace NorlaNo.Classes
 
         /// <summary>
         /// Sets or clears the accounting lock and records who set it and when. Nothing happens when
-        /// no row exists, and all errors are swallowed.
+        /// no row exists. An error while setting the lock is passed on to the caller; one while
+        /// clearing it is dropped, so an exit is not stopped.
         /// </summary>
         public static void UpdateAccountingLocked(bool Lock, string ProcessUser)
         {
@@ -43,7 +44,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception)
             {
-
+                if (Lock) throw;
             }
         }
 
@@ -66,7 +67,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 
@@ -101,7 +102,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
     }
