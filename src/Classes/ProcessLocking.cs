@@ -42,9 +42,11 @@ namespace NorlaNo.Classes
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                // A lock that cannot be set must stop the caller; a failed release must not stop
+                // the exit.
+                if (Lock) throw;
             }
 
         }
@@ -64,7 +66,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         public static void InsertProcessingLock()
@@ -95,7 +97,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
     }
