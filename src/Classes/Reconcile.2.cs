@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using System.Security;
 using System.Text;
 using System.Xml;
@@ -17,7 +18,7 @@ namespace NorlaNo.Classes
     {
         /// <summary>
         /// The out values start at zero and are only set when the reply holds a data element; a
-        /// failed request or a reply containing "error" gives an empty list and zeros.
+        /// failed request throws InvalidOperationException, and a reply containing "error" gives an empty list and zeros.
         /// </summary>
         public static List<Recon> GenerateRecon(LimeConnection connection, DateTime FromDate, DateTime ToDate, string AccountNumber, out double startdebit, out double startcredit, out double startbalance)
         {
@@ -46,6 +47,7 @@ namespace NorlaNo.Classes
                 if (1000 != res.GetStatus())
                 {
                     error_str = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                    throw new InvalidOperationException(error_str);
                 }
                 else
                 {
@@ -126,7 +128,7 @@ namespace NorlaNo.Classes
         }
 
         /// <summary>
-        /// Failures are not reported to the caller; the status text is built and then discarded.
+        /// A failed request throws InvalidOperationException carrying the status text.
         /// </summary>
         public static void ReconTransaction(LimeConnection connection, int TransactionID, string Reference)
         {
@@ -146,11 +148,14 @@ namespace NorlaNo.Classes
                 if (1000 != res.GetStatus())
                 {
                      str = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                     throw new InvalidOperationException(str);
                 }
                 else
                 {
                     // Access the output
                     string data_str = res.GetDataBuffer();
+                    if (data_str.Contains("error"))
+                        throw new InvalidOperationException("Request refused: " + data_str);
                 }
 
                 connection.Close();
@@ -159,7 +164,7 @@ namespace NorlaNo.Classes
         }
 
         /// <summary>
-        /// Like ReconTransaction, this returns nothing and gives no sign of failure.
+        /// Like ReconTransaction, this returns nothing and throws InvalidOperationException on failure.
         /// </summary>
         public static void UnreconTransaction(LimeConnection connection, int TransactionID)
         {
@@ -177,11 +182,14 @@ namespace NorlaNo.Classes
                 if (1000 != res.GetStatus())
                 {
                     str = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                    throw new InvalidOperationException(str);
                 }
                 else
                 {
                     // Access the output
                     string data_str = res.GetDataBuffer();
+                    if (data_str.Contains("error"))
+                        throw new InvalidOperationException("Request refused: " + data_str);
                 }
 
                 connection.Close();
@@ -224,9 +232,8 @@ namespace NorlaNo.Classes
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("bankstatementbalance");
-                        // Uses the current culture, so on a machine with a comma decimal separator
-                        // 1234.5 is sent as "1234,5".
-                        writer.WriteString(BankStatementBalance.ToString());
+                        // Uses the invariant culture, so 1234.5 is always sent as "1234.5".
+                        writer.WriteString(BankStatementBalance.ToString(CultureInfo.InvariantCulture));
                         writer.WriteEndElement();
 
                         writer.WriteStartElement("startdate");
@@ -269,9 +276,9 @@ namespace NorlaNo.Classes
                     // Replace last occurence of "output" since that is the one to keep, the other ones can be parsed for number
                     data_str = ReplaceLastOccurrence(data_str, "output", "recon");
 
-                    // If the reply has no "output" text, the rename returns an empty string, this
-                    // check passes, and Parse throws.
-                    if (!data_str.Contains("error"))
+                    // If the reply has no "output" text, the rename returns an empty string and
+                    // parsing is skipped.
+                    if (data_str.Length > 0 && !data_str.Contains("error"))
                     {
                         XDocument xdoc = XDocument.Parse(data_str);    
 

@@ -9,6 +9,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
@@ -21,8 +22,8 @@ namespace NorlaNo.Classes
     {
         /// <summary>
         /// Returns the transactions the service lists for AccountNumber between FromDate and
-        /// ToDate, with the opening totals in the out parameters. On any failure the list is empty
-        /// and all three totals stay 0.
+        /// ToDate, with the opening totals in the out parameters. A failed request throws
+        /// InvalidOperationException; a reply containing "error" gives an empty list and zeros.
         /// </summary>
         public static List<Recon> GenerateRecon(LimeConnection connection, DateTime FromDate, DateTime ToDate, string AccountNumber, out double startdebit, out double startcredit, out double startbalance)
         {
@@ -51,11 +52,11 @@ namespace NorlaNo.Classes
                 LimeResult result = request;
 
                 int status = result.GetStatus();
-                // Only 1000 counts as success. For any other status the method returns the empty
-                // list, which looks the same as a reply with no transactions.
+                // Only 1000 counts as success; any other status throws.
                 if (1000 != result.GetStatus())
                 {
                     string strErrorMessage = "Request failed: " + System.Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();
+                    throw new InvalidOperationException(strErrorMessage);
                 }
                 else
                 {
@@ -129,10 +130,13 @@ namespace NorlaNo.Classes
                 if (1000 != result.GetStatus())
                 {
                     string strErrorMessage = "Request failed: " + System.Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();
+                    throw new InvalidOperationException(strErrorMessage);
                 }
                 else
                 {
                     string strResults = result.GetDataBuffer();
+                    if (strResults.Contains("error"))
+                        throw new InvalidOperationException("Request refused: " + strResults);
                 }
                 connection.Close();
             }
@@ -153,10 +157,13 @@ namespace NorlaNo.Classes
                 if (1000 != result.GetStatus())
                 {
                     string strErrorMessage = "Request failed: " + System.Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();
+                    throw new InvalidOperationException(strErrorMessage);
                 }
                 else
                 {
                     string strResults = result.GetDataBuffer();
+                    if (strResults.Contains("error"))
+                        throw new InvalidOperationException("Request refused: " + strResults);
                 }
                 connection.Close();
             }
@@ -195,10 +202,8 @@ namespace NorlaNo.Classes
                 xw.WriteEndElement();
 
                 xw.WriteStartElement("bankstatementbalance");
-                // ToString uses the current culture, so the decimal separator follows the
-                // machine's settings: 1234.5 is written as 1234,5 under a culture that uses a
-                // comma.
-                xw.WriteString(BankStatementBalance.ToString());
+                // The invariant culture always writes 1234.5 as 1234.5.
+                xw.WriteString(BankStatementBalance.ToString(CultureInfo.InvariantCulture));
                 xw.WriteEndElement();
 
                 xw.WriteStartElement("startdate");
@@ -241,10 +246,10 @@ namespace NorlaNo.Classes
                     string strResults = result.GetDataBuffer();
                     // Renames only the last occurrence of the text output in the raw reply to
                     // recon, and the parse below then looks for recon elements that have an output
-                    // child. When output does not occur, the string becomes empty and
-                    // XDocument.Parse throws.
+                    // child. When output does not occur, the string becomes empty and nothing is
+                    // parsed.
                     strResults = ReplaceLastOccurrence(strResults, "output", "recon");
-                    if (strResults.Contains("error").Equals(false))
+                    if (strResults.Length > 0 && strResults.Contains("error").Equals(false))
                     {
                         XDocument data = XDocument.Parse(strResults);
 
