@@ -9,7 +9,7 @@ namespace NorlaNo.Classes
     public static class ReportGroups
     {
         /// <summary>
-        /// Returns an empty list when the status is not 1000; unlike GenerateRecon there is no
+        /// Throws when the status is not 1000; unlike GenerateRecon there is no
         /// "error" text check, so an error body is parsed as categories.
         /// </summary>
         public static List<ReportCategories> ListReportCategories(LimeConnection connection)
@@ -28,6 +28,7 @@ namespace NorlaNo.Classes
                 if (1000 != res.GetStatus())
                 {
                     error_str = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                    throw new InvalidOperationException(error_str);
                 }
                 else
                 {

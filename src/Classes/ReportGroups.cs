@@ -1,7 +1,7 @@
 /*
  * Fetches the service's report categories with one ListReportCategories request and maps each
  * reportcategory element of the reply to a ReportCategories object, in reply order. The connection
- * passed in is disposed when the call ends, and any status other than 1000 yields an empty list.
+ * passed in is disposed when the call ends, and any status other than 1000 throws.
  */
 using System;
 using System.Collections.Generic;
@@ -29,6 +29,7 @@ namespace NorlaNo.Classes
                 if (1000 != result.GetStatus())
                 {
                     string strErrorMessage = "Request failed: " + System.Convert.ToString(result.GetStatus()) + " " + result.GetErrorDescription();
+                    throw new InvalidOperationException(strErrorMessage);
                 }
                 else
                 {
