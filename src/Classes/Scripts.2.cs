@@ -817,10 +817,8 @@ namespace NorlaNo.Classes
                 {
                     string text = requestResult.GetDataBuffer();
 
-                    // The error path is chosen by a plain substring test, so a successful reply
-                    // whose data happens to contain the text error is sent to the error branch
-                    // instead.
-                    if (!text.Contains("error"))
+                    // The error path is chosen when the function element carries an error element.
+                    if (!text.Contains("<error>"))
                     {
 
                         XDocument xDoc = XDocument.Parse(text);
@@ -851,10 +849,9 @@ namespace NorlaNo.Classes
                             // element is missing.
                             int Error = (int)item.Element("error");
 
-                            // Find returns null for an unknown code, and reading ErrorMessage then
-                            // throws NullReferenceException. The looked-up text is discarded
+                            // An unknown code yields null. The looked-up text is discarded
                             // either way.
-                            string ERRORDesc = PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == Error).ErrorMessage;
+                            string ERRORDesc = PublicVariables.MyErrorMessages.Where(x => x.ErrorCode == Error).Select(x => x.ErrorMessage).FirstOrDefault();
 
                         }
 
@@ -900,7 +897,7 @@ namespace NorlaNo.Classes
                 {
                     string text = requestResult.GetDataBuffer();
 
-                    if (!text.Contains("error"))
+                    if (!text.Contains("<error>"))
                     {
 
                         XDocument xDoc = XDocument.Parse(text);
@@ -938,7 +935,7 @@ namespace NorlaNo.Classes
                         {
                             int Error = (int)item.Element("error");
 
-                            string ERRORDesc = PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == Error).ErrorMessage;
+                            string ERRORDesc = PublicVariables.MyErrorMessages.Where(x => x.ErrorCode == Error).Select(x => x.ErrorMessage).FirstOrDefault();
 
                         }
 
@@ -980,7 +977,7 @@ namespace NorlaNo.Classes
                 {
                     string text = requestResult.GetDataBuffer();
 
-                    if (!text.Contains("error"))
+                    if (!text.Contains("<error>"))
                     {
                         XDocument xDoc = XDocument.Parse(text);
 
@@ -1004,12 +1001,10 @@ namespace NorlaNo.Classes
 
                             glacc.Description = (string)item.Element("description");
 
-                            // The amounts are cast through float before being stored in a double,
-                            // so only about seven significant digits survive; 12345678.91 comes
-                            // back as 12345679.
-                            glacc.DebitAmount = (float)item.Element("debitamount");
+                            // The amounts are read as double.
+                            glacc.DebitAmount = (double)item.Element("debitamount");
 
-                            glacc.CreditAmount = (float)item.Element("creditamount");
+                            glacc.CreditAmount = (double)item.Element("creditamount");
 
                             // Period is month/year with no zero padding, so March 2024 becomes
                             // 3/2024; the text does not sort in date order.
