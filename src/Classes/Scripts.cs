@@ -212,7 +212,7 @@ namespace NorlaNo.Classes
 
         /// <summary>
         /// Runs scriptname with the given variables and returns the decoded output bytes. It
-        /// returns null when the status is not 1000, when the reply mentions error, or when no
+        /// returns null when the status is not 1000, when the reply holds an error element, or when no
         /// script element is found. ScriptVariables is enumerated, so it must not be null.
         /// </summary>
         public static byte[] ExecuteScript(LimeConnection connection, string scriptname, List<ScriptVariables> ScriptVariables)
@@ -250,8 +250,8 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strResults = result.GetDataBuffer();
-                    // Any occurrence of the text error in the reply switches to the branch below.
-                    if (strResults.Contains("error").Equals(false))
+                    // An error element in the reply switches to the branch below.
+                    if (strResults.Contains("<error>").Equals(false))
                     {
                         XDocument data = XDocument.Parse(strResults);
                         // Value joins all text beneath the element, so the script element's whole
@@ -273,7 +273,7 @@ namespace NorlaNo.Classes
                         foreach (XElement reportoutput in data.Descendants("function").Select(acc => acc))
                         {
                             int Error = (int)reportoutput.Element("error");
-                            string ErrorMessage = PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == Error).ErrorMessage;
+                            string ErrorMessage = PublicVariables.MyErrorMessages.Where(x => x.ErrorCode == Error).Select(x => x.ErrorMessage).FirstOrDefault();
                         }
                     }
                 }
@@ -322,7 +322,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strResults = result.GetDataBuffer();
-                    if (strResults.Contains("error").Equals(false))
+                    if (strResults.Contains("<error>").Equals(false))
                     {
                         XDocument data = XDocument.Parse(strResults);
                         // Keeps output elements whose type attribute is exactly csv; an element
@@ -351,7 +351,7 @@ namespace NorlaNo.Classes
                         foreach (XElement reportoutput in data.Descendants("function").Select(acc => acc))
                         {
                             int Error = (int)reportoutput.Element("error");
-                            string ErrorMessage = PublicVariables.MyErrorMessages.Find(x => x.ErrorCode == Error).ErrorMessage;
+                            string ErrorMessage = PublicVariables.MyErrorMessages.Where(x => x.ErrorCode == Error).Select(x => x.ErrorMessage).FirstOrDefault();
                         }
                     }
                 }
@@ -491,7 +491,7 @@ namespace NorlaNo.Classes
         /// <summary>
         /// Lists ledger transactions for one account between FromDate and ToDate, asking the
         /// service to sort them by date ascending. It returns an empty list when the status is not
-        /// 1000 or the reply contains the text error.
+        /// 1000 or the reply holds an error element.
         /// </summary>
         public static List<DataTransactions> ListTransactionsGLData(LimeConnection connection, DateTime FromDate, DateTime ToDate, string AccountNumber)
         {
@@ -522,7 +522,7 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strResults = result.GetDataBuffer();
-                    if (strResults.Contains("error").Equals(false))
+                    if (strResults.Contains("<error>").Equals(false))
                     {
                         XDocument data = XDocument.Parse(strResults);
 
@@ -540,10 +540,9 @@ namespace NorlaNo.Classes
                             tr.Reference = (string)Transactions.Element("reference");
                             tr.TransDate = (DateTime)Transactions.Element("date");
                             tr.Description = (string)Transactions.Element("description");
-                            // Amounts are read as float and widened to double, so only single
-                            // precision survives: 0.1 becomes about 0.10000000149.
-                            tr.DebitAmount = (float)Transactions.Element("debitamount");
-                            tr.CreditAmount = (float)Transactions.Element("creditamount");
+                            // Amounts are read as double, so full double precision is kept.
+                            tr.DebitAmount = (double)Transactions.Element("debitamount");
+                            tr.CreditAmount = (double)Transactions.Element("creditamount");
                             // Month has no leading zero, so a March row gives 3/ followed by the
                             // four-digit year. As text, 10/ sorts before 3/, so Period does not
                             // sort in date order.
