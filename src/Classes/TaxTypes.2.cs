@@ -81,10 +81,13 @@ namespace NorlaNo.Classes
             using(LimeConnection c = new LimeConnection())
             {
                 string constring = LLConnection.GetConstring();
-                // A failed connect is ignored, so the request is still sent on the unconnected
-                // object.
+                // A failed connect is reported to the user and an empty list is returned without
+                // sending the request.
                 if(!c.Connect(constring))
-                {}
+                {
+                    XtraMessageBox.Show("Could not connect to the server.");
+                    return taxTypes;
+                }
 
                 s = "<request><function><name>ListTaxTypes</name></function></request>";
                 LimeResult res = c.SendRequest(s, Convert.ToUInt32(s.Length));
