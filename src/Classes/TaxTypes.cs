@@ -73,7 +73,10 @@ namespace NorlaNo.Classes
             {
                 string Constring = LLConnection.GetConstring();
                 // Connect has to run before SendRequest on this freshly created connection.
-                connection.Connect(Constring);
+                if (!connection.Connect(Constring))
+                {
+                    return TTs;
+                }
                 string Request = "<request><function><name>ListTaxTypes</name></function></request>";
 
                 LimeResult LimeRes = connection.SendRequest(Request, Convert.ToUInt32(Request.Length));
