@@ -3,6 +3,8 @@ using LimeAPI_MSVS2010;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.Globalization;
+using System.Security;
 using System.Xml.Linq;
 using System.Linq;
 using ferox;
@@ -22,9 +24,9 @@ namespace NorlaNo.Classes
                 string cmdadd;
 
                 if (IsDebit)
-                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><accountnumber>" + AccountNumber.Trim() + "</accountnumber><reference>" + Reference + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + Description.Trim() + "</description><currency>168</currency><debitamount>" + Amount + "</debitamount></entry></data></function></request>"; }
+                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><accountnumber>" + AccountNumber.Trim() + "</accountnumber><reference>" + SecurityElement.Escape(Reference) + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(Description.Trim()) + "</description><currency>168</currency><debitamount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</debitamount></entry></data></function></request>"; }
                 else
-                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><accountnumber>" + AccountNumber.Trim() + "</accountnumber><reference>" + Reference + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + Description.Trim() + "</description><currency>168</currency><creditamount>" + Amount + "</creditamount></entry></data></function></request>"; }
+                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><accountnumber>" + AccountNumber.Trim() + "</accountnumber><reference>" + SecurityElement.Escape(Reference) + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(Description.Trim()) + "</description><currency>168</currency><creditamount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</creditamount></entry></data></function></request>"; }
 
                 rslt = connection.SendRequest(cmdadd, Convert.ToUInt32(cmdadd.Length));
 
@@ -53,9 +55,9 @@ namespace NorlaNo.Classes
                 string cmdadd;
 
                 if (IsDebit)
-                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><clientcode>" + CustNumber.Trim() + "</clientcode><reference>" + Reference + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + Description.Trim() + "</description><currency>168</currency><debitamount>" + Amount + "</debitamount></entry></data></function></request>"; }
+                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><clientcode>" + CustNumber.Trim() + "</clientcode><reference>" + SecurityElement.Escape(Reference) + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(Description.Trim()) + "</description><currency>168</currency><debitamount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</debitamount></entry></data></function></request>"; }
                 else
-                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><clientcode>" + CustNumber.Trim() + "</clientcode><reference>" + Reference + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + Description.Trim() + "</description><currency>168</currency><creditamount>" + Amount + "</creditamount></entry></data></function></request>"; }
+                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><clientcode>" + CustNumber.Trim() + "</clientcode><reference>" + SecurityElement.Escape(Reference) + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(Description.Trim()) + "</description><currency>168</currency><creditamount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</creditamount></entry></data></function></request>"; }
 
                 rslt = connection.SendRequest(cmdadd, Convert.ToUInt32(cmdadd.Length));
 
@@ -84,9 +86,9 @@ namespace NorlaNo.Classes
                 string cmdadd;
 
                 if (IsDebit)
-                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><suppliercode>" + SuppNumber.Trim() + "</suppliercode><reference>" + Reference + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + Description.Trim() + "</description><currency>168</currency><debitamount>" + Amount + "</debitamount></entry></data></function></request>"; }
+                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><suppliercode>" + SuppNumber.Trim() + "</suppliercode><reference>" + SecurityElement.Escape(Reference) + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(Description.Trim()) + "</description><currency>168</currency><debitamount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</debitamount></entry></data></function></request>"; }
                 else
-                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><suppliercode>" + SuppNumber.Trim() + "</suppliercode><reference>" + Reference + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + Description.Trim() + "</description><currency>168</currency><creditamount>" + Amount + "</creditamount></entry></data></function></request>"; }
+                { cmdadd = "<request><function><name>AddTransactions</name><data><entry><suppliercode>" + SuppNumber.Trim() + "</suppliercode><reference>" + SecurityElement.Escape(Reference) + "</reference><date>" + date.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(Description.Trim()) + "</description><currency>168</currency><creditamount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</creditamount></entry></data></function></request>"; }
 
                 rslt = connection.SendRequest(cmdadd, Convert.ToUInt32(cmdadd.Length));
 
@@ -165,15 +167,15 @@ namespace NorlaNo.Classes
                             cmdadd = cmdadd + "<suppliercode>" + rec.Number + "</suppliercode>";
                             break;
                     }
-                    cmdadd = cmdadd + "<reference>" + reference + "</reference><date>" + rec.TransactionDate.ToString("yyyy-MM-dd") + "</date><description>" + description +
+                    cmdadd = cmdadd + "<reference>" + reference + "</reference><date>" + rec.TransactionDate.ToString("yyyy-MM-dd") + "</date><description>" + SecurityElement.Escape(description) +
                              "</description><currency>168</currency>";
                     switch (rec.Debit > 0 ? 1 : 0)
                     {
                         case 1:
-                            cmdadd = cmdadd + "<debitamount>" + Math.Round(rec.Debit,2) + "</debitamount>";
+                            cmdadd = cmdadd + "<debitamount>" + Math.Round(rec.Debit,2).ToString(CultureInfo.InvariantCulture) + "</debitamount>";
                             break;
                         case 0:
-                            cmdadd = cmdadd + "<creditamount>" + Math.Round(rec.Credit,2) + "</creditamount>";
+                            cmdadd = cmdadd + "<creditamount>" + Math.Round(rec.Credit,2).ToString(CultureInfo.InvariantCulture) + "</creditamount>";
                             break;
                     }
                     cmdadd = cmdadd + "</entry>";
@@ -192,6 +194,8 @@ namespace NorlaNo.Classes
                 if (rslt.GetStatus() != 1000)
                 {
                     outStrb = "Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription();
+                    Error = rslt.GetErrorDescription();
+                    ErrorCode = rslt.GetStatus();
                     retVal = false;
                 }
                 else
@@ -290,18 +294,18 @@ namespace NorlaNo.Classes
                 {
                     case PaymentOptions.Account:
                         cmdadd = "<request><function><name>ProcessPayment</name><data><payment><bankaccount>" + BankAccount.Trim() + "</bankaccount><accountnumber>" + Number.Trim() + "</accountnumber><date>" + date.ToString("yyyy-MM-dd") +
-                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount +
-                                 "</amount><amountinclusive>" + Amount + "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></payment></data></function></request>";
+                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount.ToString(CultureInfo.InvariantCulture) +
+                                 "</amount><amountinclusive>" + Amount.ToString(CultureInfo.InvariantCulture) + "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></payment></data></function></request>";
                         break;
                     case PaymentOptions.Supplier:
                         cmdadd = "<request><function><name>ProcessPayment</name><data><payment><bankaccount>" + BankAccount.Trim() + "</bankaccount><suppliercode>" + Number.Trim() + "</suppliercode><date>" + date.ToString("yyyy-MM-dd") +
-                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount + 
-                                 "</amount><amountinclusive>" + Amount + "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></payment></data></function></request>";
+                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount.ToString(CultureInfo.InvariantCulture) + 
+                                 "</amount><amountinclusive>" + Amount.ToString(CultureInfo.InvariantCulture) + "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></payment></data></function></request>";
                         break;
                     case PaymentOptions.Customer:
                         cmdadd = "<request><function><name>ProcessPayment</name><data><payment><bankaccount>" + BankAccount.Trim() + "</bankaccount><clientcode>" + Number.Trim() + "</clientcode><date>" + date.ToString("yyyy-MM-dd") +
-                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount + 
-                                 "</amount><amountinclusive>" + Amount + "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></payment></data></function></request>";
+                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount.ToString(CultureInfo.InvariantCulture) + 
+                                 "</amount><amountinclusive>" + Amount.ToString(CultureInfo.InvariantCulture) + "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></payment></data></function></request>";
                         break;
 
                 }
@@ -526,17 +530,17 @@ namespace NorlaNo.Classes
                 {
                     case PaymentOptions.Account:
                         cmdadd = "<request><function><name>ProcessReceipt</name><data><receipt><bankaccount>" + BankAccount.Trim() + "</bankaccount><accountnumber>" + Number.Trim() + "</accountnumber><date>" + date.ToString("yyyy-MM-dd") +
-                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount + "</amount><amountinclusive>" + Amount +
+                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</amount><amountinclusive>" + Amount.ToString(CultureInfo.InvariantCulture) +
                                  "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></receipt></data></function></request>";
                         break;
                     case PaymentOptions.Supplier:
                         cmdadd = "<request><function><name>ProcessReceipt</name><data><receipt><bankaccount>" + BankAccount.Trim() + "</bankaccount><suppliercode>" + Number.Trim() + "</suppliercode><date>" + date.ToString("yyyy-MM-dd") +
-                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount + "</amount><amountinclusive>" + Amount +
+                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</amount><amountinclusive>" + Amount.ToString(CultureInfo.InvariantCulture) +
                                  "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></receipt></data></function></request>";
                         break;
                     case PaymentOptions.Customer:
                         cmdadd = "<request><function><name>ProcessReceipt</name><data><receipt><bankaccount>" + BankAccount.Trim() + "</bankaccount><clientcode>" + Number.Trim() + "</clientcode><date>" + date.ToString("yyyy-MM-dd") +
-                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount + "</amount><amountinclusive>" + Amount +
+                                 "</date><reference>" + Reference + "</reference><description>" + Description.Trim() + "</description><taxtype>" + TaxType + "</taxtype><amount>" + Amount.ToString(CultureInfo.InvariantCulture) + "</amount><amountinclusive>" + Amount.ToString(CultureInfo.InvariantCulture) +
                                  "</amountinclusive><paymenttype>" + PaymentType + "</paymenttype></receipt></data></function></request>";
                         break;
                 }
