@@ -150,7 +150,7 @@ namespace NorlaNo.Classes
                    + "<date>" + date.ToString("yyyy-MM-dd") + "</date>"
                    + "<description>" + Description.Trim() + "</description>"
                    + "<currency>168</currency>"
-                   + "<debitamount>" + Amount.ToString() + "</debitamount>"
+                   + "<debitamount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</debitamount>"
                    + "</entry>"
                    + "</data>"
                    + "</function>"
@@ -182,7 +182,7 @@ namespace NorlaNo.Classes
                    + "<date>" + date.ToString("yyyy-MM-dd") + "</date>"
                    + "<description>" + Description.Trim() + "</description>"
                    + "<currency>168</currency>"
-                   + "<creditamount>" + Amount.ToString() + "</creditamount>"
+                   + "<creditamount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</creditamount>"
                    + "</entry>"
                    + "</data>"
                    + "</function>"
@@ -230,7 +230,7 @@ namespace NorlaNo.Classes
                    + "<date>" + date.ToString("yyyy-MM-dd") + "</date>"
                    + "<description>" + Description.Trim() + "</description>"
                    + "<currency>168</currency>"
-                   + "<debitamount>" + Amount.ToString() + "</debitamount>"
+                   + "<debitamount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</debitamount>"
                    + "</entry>"
                    + "</data>"
                    + "</function>"
@@ -260,7 +260,7 @@ namespace NorlaNo.Classes
                    + "<date>" + date.ToString("yyyy-MM-dd") + "</date>"
                    + "<description>" + Description.Trim() + "</description>"
                    + "<currency>168</currency>"
-                   + "<creditamount>" + Amount.ToString() + "</creditamount>"
+                   + "<creditamount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</creditamount>"
                    + "</entry>"
                    + "</data>"
                    + "</function>"
@@ -305,7 +305,7 @@ namespace NorlaNo.Classes
                    + "<date>" + date.ToString("yyyy-MM-dd") + "</date>"
                    + "<description>" + Description.Trim() + "</description>"
                    + "<currency>168</currency>"
-                   + "<debitamount>" + Amount.ToString() + "</debitamount>"
+                   + "<debitamount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</debitamount>"
                    + "</entry>"
                    + "</data>"
                    + "</function>"
@@ -335,7 +335,7 @@ namespace NorlaNo.Classes
                    + "<date>" + date.ToString("yyyy-MM-dd") + "</date>"
                    + "<description>" + Description.Trim() + "</description>"
                    + "<currency>168</currency>"
-                   + "<creditamount>" + Amount.ToString() + "</creditamount>"
+                   + "<creditamount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</creditamount>"
                    + "</entry>"
                    + "</data>"
                    + "</function>"
@@ -362,13 +362,12 @@ namespace NorlaNo.Classes
         /// Sends all journals as one AddTransactions request and returns true only when the status
         /// is 1000 and the reply contains no "error" text. On success, unless FromMelvinix is true,
         /// customer and supplier lines are copied into the local ledgers. On rejection, Error and
-        /// ErrorCode receive the looked-up message and the numeric code; otherwise they stay at ""
-        /// and 0. An empty Journals list still sends a request with an empty data element.
+        /// ErrorCode receive the looked-up message and the numeric code; on a non-1000 status they
+        /// receive the status description and the status; otherwise they stay at "" and 0. An empty Journals list still sends a request with an empty data element.
         /// </summary>
         public static bool AddTransactions(LimeConnection connection, List<JournalRecord> Journals, bool FromMelvinix, out string Error, out int ErrorCode)
         {
-            // The outputs start at false, "" and 0, so every path that does not reach the success
-            // branch returns false with an empty error.
+            // The outputs start at false, "" and 0 until the reply has been examined.
             bool Results = false;
             Error = "";
             ErrorCode = 0;
@@ -405,18 +404,18 @@ namespace NorlaNo.Classes
                     lns = lns
                  + "<reference>" + Ref + "</reference>"
                  + "<date>" + acc.TransactionDate.ToString("yyyy-MM-dd") + "</date>"
-                 + "<description>" + Desc + "</description>"
+                 + "<description>" + System.Security.SecurityElement.Escape(Desc) + "</description>"
                  + "<currency>168</currency>";
                     // Amounts are rounded to two decimals with Math.Round's default to-even rule.
                     // For example, Debit 0 and Credit 150.456 gives Debit not > 0, so the line
                     // written is creditamount 150.46.
                     if (acc.Debit > 0)
                     {
-                        lns = lns + "<debitamount>" + Math.Round(acc.Debit, 2).ToString() + "</debitamount>";
+                        lns = lns + "<debitamount>" + Math.Round(acc.Debit, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + "</debitamount>";
                     }
                     else
                     {
-                        lns = lns + "<creditamount>" + Math.Round(acc.Credit, 2).ToString() + "</creditamount>";
+                        lns = lns + "<creditamount>" + Math.Round(acc.Credit, 2).ToString(System.Globalization.CultureInfo.InvariantCulture) + "</creditamount>";
                     }
                     lns = lns
                  + "</entry>";
@@ -430,11 +429,13 @@ namespace NorlaNo.Classes
                 LimeResult res = connection.SendRequest(msg, Convert.ToUInt32(msg.Length));
                 res.GetStatus();
                 res.GetErrorDescription();
-                // A non-1000 status leaves Error and ErrorCode at their defaults, so callers see
-                // false with an empty message in that case.
+                // A non-1000 status puts the error description in Error and the status in
+                // ErrorCode, and callers see false in that case.
                 if (1000 != res.GetStatus())
                 {
                     string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                    Error = res.GetErrorDescription();
+                    ErrorCode = Convert.ToInt32(res.GetStatus());
                     Results = false;
                 }
                 else
@@ -560,8 +561,8 @@ namespace NorlaNo.Classes
                              + "<reference>" + Reference + "</reference>"
                              + "<description>" + Description.Trim() + "</description>"
                              + "<taxtype>" + TaxType + "</taxtype>"
-                             + "<amount>" + Amount.ToString() + "</amount>"
-                             + "<amountinclusive>" + Amount.ToString() + "</amountinclusive>"
+                             + "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
+                             + "<amountinclusive>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amountinclusive>"
                              + "<paymenttype>" + PaymentType + "</paymenttype>"
                              + "</payment>"
                              + "</data>"
@@ -578,8 +579,8 @@ namespace NorlaNo.Classes
                        + "<reference>" + Reference + "</reference>"
                        + "<description>" + Description.Trim() + "</description>"
                        + "<taxtype>" + TaxType + "</taxtype>"
-                       + "<amount>" + Amount.ToString() + "</amount>"
-                       + "<amountinclusive>" + Amount.ToString() + "</amountinclusive>"
+                       + "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
+                       + "<amountinclusive>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amountinclusive>"
                        + "<paymenttype>" + PaymentType + "</paymenttype>"
                        + "</payment>"
                        + "</data>"
@@ -596,8 +597,8 @@ namespace NorlaNo.Classes
                        + "<reference>" + Reference + "</reference>"
                        + "<description>" + Description.Trim() + "</description>"
                        + "<taxtype>" + TaxType + "</taxtype>"
-                       + "<amount>" + Amount.ToString() + "</amount>"
-                       + "<amountinclusive>" + Amount.ToString() + "</amountinclusive>"
+                       + "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
+                       + "<amountinclusive>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amountinclusive>"
                        + "<paymenttype>" + PaymentType + "</paymenttype>"
                        + "</payment>"
                        + "</data>"
@@ -834,8 +835,8 @@ namespace NorlaNo.Classes
                              + "<reference>" + Reference + "</reference>"
                              + "<description>" + Description.Trim() + "</description>"
                              + "<taxtype>" + TaxType + "</taxtype>"
-                             + "<amount>" + Amount.ToString() + "</amount>"
-                             + "<amountinclusive>" + Amount.ToString() + "</amountinclusive>"
+                             + "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
+                             + "<amountinclusive>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amountinclusive>"
                              + "<paymenttype>" + PaymentType + "</paymenttype>"
                              + "</receipt>"
                              + "</data>"
@@ -852,8 +853,8 @@ namespace NorlaNo.Classes
                        + "<reference>" + Reference + "</reference>"
                        + "<description>" + Description.Trim() + "</description>"
                        + "<taxtype>" + TaxType + "</taxtype>"
-                       + "<amount>" + Amount.ToString() + "</amount>"
-                       + "<amountinclusive>" + Amount.ToString() + "</amountinclusive>"
+                       + "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
+                       + "<amountinclusive>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amountinclusive>"
                        + "<paymenttype>" + PaymentType + "</paymenttype>"
                        + "</receipt>"
                        + "</data>"
@@ -870,8 +871,8 @@ namespace NorlaNo.Classes
                        + "<reference>" + Reference + "</reference>"
                        + "<description>" + Description.Trim() + "</description>"
                        + "<taxtype>" + TaxType + "</taxtype>"
-                       + "<amount>" + Amount.ToString() + "</amount>"
-                       + "<amountinclusive>" + Amount.ToString() + "</amountinclusive>"
+                       + "<amount>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amount>"
+                       + "<amountinclusive>" + Amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + "</amountinclusive>"
                        + "<paymenttype>" + PaymentType + "</paymenttype>"
                        + "</receipt>"
                        + "</data>"
