@@ -38,6 +38,7 @@ namespace NorlaNo.Classes
                 if (Convert.ToInt32(lObj.GetStatus()) != 1000)
                 {
                     var errorList = "Request failed: " + Convert.ToString(lObj.GetStatus()) + " " + lObj.GetErrorDescription();
+                    throw new Exception(errorList);
                 }
                 else
                 {
@@ -73,6 +74,8 @@ namespace NorlaNo.Classes
             {
                 AccUserRight GetUserRight = new AccUserRight();
                 GetUserRight = db.AccUserRights.Where(x => x.UserName.Trim().ToUpper() == UserName.Trim().ToUpper()).FirstOrDefault();
+                if (GetUserRight == null)
+                    throw new InvalidOperationException("No user rights found for user " + UserName);
 
                 PublicVariables.UserName = GetUserRight.UserName;
 
@@ -182,6 +185,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception)
             {
+                throw;
             }
 
             return Password;
@@ -198,6 +202,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }

@@ -41,6 +41,7 @@ namespace NorlaNo.Classes
                 {
                     string ss = "Request failed: " + Convert.ToString(result.GetStatus()) + " " +
                     result.GetErrorDescription();
+                    throw new Exception(ss);
                 }
                 else
                 {
@@ -79,6 +80,8 @@ namespace NorlaNo.Classes
             {
                 AccUserRight U = new AccUserRight();
                 U = Acc.AccUserRights.Where(x => x.UserName.Trim().ToUpper() == UserName.Trim().ToUpper()).FirstOrDefault();
+                if (U == null)
+                    throw new InvalidOperationException("No user rights found for user " + UserName);
                 PublicVariables.UserName = U.UserName;
                 PublicVariables.IsActive = U.IsActive;
                 PublicVariables.IsMaster = U.IsMaster;
@@ -182,7 +185,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception ex)
             {
-
+                throw;
 
             }
             return Result;
@@ -200,7 +203,7 @@ namespace NorlaNo.Classes
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         #endregion
