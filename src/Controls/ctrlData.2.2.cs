@@ -28,6 +28,7 @@ namespace NorlaNo.Controls
             frmGLViewAccount frmGLViewAccount = new frmGLViewAccount();
             frmGLViewAccount.SelAccount = SelAccount;
             frmGLViewAccount.ShowDialog();
+            frmGLViewAccount.Dispose();
         }
 
         private void gvSummary_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -158,13 +159,14 @@ namespace NorlaNo.Controls
 
 
                 // Hit-testing the detail view gives the clicked row's handle. A click outside any
-                // row yields an invalid handle, and the menu actions then read no cell value.
+                // row yields an invalid handle, and the menu is then not shown.
                 GridHitInfo detailHitInfo = DetailView.CalcHitInfo(e.Location);
                 SelectedDetailRow = detailHitInfo.RowHandle;
 
                 SelectedAccNumber = gvSummary.GetRowCellValue(SelectedMasterRow, "GLAccountNo").ToString();
 
-                pmDetailMenu.ShowPopup(Control.MousePosition);
+                if (detailHitInfo.InRowCell)
+                    pmDetailMenu.ShowPopup(Control.MousePosition);
             }
         }
 
