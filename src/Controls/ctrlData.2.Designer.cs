@@ -142,6 +142,7 @@ namespace NorlaNo.Controls
             DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue51 = new DevExpress.XtraEditors.FormatConditionRuleValue();
             DevExpress.XtraGrid.GridFormatRule gridFormatRule58 = new DevExpress.XtraGrid.GridFormatRule();
             DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue52 = new DevExpress.XtraEditors.FormatConditionRuleValue();
+            this.components = new System.ComponentModel.Container();
             this.gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colPeriod = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -152,7 +153,7 @@ namespace NorlaNo.Controls
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAccountNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
-            this.bsDataTransactionsSummary = new System.Windows.Forms.BindingSource();
+            this.bsDataTransactionsSummary = new System.Windows.Forms.BindingSource(this.components);
             this.gvSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colGLAccountNo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGLAccountName = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -199,7 +200,7 @@ namespace NorlaNo.Controls
             this.colM11E = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colM12E = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn35 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bsDataTransactionsSummaryNoDetail = new System.Windows.Forms.BindingSource();
+            this.bsDataTransactionsSummaryNoDetail = new System.Windows.Forms.BindingSource(this.components);
             this.pnlTop = new DevExpress.XtraEditors.PanelControl();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.gridControl2 = new DevExpress.XtraGrid.GridControl();
@@ -231,19 +232,19 @@ namespace NorlaNo.Controls
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.btnExportToMaster = new DevExpress.XtraEditors.SimpleButton();
             this.btnPreview = new DevExpress.XtraEditors.SimpleButton();
-            this.pmMenu = new DevExpress.XtraBars.PopupMenu();
+            this.pmMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.bbtnViewGLAccount = new DevExpress.XtraBars.BarButtonItem();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.bbtnViewTransDocument = new DevExpress.XtraBars.BarButtonItem();
             this.bbtnChangeGLAcc = new DevExpress.XtraBars.BarButtonItem();
-            this.pmDetailMenu = new DevExpress.XtraBars.PopupMenu();
+            this.pmDetailMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.gridControl3 = new DevExpress.XtraGrid.GridControl();
-            this.bsNPL = new System.Windows.Forms.BindingSource();
+            this.bsNPL = new System.Windows.Forms.BindingSource(this.components);
             this.gvPL = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn31 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -261,7 +262,7 @@ namespace NorlaNo.Controls
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.gridControl4 = new DevExpress.XtraGrid.GridControl();
-            this.bsEPerc = new System.Windows.Forms.BindingSource();
+            this.bsEPerc = new System.Windows.Forms.BindingSource(this.components);
             this.gvEXPP = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn17 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn18 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1343,6 +1344,7 @@ namespace NorlaNo.Controls
             gridFormatRule5.ColumnApplyTo = this.colM1A;
             gridFormatRule5.Name = "GP1 A";
             formatConditionRuleExpression5.Expression = "[GLAccountNo] = \'GP\' And [AmountM1] >= 0";
+            formatConditionRuleExpression5.PredefinedName = "Green Fill";
             gridFormatRule5.Rule = formatConditionRuleExpression5;
             gridFormatRule6.Column = this.colM1A;
             gridFormatRule6.ColumnApplyTo = this.colM1A;
