@@ -48,8 +48,8 @@ namespace NorlaNo.Controls
                 // net profit binding sources.
                 case GLAccounts.FinCategories.EXP: AccType = "Expense"; ExpenseAccounts = GLAccounts.ListExpenseAccountsNameOnly(LLConnection.GetConnection()); IncomeAccounts = GLAccounts.ListIncomeAccountsNameOnly(LLConnection.GetConnection()); pnlTop.Visible = true; break;
                 case GLAccounts.FinCategories.ASS: AccType = "Asset"; ExpenseAccounts = GLAccounts.ListAssetAccountsNameOnly(LLConnection.GetConnection()); pnlTop.Visible = false; break;
-                case GLAccounts.FinCategories.LIA: AccType = "Equity"; ExpenseAccounts = GLAccounts.ListLiabilityAccountsNameOnly(LLConnection.GetConnection()); pnlTop.Visible = false; break;
-                case GLAccounts.FinCategories.EQU: AccType = "Liability"; ExpenseAccounts = GLAccounts.ListEquityAccountsNameOnly(LLConnection.GetConnection()); pnlTop.Visible = false; break;
+                case GLAccounts.FinCategories.LIA: AccType = "Liability"; ExpenseAccounts = GLAccounts.ListLiabilityAccountsNameOnly(LLConnection.GetConnection()); pnlTop.Visible = false; break;
+                case GLAccounts.FinCategories.EQU: AccType = "Equity"; ExpenseAccounts = GLAccounts.ListEquityAccountsNameOnly(LLConnection.GetConnection()); pnlTop.Visible = false; break;
             }
             // One summary row is built per distinct account number found in DetailList. An empty
             // DetailList gives an empty SumList, and no month captions are set.
@@ -118,10 +118,9 @@ namespace NorlaNo.Controls
                         case 11: TItem.AmountM12 = DetailListProcessedByDate.Sum(x => x.DebitAmount) - DetailListProcessedByDate.Sum(x => x.CreditAmount); colAmountM12.Caption = StartDate.Month.ToString() + "/" + StartDate.Year.ToString(); break;
                     }
 
-                    // AddMonths keeps FromDate's day of month, so later windows start on that day
-                    // and not on the 1st. A day past the next month's end is clamped: the 31st
-                    // moves to the 28th or 29th in February and stays on that day afterwards.
-                    StartDate = StartDate.AddMonths(1);
+                    // Later windows start on the 1st of the next month, so only the first
+                    // column can be a part month.
+                    StartDate = new DateTime(StartDate.Year, StartDate.Month, 1).AddMonths(1);
                 }
 
                 SumList.Add(TItem);
@@ -252,7 +251,7 @@ namespace NorlaNo.Controls
                             break;
                     }
 
-                    StartDate = StartDate.AddMonths(1);
+                    StartDate = new DateTime(StartDate.Year, StartDate.Month, 1).AddMonths(1);
                 }
 
 
@@ -336,7 +335,7 @@ namespace NorlaNo.Controls
                             break;
                     }
 
-                    StartDate = StartDate.AddMonths(1);
+                    StartDate = new DateTime(StartDate.Year, StartDate.Month, 1).AddMonths(1);
                 }
                 // The total is the sum of the month fields, unlike the sales total, which spans
                 // all rows. With fewer than twelve months, the unused fields keep the value the
