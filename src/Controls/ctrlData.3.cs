@@ -41,6 +41,7 @@ namespace NorlaNo.Controls
             frmGl.SelAccount = SelAccount;
 
             frmGl.ShowDialog();
+            frmGl.Dispose();
         }
 
         private void gvSummary_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -193,6 +194,8 @@ namespace NorlaNo.Controls
                 // grids. Later commands then read from whichever grid was right-clicked.
                 DetailView = sender as GridView;
                 GridHitInfo hitInfo = DetailView.CalcHitInfo(e.Location);
+                if (hitInfo.HitTest != GridHitTest.RowCell)
+                    return;
 
                 SelectedDetailRow = hitInfo.RowHandle;
                 // The account number is refreshed from the current summary row each time the
