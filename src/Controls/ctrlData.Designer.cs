@@ -120,6 +120,7 @@ namespace NorlaNo.Controls
             DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue52 = new DevExpress.XtraEditors.FormatConditionRuleValue();
             DevExpress.XtraGrid.GridFormatRule gridFormatRule58 = new DevExpress.XtraGrid.GridFormatRule();
             DevExpress.XtraEditors.FormatConditionRuleValue formatConditionRuleValue53 = new DevExpress.XtraEditors.FormatConditionRuleValue();
+            this.components = new System.ComponentModel.Container();
             this.gvDetail = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colPeriod = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -130,7 +131,7 @@ namespace NorlaNo.Controls
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAccountNumber = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridControl1 = new DevExpress.XtraGrid.GridControl();
-            this.bsDataTransactionsSummary = new BindingSource();
+            this.bsDataTransactionsSummary = new BindingSource(this.components);
             this.gvSummary = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colGLAccountNo = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colGLAccountName = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -177,7 +178,7 @@ namespace NorlaNo.Controls
             this.colM11E = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colM12E = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn35 = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.bsDataTransactionsSummaryNoDetail = new BindingSource();
+            this.bsDataTransactionsSummaryNoDetail = new BindingSource(this.components);
             this.pnlTop = new DevExpress.XtraEditors.PanelControl();
             this.groupControl1 = new DevExpress.XtraEditors.GroupControl();
             this.gridControl2 = new DevExpress.XtraGrid.GridControl();
@@ -209,19 +210,19 @@ namespace NorlaNo.Controls
             this.panelControl2 = new DevExpress.XtraEditors.PanelControl();
             this.btnExportToMaster = new DevExpress.XtraEditors.SimpleButton();
             this.btnPreview = new DevExpress.XtraEditors.SimpleButton();
-            this.pmMenu = new DevExpress.XtraBars.PopupMenu();
+            this.pmMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.bbtnViewGLAccount = new DevExpress.XtraBars.BarButtonItem();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
             this.bbtnViewTransDocument = new DevExpress.XtraBars.BarButtonItem();
             this.bbtnChangeGLAcc = new DevExpress.XtraBars.BarButtonItem();
-            this.pmDetailMenu = new DevExpress.XtraBars.PopupMenu();
+            this.pmDetailMenu = new DevExpress.XtraBars.PopupMenu(this.components);
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.gridControl3 = new DevExpress.XtraGrid.GridControl();
-            this.bsNPL = new BindingSource();
+            this.bsNPL = new BindingSource(this.components);
             this.gvPL = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn30 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn31 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -239,7 +240,7 @@ namespace NorlaNo.Controls
             this.panelControl3 = new DevExpress.XtraEditors.PanelControl();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
             this.gridControl4 = new DevExpress.XtraGrid.GridControl();
-            this.bsEPerc = new BindingSource();
+            this.bsEPerc = new BindingSource(this.components);
             this.gvEXPP = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumn17 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumn18 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1321,6 +1322,7 @@ namespace NorlaNo.Controls
             gridFormatRule5.ColumnApplyTo = this.colM1A;
             gridFormatRule5.Name = "GP1 A";
             formatConditionRuleExpression7.Expression = "[GLAccountNo] = \'GP\' And [AmountM1] >= 0";
+            formatConditionRuleExpression7.PredefinedName = "Green Fill";
             gridFormatRule5.Rule = formatConditionRuleExpression7;
             gridFormatRule6.Column = this.colM1A;
             gridFormatRule6.ColumnApplyTo = this.colM1A;

@@ -97,6 +97,9 @@ namespace DevExpress.XtraBars
         public List<BarItem> Items { get; } = new List<BarItem>();
         public int MaxItemId { get; set; }
 
+        public BarManager() { }
+        public BarManager(IContainer container) { container.Add(this); }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
@@ -109,6 +112,9 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public RibbonControl Ribbon { get; set; }
         public List<LinkPersistInfo> LinksPersistInfo { get; } = new List<LinkPersistInfo>();
+
+        public PopupMenu() { }
+        public PopupMenu(IContainer container) { container.Add(this); }
 
         /// <summary>Shows the menu of the linked items at a screen point.</summary>
         public void ShowPopup(Point screenPoint)
