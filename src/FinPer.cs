@@ -66,32 +66,31 @@ namespace NorlaNo
                 // Moves the end to about 23:59:56 so that the period covers times during its last
                 // day.
                 fpiche.PerEndLast01 = fpiche.PerEndLast01.Value.AddHours(23.999);
-                // Chaining from PerEndLast01 lets day clamping carry forward. For example, a
-                // period ending 2023-02-28 gives later ends of 28 March and 28 May, not the month
-                // ends. Only a start month with 31 days keeps true month ends.
-                fpiche.PerEndLast02 = fpiche.PerEndLast01.Value.AddMonths(1);
-                fpiche.PerEndLast03 = fpiche.PerEndLast01.Value.AddMonths(2);
-                fpiche.PerEndLast04 = fpiche.PerEndLast01.Value.AddMonths(3);
-                fpiche.PerEndLast05 = fpiche.PerEndLast01.Value.AddMonths(4);
-                fpiche.PerEndLast06 = fpiche.PerEndLast01.Value.AddMonths(5);
-                fpiche.PerEndLast07 = fpiche.PerEndLast01.Value.AddMonths(6);
-                fpiche.PerEndLast08 = fpiche.PerEndLast01.Value.AddMonths(7);
-                fpiche.PerEndLast09 = fpiche.PerEndLast01.Value.AddMonths(8);
-                fpiche.PerEndLast10 = fpiche.PerEndLast01.Value.AddMonths(9);
-                fpiche.PerEndLast11 = fpiche.PerEndLast01.Value.AddMonths(10);
-                fpiche.PerEndLast12 = fpiche.PerEndLast01.Value.AddMonths(11);
-                fpiche.PerEndThis01 = fpiche.PerEndLast01.Value.AddMonths(12);
-                fpiche.PerEndThis02 = fpiche.PerEndLast01.Value.AddMonths(13);
-                fpiche.PerEndThis03 = fpiche.PerEndLast01.Value.AddMonths(14);
-                fpiche.PerEndThis04 = fpiche.PerEndLast01.Value.AddMonths(15);
-                fpiche.PerEndThis05 = fpiche.PerEndLast01.Value.AddMonths(16);
-                fpiche.PerEndThis06 = fpiche.PerEndLast01.Value.AddMonths(17);
-                fpiche.PerEndThis07 = fpiche.PerEndLast01.Value.AddMonths(18);
-                fpiche.PerEndThis08 = fpiche.PerEndLast01.Value.AddMonths(19);
-                fpiche.PerEndThis09 = fpiche.PerEndLast01.Value.AddMonths(20);
-                fpiche.PerEndThis10 = fpiche.PerEndLast01.Value.AddMonths(21);
-                fpiche.PerEndThis11 = fpiche.PerEndLast01.Value.AddMonths(22);
-                fpiche.PerEndThis12 = fpiche.PerEndLast01.Value.AddMonths(23);
+                // Each later end is the last day of its own start month, moved to the same
+                // time of day as PerEndLast01, so every period ends on its true month end.
+                fpiche.PerEndLast02 = GetTheLastDayOfMonth(fpiche.PerStartLast02.Value).AddHours(23.999);
+                fpiche.PerEndLast03 = GetTheLastDayOfMonth(fpiche.PerStartLast03.Value).AddHours(23.999);
+                fpiche.PerEndLast04 = GetTheLastDayOfMonth(fpiche.PerStartLast04.Value).AddHours(23.999);
+                fpiche.PerEndLast05 = GetTheLastDayOfMonth(fpiche.PerStartLast05.Value).AddHours(23.999);
+                fpiche.PerEndLast06 = GetTheLastDayOfMonth(fpiche.PerStartLast06.Value).AddHours(23.999);
+                fpiche.PerEndLast07 = GetTheLastDayOfMonth(fpiche.PerStartLast07.Value).AddHours(23.999);
+                fpiche.PerEndLast08 = GetTheLastDayOfMonth(fpiche.PerStartLast08.Value).AddHours(23.999);
+                fpiche.PerEndLast09 = GetTheLastDayOfMonth(fpiche.PerStartLast09.Value).AddHours(23.999);
+                fpiche.PerEndLast10 = GetTheLastDayOfMonth(fpiche.PerStartLast10.Value).AddHours(23.999);
+                fpiche.PerEndLast11 = GetTheLastDayOfMonth(fpiche.PerStartLast11.Value).AddHours(23.999);
+                fpiche.PerEndLast12 = GetTheLastDayOfMonth(fpiche.PerStartLast12.Value).AddHours(23.999);
+                fpiche.PerEndThis01 = GetTheLastDayOfMonth(fpiche.PerStartThis01.Value).AddHours(23.999);
+                fpiche.PerEndThis02 = GetTheLastDayOfMonth(fpiche.PerStartThis02.Value).AddHours(23.999);
+                fpiche.PerEndThis03 = GetTheLastDayOfMonth(fpiche.PerStartThis03.Value).AddHours(23.999);
+                fpiche.PerEndThis04 = GetTheLastDayOfMonth(fpiche.PerStartThis04.Value).AddHours(23.999);
+                fpiche.PerEndThis05 = GetTheLastDayOfMonth(fpiche.PerStartThis05.Value).AddHours(23.999);
+                fpiche.PerEndThis06 = GetTheLastDayOfMonth(fpiche.PerStartThis06.Value).AddHours(23.999);
+                fpiche.PerEndThis07 = GetTheLastDayOfMonth(fpiche.PerStartThis07.Value).AddHours(23.999);
+                fpiche.PerEndThis08 = GetTheLastDayOfMonth(fpiche.PerStartThis08.Value).AddHours(23.999);
+                fpiche.PerEndThis09 = GetTheLastDayOfMonth(fpiche.PerStartThis09.Value).AddHours(23.999);
+                fpiche.PerEndThis10 = GetTheLastDayOfMonth(fpiche.PerStartThis10.Value).AddHours(23.999);
+                fpiche.PerEndThis11 = GetTheLastDayOfMonth(fpiche.PerStartThis11.Value).AddHours(23.999);
+                fpiche.PerEndThis12 = GetTheLastDayOfMonth(fpiche.PerStartThis12.Value).AddHours(23.999);
 
                 // Marks when the periods were rebuilt, not the date of the year end itself.
                 fpiche.LastYearEnd = DateTime.Now;

@@ -66,6 +66,11 @@ namespace NorlaNo.Tests
                 }
             }
 
+            // A year starting in April: each period still ends on its month's last day.
+            FinPer.UpdatePeriods(new DateTime(2024, 4, 1));
+            using (var db = new LINQYearEndDataContext())
+                Assert.Equal(new DateTime(2023, 5, 31, 23, 59, 56, 400), db.FinPeriods.First().PerEndLast02);
+
             FinPer.UpdatePeriods(new DateTime(2024, 3, 1));
 
             // The last period of last year ends on 29 February 2024, near midnight.
