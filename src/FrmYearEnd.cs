@@ -38,9 +38,9 @@ namespace NorlaNo
         private void frmYearEnd_Load(object sender, EventArgs e)
         {
             LastYearEnd = FinPer.GetLastYearEnd();
-            // The new year starts the day after the anniversary of the last year end, e.g. a last
-            // year end of 28 Feb 2023 gives 1 Mar 2024 after AddYears(1) and AddDays(1).
-            NewFinYearStartDate = LastYearEnd.AddYears(1).AddDays(1);
+            // The new year starts on the anniversary of the day after the last year end, e.g. a last
+            // year end of 28 Feb 2023 gives 1 Mar 2024 after AddDays(1) and AddYears(1).
+            NewFinYearStartDate = LastYearEnd.AddDays(1).AddYears(1);
             // One second past midnight is kept as the start of the year; the period rollover
             // receives this exact value.
             NewFinYearStartDate = new DateTime(NewFinYearStartDate.Year, NewFinYearStartDate.Month, NewFinYearStartDate.Day, 0, 0, 1);
@@ -183,10 +183,16 @@ namespace NorlaNo
         /// <summary>
         /// Each step starts the next one from its completion handler, which runs on the UI thread.
         /// This keeps the order fixed at inventory, then customers, then suppliers, then financial
-        /// periods. A failure in any step still reaches this handler and the chain carries on.
+        /// periods. A failure in a step stops the chain before the next one.
         /// </summary>
         private void bgwProcess_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Year End Processing stopped: " + e.Error.Message, "Year End", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             CustList = Cust.GetCustList();
 
             TotRecords = CustList.Count;
@@ -244,6 +250,12 @@ namespace NorlaNo
 
         private void bgwProcessDebtors_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Year End Processing stopped: " + e.Error.Message, "Year End", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             SuppList = Supp.GetSuppList();
 
             TotRecords = SuppList.Count;
@@ -299,6 +311,12 @@ namespace NorlaNo
 
         private void bgwProcessCreditors_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("Year End Processing stopped: " + e.Error.Message, "Year End", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             // The financial-period rollover is a single call, so its bar has one step and moves
             // straight from zero to full.
             TotRecords = 1;
