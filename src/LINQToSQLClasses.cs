@@ -80,7 +80,7 @@ namespace NorlaNo {
         /// </summary>
         public static List<AccBankStatement> LoadStatements(DateTime From, DateTime To, bool ByDate, string GLAccount) {
             // ToList below runs the query, so the caller gets a filled list.
-            AccoutingLINQDataContext context = new AccoutingLINQDataContext();
+            using (AccoutingLINQDataContext context = new AccoutingLINQDataContext()) {
 
             // Starts from an always-true expression so the date bounds can be chained with And.
             // When ByDate is false the predicate stays true and only the GL account filter
@@ -102,6 +102,7 @@ namespace NorlaNo {
                              select BS);
 
             return Statement.ToList();
+            }
         }
         /// <summary>
         /// Returns every mapping sorted by description, with no filter.

@@ -104,9 +104,9 @@ namespace NorlaNo
         public static List<AccBankStatement> LoadStatements(DateTime From, DateTime To, Boolean ByDate, string GLAccount)
         {
 
-            // The context is not disposed here, so the returned entities stay attached to it and
-            // can still load related data lazily.
-            AccoutingLINQDataContext dc = new AccoutingLINQDataContext();
+            // ToList below runs the query before the context is disposed.
+            using (AccoutingLINQDataContext dc = new AccoutingLINQDataContext())
+            {
 
 
             List<AccBankStatement> Stats = new List<AccBankStatement>();
@@ -132,7 +132,7 @@ namespace NorlaNo
                      select BS).ToList();
 
             return Stats;
-
+            }
         }
 
         public static List<AccBSMapping> LoadMappings()
