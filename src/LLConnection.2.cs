@@ -557,14 +557,14 @@ namespace NorlaNo {
 		/// of a non-null result and must dispose it.
 		/// </summary>
 		public static LimeConnection GetConnection() {
-			LimeConnection lconn = new LimeConnection();
-
 			var constring = GetConstring();
+			LimeConnection lconn = new LimeConnection();
 			// The timeout is set before Connect so that it also applies to the connect attempt
 			// itself.
 			lconn.SetTimeout(300); // Set Timeout To VBScript Standard Of 5 Minutes
 
 			if (lconn.Connect(constring) == false) {
+				lconn.Dispose();
 				lconn = null;
 			}
 
