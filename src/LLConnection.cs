@@ -131,15 +131,16 @@ namespace NorlaNo
         /// </summary>
         public static LimeConnection GetConnection()
         {
-            LimeConnection conn = new LimeConnection();
             // The string is read before the timeout is set. If reading the configuration throws,
             // the exception reaches the caller and no connection is returned.
             string constring = GetConstring();
+            LimeConnection conn = new LimeConnection();
             conn.SetTimeout(300);
             if (!conn.Connect(constring))
             {
                 // A failed connect is reported to the caller as a null return, not as an
                 // exception.
+                conn.Dispose();
                 conn = null;
             }
 
