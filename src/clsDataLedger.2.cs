@@ -1037,9 +1037,10 @@ namespace NorlaNo
             }
 
             // Two contexts are used: Acc holds the report table and Dc holds the daily stock,
-            // debtor and creditor snapshots. Neither is disposed in this method.
-            AccoutingLINQDataContext Acc = new AccoutingLINQDataContext();
-            MelvinixDataContext Dc = new MelvinixDataContext();
+            // debtor and creditor snapshots. Both are disposed when this method ends.
+            using (AccoutingLINQDataContext Acc = new AccoutingLINQDataContext())
+            using (MelvinixDataContext Dc = new MelvinixDataContext())
+            {
 
             List<AccFinReport> FINReportList = new List<AccFinReport>();
 
@@ -1219,9 +1220,13 @@ namespace NorlaNo
                     }
                     catch (Exception)
                     {
-
+                        foreach (AccFinReport pending in Acc.GetChangeSet().Inserts.OfType<AccFinReport>().ToList())
+                        {
+                            Acc.AccFinReports.DeleteOnSubmit(pending);
+                        }
                     }
                 }
+            }
             }
 
 
@@ -1254,14 +1259,13 @@ namespace NorlaNo
             {
                 for (int i = 0; i < TotalMonths; i++)
                 {
-                    // Each window runs from StartDate to 23:59 on the last day of that month.
-                    // ClosedDate values in the final minute of the day fall outside it.
+                    // Each window runs from StartDate to the end of the last day of that month.
                     EndDate = General.GetTheLastDayOfMonth(StartDate).AddHours(23).AddMinutes(59);
 
                     List<DataTransactionsTemp> Sales = (from InvL in Dc.InvoiceLines
                                                         join InvH in Dc.InvoiceHeaders on InvL.InvoiceNumber equals InvH.InvoiceNumber
                                                         where InvH.ClosedDate >= StartDate &&
-                                                              InvH.ClosedDate <= EndDate &&
+                                                              InvH.ClosedDate < EndDate.Date.AddDays(1) &&
                                                               InvH.TransactionClosed == true &&
                                                               InvH.Cancelled == false
                                                         select new DataTransactionsTemp
@@ -1318,7 +1322,7 @@ namespace NorlaNo
                     //Credits
                     List<DataTransactionsTempCredit> Credits = (from CredL in Dc.CreditNoteLines
                                                                 join CredH in Dc.CreditNoteHeaders on CredL.CreditNoteNumber equals CredH.CreditNoteNumber
-                                                                where CredH.CreditNoteDate >= StartDate && CredH.CreditNoteDate <= EndDate
+                                                                where CredH.CreditNoteDate >= StartDate && CredH.CreditNoteDate < EndDate.Date.AddDays(1)
                                                                 select new DataTransactionsTempCredit
                                                                 {
                                                                     ID = CredL.CNLineID,
@@ -1369,8 +1373,9 @@ namespace NorlaNo
                     }
 
                     // Moves to the next month only after both invoices and credits are done, so
-                    // both use the same window.
-                    StartDate = StartDate.AddMonths(1);
+                    // both use the same window. The next window starts on the first day of the
+                    // following month.
+                    StartDate = EndDate.Date.AddDays(1);
                 }
             }
 
@@ -1389,7 +1394,7 @@ namespace NorlaNo
             using (MelvinixDataContext Dc = new MelvinixDataContext())
             {
                 // Uses a new context for each call, separate from the one in GetSales.
-                CalCost = Dc.InvoiceLines.Where(x => x.InvoiceNumber == Invoicenumber && x.PartNumber == ItemCode).Select(x => (double)x.LastReceivedCost).FirstOrDefault();
+                CalCost = Dc.InvoiceLines.Where(x => x.InvoiceNumber == Invoicenumber && x.PartNumber == ItemCode).Select(x => (double)(x.LastReceivedCost ?? 0)).FirstOrDefault();
             }
 
             return CalCost;
