@@ -103,7 +103,7 @@ namespace NorlaNo
         /// Each summary object must carry AmountM1 to AmountM12 for consecutive months starting at
         /// FromDate's month. ExpPercTurnover is dereferenced whenever at least one month is
         /// reported, so it must be non-null then; empty lists simply contribute no rows. Rows are
-        /// saved one by one as they are processed, so an exception from the update path leaves
+        /// saved one by one as they are processed, so an exception from the update or insert path leaves
         /// earlier rows already stored.
         /// </summary>
         public static void ExportGLData(DateTime FromDate, DateTime ToDate, List<DataTransactionsSummaryNoDetail> SumIncomeList, List<DataTransactionsSummary> SumList, DataTransactionsSummaryNoDetail ExpPercTurnover, List<DataTransactionsSummaryNoDetail> SumGPList)
@@ -259,9 +259,10 @@ namespace NorlaNo
 
             // Single line built from ExpPercTurnover. It is also tagged EXPENSE but carries its
             // own index after the expense block, so it can be matched apart from the accounts by
-            // name and number.
+            // name and number. Only the expense view fills ExpPercTurnover; for the other
+            // categories it is the view's empty placeholder and gives no line.
             FDate = FromDate;
-            for (int i2 = 0; i2 < TotalMonths; i2++)
+            for (int i2 = 0; i2 < TotalMonths && ExpPercTurnover.GLAccountName != null; i2++)
             {
                 AccFinRep card = new AccFinRep();
                 card.GLAccountName = ExpPercTurnover.GLAccountName;
@@ -857,8 +858,9 @@ namespace NorlaNo
 
             // acc holds the report table and receives every write, while db is only read for the
             // daily StatsInvSuppCusts snapshots.
-            AccoutingLINQDataContext acc = new AccoutingLINQDataContext();
-            MelvinixDataContext db = new MelvinixDataContext();
+            using (AccoutingLINQDataContext acc = new AccoutingLINQDataContext())
+            using (MelvinixDataContext db = new MelvinixDataContext())
+            {
             // Rows are saved in build order, each with its own lookup and submit, so a single call
             // issues several queries per row.
             foreach (var item in fp)
@@ -940,8 +942,8 @@ namespace NorlaNo
                 }
                 else
                 {
-                    // Insert path: any exception while building or submitting the row is caught
-                    // and ignored, and the loop moves on to the next row.
+                    // Insert path: any exception while building or submitting the row is passed
+                    // on to the caller.
                     try
                     {
                         AccFinReport tr = new AccFinReport();
@@ -1041,9 +1043,10 @@ namespace NorlaNo
                     }
                     catch (Exception)
                     {
-
+                        throw;
                     }
                 }
+            }
             }
         }
 
@@ -1084,7 +1087,7 @@ namespace NorlaNo
                 for (int i = 0; i < TotalMonths; i++)
                 {
                     // The window ends at the helper's last day of StartDate's month plus 23 hours
-                    // 59 minutes, so lines closed up to 23:59:00 on that day are included.
+                    // 59 minutes; the queries take everything before the following midnight.
                     DTL.EndDate = MelvinixDataLib.General.GetTheLastDayOfMonth(DTL.StartDate);
                     DTL.EndDate = DTL.EndDate.AddHours(23);
                     DTL.EndDate = DTL.EndDate.AddMinutes(59);
@@ -1097,7 +1100,7 @@ namespace NorlaNo
                     var sales = (from InvL in db.InvoiceLines
                                  join InvH in db.InvoiceHeaders on InvL.InvoiceNumber equals InvH.InvoiceNumber
 
-                                 where InvH.ClosedDate >= DTL.StartDate && InvH.ClosedDate <= DTL.EndDate
+                                 where InvH.ClosedDate >= DTL.StartDate && InvH.ClosedDate < DTL.EndDate.Date.AddDays(1)
                                  && InvH.TransactionClosed == true && InvH.Cancelled == false
 
                                  select new DataTransactionsTemp
@@ -1118,7 +1121,7 @@ namespace NorlaNo
                                      DebitAmount = Convert.ToDouble(InvL.Discounted_Total) < 0 ? (InvH.IsWholesale == true ? (Convert.ToDouble(InvL.Discounted_Total) * -1) : ((Convert.ToDouble(InvL.Discounted_Total) / ((Convert.ToDouble(InvL.TAX) / 100) + 1)) * -1)) : 0,
                                      CreditAmount = Convert.ToDouble(InvL.Discounted_Total) > 0 ? (InvH.IsWholesale == true ? Convert.ToDouble(InvL.Discounted_Total) : (Convert.ToDouble(InvL.Discounted_Total) / ((Convert.ToDouble(InvL.TAX) / 100) + 1))) : 0,
                                      Period = DTL.Period,
-                                     Cost = Convert.ToDouble(InvL.Discounted_Total) < 0 ? ((double)InvL.LastReceivedCost * (double)InvL.Quantity * -1) : ((double)InvL.LastReceivedCost * (double)InvL.Quantity),
+                                     Cost = Convert.ToDouble(InvL.Discounted_Total) < 0 ? ((double)(InvL.LastReceivedCost ?? 0) * (double)InvL.Quantity * -1) : ((double)(InvL.LastReceivedCost ?? 0) * (double)InvL.Quantity),
                                  }).OrderBy(x => x.Reference).ToList();
 
                     // Each line becomes a sales entry followed by a cost entry that posts Cost as
@@ -1157,7 +1160,7 @@ namespace NorlaNo
                     var creditnote = from CredL in db.CreditNoteLines
                                      join CredH in db.CreditNoteHeaders on CredL.CreditNoteNumber equals CredH.CreditNoteNumber
 
-                                     where CredH.CreditNoteDate >= DTL.StartDate && CredH.CreditNoteDate <= DTL.EndDate
+                                     where CredH.CreditNoteDate >= DTL.StartDate && CredH.CreditNoteDate < DTL.EndDate.Date.AddDays(1)
                                      select new DataTransactionsTempCredit
                                      {
                                          // Every credit-note line becomes a debit of Total,
@@ -1215,10 +1218,9 @@ namespace NorlaNo
                         CombinedList.Add(DTCOS);
                     }
 
-                    // The next window starts one month later on the same day of the month. A
-                    // FromDate on the 15th therefore gives windows from the 15th to the month end,
-                    // and the days before the 15th in later months fall into no window.
-                    DTL.StartDate = DTL.StartDate.AddMonths(1);
+                    // The next window starts on the first day of the following month, so a
+                    // FromDate on the 15th covers the 15th to the month end and then whole months.
+                    DTL.StartDate = DTL.EndDate.Date.AddDays(1);
                 }
 
                 return CombinedList;
@@ -1239,7 +1241,7 @@ namespace NorlaNo
             {
                 CostOfCredit = (from IL in db.InvoiceLines
                                 where IL.InvoiceNumber == Invoicenumber && IL.PartNumber == ItemCode
-                                select (double)IL.LastReceivedCost).FirstOrDefault();
+                                select (double)(IL.LastReceivedCost ?? 0)).FirstOrDefault();
             }
             return CostOfCredit;
         }

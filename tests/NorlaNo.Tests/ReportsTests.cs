@@ -279,7 +279,7 @@ namespace NorlaNo.Tests
             // An export only updates a stored month to a positive amount, so the month is cleared first.
             using (var db = new AccoutingLINQDataContext())
             {
-                db.AccFinReports.DeleteAllOnSubmit(db.AccFinReports.Where(r => r.GLAccountNo == "1000/000" && r.FirstDayDate == month));
+                db.AccFinReports.DeleteAllOnSubmit(db.AccFinReports.Where(r => (r.GLAccountNo == "1000/000" || r.GLAccountNo == "TurnoverGrowth") && r.FirstDayDate == month));
                 db.SubmitChanges();
             }
 
@@ -296,8 +296,31 @@ namespace NorlaNo.Tests
                 {
                     var saved = db.AccFinReports.Where(r => r.GLAccountNo == "1000/000" && r.FirstDayDate == month).ToList();
                     Assert.Equal(income.AmountM1, Assert.Single(saved).Amount, 2);
+                    // The lines after the expense view's % of turnover line are saved too.
+                    Assert.Single(db.AccFinReports.Where(r => r.GLAccountNo == "TurnoverGrowth" && r.FirstDayDate == month));
                 }
             }
+        }
+
+        // The sales of the data ledger cover every day of the months after a mid-month start,
+        // up to the last second of each month.
+        [Fact]
+        public void AdvancedDataLedgerSalesCoverEveryDayOfLaterMonths()
+        {
+            string reference = "ADS" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            using (var db = new LINQYearEndDataContext())
+            {
+                foreach (var sale in new[] { Tuple.Create("A", new DateTime(2021, 2, 5, 10, 0, 0)), Tuple.Create("B", new DateTime(2021, 3, 31, 23, 59, 30)) })
+                {
+                    db.ExecuteCommand("INSERT INTO InvoiceHeader (InvoiceNumber, CustomerNumber, ClosedDate, Cancelled, IsWholesale, TransactionClosed, Posted, Notes) " +
+                                      "VALUES ({0}, {0}, {1}, 0, 0, 1, 1, '')", reference + sale.Item1, sale.Item2);
+                    db.ExecuteCommand("INSERT INTO InvoiceLine (InvoiceNumber, Description, Quantity, TAX, LastReceivedCost, Discounted_Total) VALUES ({0}, 'Drill', 1, 15, 40, 115)", reference + sale.Item1);
+                }
+            }
+
+            var sales = clsDataLedger.GetSales(new DateTime(2021, 1, 15), new DateTime(2021, 3, 31), "1000/000", "2000/000");
+            Assert.Contains(sales, l => l.Reference.Trim() == reference + "A");
+            Assert.Contains(sales, l => l.Reference.Trim() == reference + "B");
         }
     }
 }
