@@ -343,6 +343,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException ex)
                 {
+                    throw;
                 }
 
                 conn.Close();
@@ -395,6 +396,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException ex)
                 {
+                    throw;
                 }
 
                 conn.Close();
@@ -530,7 +532,7 @@ namespace NorlaNo
                     // When the average-cost lookup returns NaN or 0, the line's last received cost
                     // is used instead, so that ActualCost is never left at 0 when an LR cost
                     // exists.
-                    if (Iitem.ActualCost.ToString() != "NaN" && Iitem.ActualCost!=0)
+                    if (!double.IsNaN(Iitem.ActualCost) && Iitem.ActualCost!=0)
                     {
                         Iitem.TotalCost = Iitem.ActualCost * Iitem.Qty;
                     }
@@ -582,6 +584,7 @@ namespace NorlaNo
                         
                         items.Add(line);
                     }
+                    dr.Close();
 
                     List<AccInvoiceItem> invoice = new List<AccInvoiceItem>();
                     List<AccGLItem> transactions = new List<AccGLItem>();
@@ -608,6 +611,7 @@ namespace NorlaNo
 
                             invoice.Add(line);
                         }
+                        dr2.Close();
                         item.AccInvoiceItems = invoice;
 
                         transactions = new List<AccGLItem>();
@@ -632,12 +636,14 @@ namespace NorlaNo
 
                             transactions.Add(line);
                         }
+                        dr3.Close();
                         item.AccGLItems = transactions;
                     }
                     conn.Close();
                 }
                 catch (NpgsqlException ex)
                 {
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return items;
             }
@@ -665,6 +671,7 @@ namespace NorlaNo
              
                         items.Add(line);
                     }
+                    dr.Close();
 
                     List<AccGLItem> transactions = new List<AccGLItem>();
                     List<AccGLItemSum> trans = new List<AccGLItemSum>();
@@ -695,6 +702,7 @@ namespace NorlaNo
 
                             transactions.Add(line);
                         }
+                        dr3.Close();
 
                         // Rows are combined per user_reference so that one document shows as a
                         // single line. The id is the smallest row id, and the date and type are
@@ -723,6 +731,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException ex)
                 {
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return items;
             }
@@ -797,6 +806,7 @@ namespace NorlaNo
 
                         items.Add(line);
                     }
+                    dr.Close();
 
                     List<AccGLItem> transactions = new List<AccGLItem>();
                     List<AccGLItemSum> trans = new List<AccGLItemSum>();
@@ -827,6 +837,7 @@ namespace NorlaNo
 
                             transactions.Add(line);
                         }
+                        dr3.Close();
 
                         trans = transactions.GroupBy(i => i.user_reference)
                       .Select(x => new AccGLItemSum()
@@ -850,6 +861,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException ex)
                 {
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return items;
             }
@@ -1040,9 +1052,14 @@ namespace NorlaNo
             AccGLItem stock = new AccGLItem();
 
             // FirstOrDefault returns null when the trace has no row on that account. The
-            // dereference below then throws, because nothing guards against it.
+            // correction is then skipped and a message is shown.
             cost = transactions.Where(x => x.account_number == "8000/000").FirstOrDefault();
             stock = transactions.Where(x => x.account_number == "1000/000").FirstOrDefault();
+            if (cost == null || stock == null)
+            {
+                XtraMessageBox.Show("No matching rows were found for this posting.", "Rounding", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             double debit_new = cost.debit;
             double credit_new = stock.credit;
 
@@ -1178,6 +1195,7 @@ namespace NorlaNo
 
                         items.Add(line);
                     }
+                    dr.Close();
 
                     List<AccCNItem> invoice = new List<AccCNItem>();
                     List<AccGLItem> transactions = new List<AccGLItem>();
@@ -1204,6 +1222,7 @@ namespace NorlaNo
 
                             invoice.Add(line);
                         }
+                        dr2.Close();
                         item.AccCreditItems = invoice;
                         // The stored total is replaced by the sum of the note's lines, so the
                         // header and its lines always agree.
@@ -1229,6 +1248,7 @@ namespace NorlaNo
 
                             transactions.Add(line);
                         }
+                        dr3.Close();
                         // Rows are ordered by description, so they pair up with credit lines by
                         // description rather than by posting order.
                         item.AccGLItems = transactions.OrderBy(x=> x.description).ToList();
@@ -1237,6 +1257,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException ex)
                 {
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return items;
             }
@@ -1274,9 +1295,8 @@ namespace NorlaNo
                     {
                         // Retail POS totals include tax, so the tax is divided out to compare with
                         // the ledger's exclusive amount; wholesale totals are used as they stand.
-                        // Example: a total of 115 with TAX 15 gives 115 / 1.15 = 100.00. The float
-                        // cast drops precision before rounding to two places.
-                        line.PosSales = Math.Round((double)((float)(item.DiscountedTotal / (((Double)item.TAX / 100) + 1))),2);
+                        // Example: a total of 115 with TAX 15 gives 115 / 1.15 = 100.00.
+                        line.PosSales = Math.Round(item.DiscountedTotal / (((Double)item.TAX / 100) + 1),2);
                     }
                     line.PosCOS = Math.Round((item.ActualCost * item.Qty),2);
 
@@ -1285,18 +1305,19 @@ namespace NorlaNo
 
                     if (trans.Count > 0)
                     {
-                        // Stock-account rows (1000/000) are added first, then sales-account rows
-                        // (2000/000 or 2010/000), so trans[0] is read as the stock row and
-                        // trans[1] as the sales row. Each amount is credit plus debit because only
+                        // The first stock-account row (1000/000) and the first sales-account row
+                        // (2000/000 or 2010/000) are picked by account. Each amount is credit plus debit because only
                         // one side of a row is expected to hold a value.
-                        line.AccSales = Math.Round(trans[0].credit + trans[0].debit,2);
-                        line.PosID = trans[0].ID;
-                        // With one row there is no second amount, so AccCOS and COSID stay 0 and
+                        AccGLItem stockRow = trans.FirstOrDefault(x => x.account_number == "1000/000");
+                        AccGLItem salesRow = trans.FirstOrDefault(x => x.account_number == "2000/000" || x.account_number == "2010/000");
+                        line.AccSales = stockRow == null ? 0 : Math.Round(stockRow.credit + stockRow.debit,2);
+                        line.PosID = stockRow == null ? 0 : stockRow.ID;
+                        // Without a sales-account row there is no second amount, so AccCOS and COSID stay 0 and
                         // the whole PosCOS shows as variance.
-                        if (trans.Count > 1)
+                        if (salesRow != null)
                         {
-                            line.AccCOS = Math.Round(trans[1].credit+ trans[1].debit,2);
-                            line.COSID = trans[1].ID;
+                            line.AccCOS = Math.Round(salesRow.credit+ salesRow.debit,2);
+                            line.COSID = salesRow.ID;
                         }
                         else
                         {
@@ -1355,9 +1376,6 @@ namespace NorlaNo
                     command.Parameters.AddWithValue("user_reference", InvNo ?? "");
                     command.Parameters.AddWithValue("description", description);
 
-                    // The reader is not disposed before the next command runs on the same
-                    // connection. Later commands work only while each earlier reader has been read
-                    // to the end.
                     NpgsqlDataReader dr = command.ExecuteReader();
                     while (dr.Read())
                     {
@@ -1375,6 +1393,7 @@ namespace NorlaNo
                         items.Add(line);
                         found = true;
                     }
+                    dr.Close();
 
                     // The LIKE fallback runs only when the exact description found nothing; it can
                     // return several rows, and all of them are kept.
@@ -1402,6 +1421,7 @@ namespace NorlaNo
                             items.Add(line);
                            
                         }  
+                        dr8.Close();
                     }
 
 
@@ -1427,6 +1447,7 @@ namespace NorlaNo
                         items.Add(line);
                         first = true;
                     }
+                    dr2.Close();
 
                     // The sales lookup falls back to LIKE the same way, independently of whether
                     // the stock lookup needed its own fallback.
@@ -1452,11 +1473,13 @@ namespace NorlaNo
 
                             items.Add(line);
                         }
+                        dr9.Close();
                     }
                     conn.Close();
                 }
                 catch (NpgsqlException ex)
                 {
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return items;
             }
