@@ -18,6 +18,7 @@ using Npgsql;
 using NorlaNo.Classes;
 using System.Windows.Forms;
 using System.Data;
+using System.Globalization;
 
 namespace NorlaNo
 {
@@ -160,7 +161,7 @@ namespace NorlaNo
         /// <summary>
         /// Sets the debit of one transactions row by id and leaves its credit untouched.
         /// UpdateReceiptAmount and UpdateInvoiceRounding use it to adjust the counter line of an
-        /// entry. Errors behave as in SetCurrentStock.
+        /// entry. An NpgsqlException from the update reaches the caller.
         /// </summary>
         public static void UpdateGLDebit(int ID, double debit)
         {
@@ -178,7 +179,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException)
                 {
-
+                    throw;
                 }
 
                 conn.Close();
@@ -201,7 +202,7 @@ namespace NorlaNo
                                                         " where user_reference = :user_reference and " +
                                                         " description = :description and " +
                                                         " account_number = :account_number and " +
-                                                        " date >= '" + FromDate.ToShortDateString() + "'", conn);
+                                                        " date >= '" + FromDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'", conn);
                 try
                 {
                     Cmd.Parameters.Add(new NpgsqlParameter("debit", NpgsqlTypes.NpgsqlDbType.Numeric));
@@ -240,7 +241,7 @@ namespace NorlaNo
                 }
                 catch (NpgsqlException)
                 {
-
+                    throw;
                 }
 
                 conn.Close();
@@ -261,7 +262,7 @@ namespace NorlaNo
                                                         " where user_reference = :user_reference and " +
                                                         " description = :description and " +
                                                         " account_number = :account_number and " +
-                                                        " date >= '" + FromDate.ToShortDateString() + "'", conn);
+                                                        " date >= '" + FromDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'", conn);
                 try
                 {
                     Cmd.Parameters.Add(new NpgsqlParameter("credit", NpgsqlTypes.NpgsqlDbType.Numeric));
@@ -430,7 +431,7 @@ namespace NorlaNo
                 // Example: cost NaN, LRCost 12.50 and Qty 2 give TotalCost 25.00 and ActualCost
                 // 12.50. A cost of 11.00 with Qty 2 gives TotalCost 22.00, and LRCost plays no
                 // part.
-                if (i.ActualCost.ToString() != "NaN" && i.ActualCost != 0)
+                if (!double.IsNaN(i.ActualCost) && i.ActualCost != 0)
                 {
                     i.TotalCost = i.ActualCost * i.Qty;
                 } else
@@ -445,14 +446,14 @@ namespace NorlaNo
 
         /// <summary>
         /// Writes LRC into both CostPrice and LastReceivedCost of one point-of-sale invoice line.
-        /// The value enters the SQL text through double.ToString, which uses the current culture's
-        /// decimal separator.
+        /// The value enters the SQL text through double.ToString with the invariant culture, so the
+        /// decimal separator is always a point.
         /// </summary>
         public static void UpdateInvoiceLineCost(int ID, double LRC)
         { 
             using(MelvinixDataContext f = new MelvinixDataContext())
             {
-                f.ExecuteCommand("Update InvoiceLine set CostPrice = " + LRC.ToString() + ", LastReceivedCost = " + LRC.ToString()
+                f.ExecuteCommand("Update InvoiceLine set CostPrice = " + LRC.ToString(CultureInfo.InvariantCulture) + ", LastReceivedCost = " + LRC.ToString(CultureInfo.InvariantCulture)
                     + " where ILineID = " + ID.ToString());
             }
         }
@@ -668,7 +669,7 @@ namespace NorlaNo
         /// it then loads each invoice's item lines and every transactions row with the same
         /// user_reference, whatever its date or account. Two queries run per invoice, so the time
         /// taken grows with the number of invoices. An NpgsqlException stops loading and returns
-        /// what was gathered, with no message.
+        /// what was gathered, after showing a warning box.
         /// </summary>
         public static List<AccInvoice> GetAccInvoices(DateTime FromDate, DateTime ToDate)
         {
@@ -680,8 +681,8 @@ namespace NorlaNo
                 {
                     conn.Open();
 
-                    NpgsqlCommand Cmd = new NpgsqlCommand("SELECT * FROM invoices where type = 'CLNT' and date >= '" + FromDate.ToShortDateString() + 
-                                                            "' and date <= '" + ToDate.ToShortDateString() + "'", conn);
+                    NpgsqlCommand Cmd = new NpgsqlCommand("SELECT * FROM invoices where type = 'CLNT' and date >= '" + FromDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + 
+                                                            "' and date <= '" + ToDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'", conn);
                     NpgsqlDataReader dr = Cmd.ExecuteReader();
 
                     while (dr.Read())
@@ -696,6 +697,7 @@ namespace NorlaNo
                         i.total_exclusive = Convert.ToDouble(dr[22].ToString());
                         AccInvoices.Add(i);
                     }
+                    dr.Close();
 
                     List<AccInvoiceItem> AccInvoiceItems = new List<AccInvoiceItem>();
                     List<AccGLItem> AccGLItems = new List<AccGLItem>();
@@ -719,6 +721,7 @@ namespace NorlaNo
                             ii.position = Convert.ToInt32(dr1[10].ToString());
                             AccInvoiceItems.Add(ii);
                         }
+                        dr1.Close();
                         ai.AccInvoiceItems = AccInvoiceItems;
 
                         AccGLItems = new List<AccGLItem>();
@@ -741,15 +744,16 @@ namespace NorlaNo
                             a.credit = Convert.ToDouble(dr2[15].ToString());
                             AccGLItems.Add(a);
                         }
+                        dr2.Close();
                         ai.AccGLItems = AccGLItems;
                    }
 
                     conn.Close();
 
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException ex)
                 {
-
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 return AccInvoices;
@@ -784,6 +788,7 @@ namespace NorlaNo
                         d.total_credit = 0;
                         AccDebtors.Add(d);
                     }
+                    dr.Close();
 
                     List<AccGLItem> AccGLItems = new List<AccGLItem>();
                     List<AccGLItemSum> AccGLItemsSum = new List<AccGLItemSum>();
@@ -793,10 +798,10 @@ namespace NorlaNo
                         AccGLItems = new List<AccGLItem>();
                         AccGLItemsSum = new List<AccGLItemSum>();
                         // Only movements on account 8000/000 within the range count. The dates are
-                        // written as culture short dates, as in GetAccInvoices.
+                        // written in ISO form, as in GetAccInvoices.
                         NpgsqlCommand Cmd1 = new NpgsqlCommand("SELECT * FROM transactions where entity_reference = :code" +
-                                                                " and account_number = '8000/000" + "' and date >= '" + FromDate.ToShortDateString() +
-                                                                "' and date <= '" + ToDate.ToShortDateString() + "' " +
+                                                                " and account_number = '8000/000" + "' and date >= '" + FromDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) +
+                                                                "' and date <= '" + ToDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "' " +
                                                                 "order by id", conn);
                         Cmd1.Parameters.AddWithValue("code", ad.Code ?? "");
                         NpgsqlDataReader dr1 = Cmd1.ExecuteReader();
@@ -814,6 +819,7 @@ namespace NorlaNo
                             a.credit = Convert.ToDouble(dr1[15].ToString());
                             AccGLItems.Add(a);
                         }
+                        dr1.Close();
 
                         // Grouping by user_reference merges all rows of one document.
                         // document_type is the alphabetically largest in the group, and date is
@@ -842,9 +848,9 @@ namespace NorlaNo
                     conn.Close();
 
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException ex)
                 {
-
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 return AccDebtors;
@@ -924,6 +930,7 @@ namespace NorlaNo
                         d.total_credit = 0;
                         AccDebtors.Add(d);
                     }
+                    dr.Close();
 
                     List<AccGLItem> AccGLItems = new List<AccGLItem>();
                     List<AccGLItemSum> AccGLItemsSum = new List<AccGLItemSum>();
@@ -933,8 +940,8 @@ namespace NorlaNo
                         AccGLItems = new List<AccGLItem>();
                         AccGLItemsSum = new List<AccGLItemSum>();
                         NpgsqlCommand Cmd1 = new NpgsqlCommand("SELECT * FROM transactions where entity_reference = :code" +
-                                                                " and account_number = '9000/000" + "' and date >= '" + FromDate.ToShortDateString() +
-                                                                "' and date <= '" + ToDate.ToShortDateString() + "' " +
+                                                                " and account_number = '9000/000" + "' and date >= '" + FromDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) +
+                                                                "' and date <= '" + ToDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "' " +
                                                                 "order by id", conn);
                         Cmd1.Parameters.AddWithValue("code", ad.Code ?? "");
                         NpgsqlDataReader dr1 = Cmd1.ExecuteReader();
@@ -952,6 +959,7 @@ namespace NorlaNo
                             a.credit = Convert.ToDouble(dr1[15].ToString());
                             AccGLItems.Add(a);
                         }
+                        dr1.Close();
 
                         AccGLItemsSum = AccGLItems.GroupBy(i => i.user_reference)
                         .Select(x => new AccGLItemSum
@@ -974,9 +982,9 @@ namespace NorlaNo
                     conn.Close();
 
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException ex)
                 {
-
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 return AccDebtors;
@@ -1059,8 +1067,8 @@ namespace NorlaNo
         /// <summary>
         /// Applies a rounding correction to an invoice entry. It finds the 8000/000 and 1000/000
         /// rows in the trace of ID and shifts the first's debit and the second's credit by Amount
-        /// rounded to cents. It then sets the credit of row ID to the unrounded Amount. Both
-        /// account rows must exist in the trace, or reading a null row throws.
+        /// rounded to cents. It then sets the credit of row ID to the unrounded Amount. If either
+        /// account row is missing from the trace, a message is shown and nothing is changed.
         /// </summary>
         public static void UpdateInvoiceRounding(int ID, double Amount, string Ref)
         {
@@ -1077,6 +1085,11 @@ namespace NorlaNo
             AccGLItem a2 = new AccGLItem();
             a1 = AccGLI.Where(x => x.account_number == "8000/000").FirstOrDefault();
             a2 = AccGLI.Where(x => x.account_number == "1000/000").FirstOrDefault();
+            if (a1 == null || a2 == null)
+            {
+                XtraMessageBox.Show("No matching rows were found for this posting.", "Rounding", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             double deb = a1.debit;
             double deb2 = a2.credit;
 
@@ -1344,8 +1357,8 @@ namespace NorlaNo
                 {
                     conn.Open();
 
-                    NpgsqlCommand Cmd = new NpgsqlCommand("SELECT * FROM credit_notes where type = 'CLNT' and date >= '" + FromDate.ToShortDateString() +
-                                                            "' and date <= '" + ToDate.ToShortDateString() + "'", conn);
+                    NpgsqlCommand Cmd = new NpgsqlCommand("SELECT * FROM credit_notes where type = 'CLNT' and date >= '" + FromDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) +
+                                                            "' and date <= '" + ToDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "'", conn);
                     NpgsqlDataReader dr = Cmd.ExecuteReader();
 
                     while (dr.Read())
@@ -1358,6 +1371,7 @@ namespace NorlaNo
                         i.total_exclusive = Convert.ToDouble(dr[22].ToString());
                         AccCredit.Add(i);
                     }
+                    dr.Close();
 
                     List<AccCNItem> AccCreditItems = new List<AccCNItem>();
                     List<AccGLItem> AccGLItems = new List<AccGLItem>();
@@ -1383,6 +1397,7 @@ namespace NorlaNo
                             d1.position = 0;
                             AccCreditItems.Add(d1);
                         }
+                        dr1.Close();
                         cn.AccCreditItems = AccCreditItems;
                         // Example: items of 40.00 and 15.50 make total_exclusive 55.50, whatever
                         // the header held. A note with no items gets 0.
@@ -1406,6 +1421,7 @@ namespace NorlaNo
                             d.credit = Convert.ToDouble(dr2[15].ToString());
                             AccGLItems.Add(d);
                         }
+                        dr2.Close();
 
                         // Sorting by description puts rows for the same item next to each other.
                         // Ties keep id order because OrderBy is stable.
@@ -1415,9 +1431,9 @@ namespace NorlaNo
                     conn.Close();
 
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException ex)
                 {
-
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 return AccCredit;
@@ -1456,9 +1472,9 @@ namespace NorlaNo
                     si.InvoiceNumber = fi.InvoiceNumber;
                     si.TransDate = fi.ClosedDate;
                     // Wholesale totals are used as they stand. Other totals have tax taken out:
-                    // 115.00 at TAX 15 gives 115 / 1.15 = 100.00. The quotient passes through
-                    // float before it is rounded to two places.
-                    si.PosSales = fi.IsWS == true ? fi.DiscountedTotal : Math.Round((double)(float)(fi.DiscountedTotal / ((Convert.ToDouble(fi.TAX) / 100) + 1)), 2);
+                    // 115.00 at TAX 15 gives 115 / 1.15 = 100.00. The quotient is rounded to two
+                    // places.
+                    si.PosSales = fi.IsWS == true ? fi.DiscountedTotal : Math.Round(fi.DiscountedTotal / ((Convert.ToDouble(fi.TAX) / 100) + 1), 2);
                     // ActualCost already holds LRCost when the cost lookup gave NaN or 0. Example:
                     // ActualCost 4.10 and Qty 3 give 12.30.
                     si.PosCOS = Math.Round(fi.ActualCost * fi.Qty, 2);
@@ -1466,17 +1482,19 @@ namespace NorlaNo
                     List<AccGLItem> alist = new List<AccGLItem>();
                     alist = GetAccTransactionByDocNumberItemcode(fi.InvoiceNumber, fi.ItemCode, fi.Description);
                     // The lookup returns the sales-account rows first and the cost rows after
-                    // them. The first row is therefore taken as the sales posting and the second
-                    // as cost of sales. Debit and credit are added, so 0 and 250.00 give 250.00
-                    // whichever side holds the amount.
+                    // them. The first row on 1000/000 is therefore taken as the sales posting and
+                    // the first row on any other account as cost of sales. Debit and credit are
+                    // added, so 0 and 250.00 give 250.00 whichever side holds the amount.
+                    AccGLItem saleRow = alist.FirstOrDefault(x => x.account_number == "1000/000");
+                    AccGLItem cosRow = alist.FirstOrDefault(x => x.account_number != "1000/000");
                     if (alist.Count > 0)
                     {
-                        si.AccSales = Math.Round(alist[0].credit + alist[0].debit, 2);
-                        si.PosID = alist[0].ID;
-                        if (alist.Count > 1)
+                        si.AccSales = saleRow == null ? 0 : Math.Round(saleRow.credit + saleRow.debit, 2);
+                        si.PosID = saleRow == null ? 0 : saleRow.ID;
+                        if (cosRow != null)
                         {
-                            si.AccCOS = Math.Round(alist[1].credit + alist[1].debit, 2);
-                            si.COSID = alist[1].ID;
+                            si.AccCOS = Math.Round(cosRow.credit + cosRow.debit, 2);
+                            si.COSID = cosRow.ID;
                         }
                         else
                         {
@@ -1556,6 +1574,7 @@ namespace NorlaNo
                         GLTrans.Add(a);
                         salemade = true;
                     }
+                    dr1.Close();
 
                     // if no item matched by description amount
                     if (!salemade)
@@ -1579,6 +1598,7 @@ namespace NorlaNo
                             a.credit = Convert.ToDouble(dr4[15].ToString());
                             GLTrans.Add(a);
                         }
+                        dr4.Close();
                     }
 
                     // Acc COS amount
@@ -1602,6 +1622,7 @@ namespace NorlaNo
                         GLTrans.Add(a);
                         cosmade = true;
                     }
+                    dr2.Close();
 
                     // if no desc matched cos
                     if (!cosmade)
@@ -1625,14 +1646,15 @@ namespace NorlaNo
                             a.credit = Convert.ToDouble(dr5[15].ToString());
                             GLTrans.Add(a);
                         }
+                        dr5.Close();
                     }
 
                     conn.Close();
 
                 }
-                catch (NpgsqlException)
+                catch (NpgsqlException ex)
                 {
-
+                    XtraMessageBox.Show(ex.ToString(), "Connect", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 return GLTrans;
