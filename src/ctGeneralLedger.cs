@@ -110,6 +110,8 @@ namespace NorlaNo
         private void btnDisplay_Click(object sender, EventArgs e)
         {
             // Both editors must hold a date, because the cast fails on an empty EditValue.
+            if (!(e_thisStartDate.EditValue is DateTime) || !(e_thisEndDate.EditValue is DateTime) || bgwReport.IsBusy)
+                return;
             thisfinyearstart = (DateTime)e_thisStartDate.EditValue;
             thisfinyearend = (DateTime)e_thisEndDate.EditValue;
 
@@ -196,6 +198,13 @@ namespace NorlaNo
         {
             progressPanel1.Visible = false;
 
+            if (e.Error != null)
+            {
+                DocBuffer = null;
+                XtraMessageBox.Show(e.Error.Message, "General Ledger", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             switch (RT)
             {
                 case ReportType.Report:
@@ -222,7 +231,7 @@ namespace NorlaNo
                         {
                             // Only bare file names in the chosen folder are compared with
                             // CSVFileName, to decide whether to ask before overwriting.
-                            if (Directory.GetFiles(fbd.SelectedPath).Select(Path.GetFileName).Contains(CSVFileName))
+                            if (Directory.GetFiles(fbd.SelectedPath).Select(Path.GetFileName).Contains(CSVFileName, StringComparer.OrdinalIgnoreCase))
                             {
                                 // Answering No writes nothing and leaves the existing file as it
                                 // was.
