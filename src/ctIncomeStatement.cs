@@ -47,18 +47,22 @@ namespace NorlaNo
 
         private void btnDisplay_Click(System.Object sender, System.EventArgs e)
         {
+            if (this.bgwReport.IsBusy)
+                return;
             // The casts require each date editor to hold a date. A cleared editor has a null
-            // EditValue, and the cast then throws on the UI thread.
+            // EditValue, so the click is ignored until every editor holds a date.
+            if (!(e_thisStartDate.EditValue is DateTime) || !(e_thisEndDate.EditValue is DateTime) ||
+                !(e_prevStartDate.EditValue is DateTime) || !(e_prevEndDate.EditValue is DateTime))
+                return;
             thisfinyearstart = (DateTime)e_thisStartDate.EditValue;
             thisfinyearend = (DateTime)e_thisEndDate.EditValue;
             prevfinyearstart = (DateTime)e_prevStartDate.EditValue;
             prevfinyearend = (DateTime)e_prevEndDate.EditValue;
 
             // The dates are copied into fields here, on the UI thread, because the worker thread
-            // reads those fields and not the editors. RunWorkerAsync throws if a previous run is
-            // still busy.
+            // reads those fields and not the editors; the year-end flag goes as its argument.
             progressPanel1.Visible = true;
-            this.bgwReport.RunWorkerAsync();
+            this.bgwReport.RunWorkerAsync(chkEYEY.Checked);
         }
 
         private void bgwReport_DoWork(object sender, DoWorkEventArgs e)
@@ -113,7 +117,7 @@ namespace NorlaNo
                     eyeysv.name = "e_excludeYearEnd";
                     // bool.ToString gives "True" or "False". It is lowered here, so the script
                     // receives "true" or "false".
-                    eyeysv.value = chkEYEY.Checked.ToString().ToLower();
+                    eyeysv.value = ((bool)e.Argument).ToString().ToLower();
                     sv.Add(eyeysv);
 
                     switch (RT)
@@ -143,6 +147,11 @@ namespace NorlaNo
         {
             // RunWorkerCompleted runs on the UI thread, so controls and dialogs can be used here.
             progressPanel1.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             switch (RT)
             {
                 case ReportType.Report:
