@@ -49,13 +49,15 @@ namespace NorlaNo
         private void btnDisplay_Click(object sender, EventArgs e)
         {
             // The dates are copied into fields on the UI thread before the worker starts, so the
-            // worker never reads the editors. The cast throws if either editor is empty.
+            // worker never reads the editors. Nothing runs if either editor is empty.
+            // Clicking again while a run is still in progress does nothing.
+            if (bgwReport.IsBusy || !(e_thisStartDate.EditValue is DateTime) || !(e_thisEndDate.EditValue is DateTime))
+                return;
             thisfinyearstart = (DateTime)e_thisStartDate.EditValue;
             thisfinyearend = (DateTime)e_thisEndDate.EditValue;
             progressPanel1.Visible = true;
-            // RunWorkerAsync throws if a run is still in progress, so clicking again before
-            // completion raises an exception.
-            bgwReport.RunWorkerAsync();
+            // The details flag is read here on the UI thread and passed to the worker as its argument.
+            bgwReport.RunWorkerAsync(chkDFD.Checked);
         }
 
         private void bgwReport_DoWork(object sender, DoWorkEventArgs e)
@@ -95,7 +97,7 @@ namespace NorlaNo
                     ScriptVariables v3 = new ScriptVariables();
                     // The flag is passed as lowercase "true" or "false", since bool.ToString()
                     // yields "True" or "False".
-                    v3.name = "e_showDetails"; v3.value = chkDFD.Checked.ToString().ToLower();
+                    v3.name = "e_showDetails"; v3.value = ((bool)e.Argument).ToString().ToLower();
                     vars.Add(v3);
 
                     switch (RT)
@@ -122,6 +124,11 @@ namespace NorlaNo
         private void bgwReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             progressPanel1.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             switch (RT)
             {
                 case ReportType.Report:
