@@ -74,16 +74,18 @@ namespace NorlaNo
 
         private void btnDisplay_Click(object sender, EventArgs e)
         {
-            // Both editors must hold a date here, because unboxing a null EditValue to DateTime
-            // throws.
+            if (bgwReport.IsBusy || !(e_thisStartDate.EditValue is DateTime) || !(e_thisEndDate.EditValue is DateTime))
+                return;
+
+            // Both editors hold a date here; the check above returns otherwise.
             thisfinyearstart = (DateTime)e_thisStartDate.EditValue;
             thisfinyearend = (DateTime)e_thisEndDate.EditValue;
 
             progressPanel1.Visible = true;
 
-            // BackgroundWorker allows only one run at a time and throws InvalidOperationException
-            // if called while busy.
-            bgwReport.RunWorkerAsync();
+            // The details flag is read here on the UI thread and passed to the worker as its argument.
+            DocBuffer = null;
+            bgwReport.RunWorkerAsync(chkDFD.Checked);
         }
 
         private void bgwReport_DoWork(object sender, DoWorkEventArgs e)
@@ -125,7 +127,7 @@ namespace NorlaNo
                 e_showDetails.name = "e_showDetails";
                 // bool.ToString gives True or False, which is lowered to true or false for the
                 // script.
-                e_showDetails.value = chkDFD.Checked.ToString().ToLower();
+                e_showDetails.value = ((bool)e.Argument).ToString().ToLower();
 
                 ScriptVars.Add(e_showDetails);
 
@@ -155,6 +157,12 @@ namespace NorlaNo
             // Hidden before either branch, so the panel clears on every completion.
             progressPanel1.Visible = false;
 
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
             switch (RT)
             {
                 case ReportType.Report:
@@ -182,7 +190,7 @@ namespace NorlaNo
                         {
                             // Compares bare file names in the chosen folder with CSVFileName to
                             // decide whether to ask first; answering No writes nothing.
-                            if (Directory.GetFiles(FBD.SelectedPath).Select(f => Path.GetFileName(f)).Contains(CSVFileName))
+                            if (Directory.GetFiles(FBD.SelectedPath).Select(f => Path.GetFileName(f)).Contains(CSVFileName, StringComparer.OrdinalIgnoreCase))
                             {
                                 DialogResult dr = XtraMessageBox.Show("Continue to overwrite this file?", "File exist", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                                 if (dr == DialogResult.Yes)
