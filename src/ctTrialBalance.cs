@@ -66,11 +66,14 @@ namespace NorlaNo
         }
 
         /// <summary>
-        /// Both date edits start null in the designer and Load fills them, so these unboxing casts
-        /// throw if a user clears either one.
+        /// Both date edits start null in the designer and Load fills them, so the click does
+        /// nothing if a user clears either one.
         /// </summary>
         private void btnDisplay_Click(object sender, EventArgs e)
         {
+            if (!(e_thisStartDate.EditValue is DateTime) || !(e_thisEndDate.EditValue is DateTime) || bgwReport.IsBusy)
+                return;
+
             // get the start and end dates from date edits
             thisfinyearstart = (DateTime)e_thisStartDate.EditValue;
             thisfinyearend = (DateTime)e_thisEndDate.EditValue;
@@ -78,8 +81,8 @@ namespace NorlaNo
             // run the background worker to generate the trial balance data
             progressPanel1.Visible = true;
             // RunWorkerAsync throws InvalidOperationException if the worker is still busy, so a
-            // second click before completion fails.
-            bgwReport.RunWorkerAsync(); 
+            // second click before completion is ignored above.
+            bgwReport.RunWorkerAsync(new[] { chkDAC.Checked, chkEYEY.Checked }); 
         }
 
         private void bgwReport_DoWork(object sender, DoWorkEventArgs e)
@@ -129,13 +132,13 @@ namespace NorlaNo
                     sv.name = "m_showAllAccounts";
                     // Booleans go to the script as lowercase "true" or "false", not as "True" or
                     // "False".
-                    sv.value = chkDAC.Checked.ToString().ToLower();
+                    sv.value = ((bool[])e.Argument)[0].ToString().ToLower();
                     lstScrVar.Add(sv);
 
                     // Include year end journals?
                     sv = new ScriptVariables();
                     sv.name = "m_includeYearEnd";
-                    sv.value = chkEYEY.Checked.ToString().ToLower();
+                    sv.value = ((bool[])e.Argument)[1].ToString().ToLower();
                     lstScrVar.Add(sv);
 
                     // check if we are displaying or exporting
@@ -163,6 +166,11 @@ namespace NorlaNo
         {
             // hide the progress bar
             progressPanel1.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // check if we are displaying or exporting
             switch (this.RT)
             {
