@@ -79,6 +79,7 @@ namespace NorlaNo
             this.gvAccCredits.GridControl = this.gridControl8;
             this.gvAccCredits.Name = "gvAccCredits";
             this.gvAccCredits.OptionsSelection.CheckBoxSelectorColumnWidth = 17;
+            this.gvAccCredits.OptionsSelection.MultiSelect = true;
             this.gvAccCredits.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect;
             this.gvAccCredits.OptionsView.EnableAppearanceEvenRow = true;
             this.gvAccCredits.OptionsView.EnableAppearanceOddRow = true;
