@@ -256,17 +256,19 @@ namespace NorlaNo {
       BankAccountsList = NorlaNo.Classes.BankAccounts.ListBankAccounts(LLConnection.GetConnection());
       bsBankAccountList.DataSource = BankAccountsList;
       bsBankAccountList.MoveFirst();
-      // Needs at least one bank account; an empty list throws here.
-      txtGL.Text = BankAccountsList[0].AccountNumber;
-      txtGLOFX.Text = BankAccountsList[0].AccountNumber;
-      leBankAccounts.SelectedText = BankAccountsList[0].Name;
-      leBankAccountsOFX.SelectedText = BankAccountsList[0].Name;
-      BankAccountName = BankAccountsList[0].Name;
-      AccountNumber = BankAccountsList[0].AccountNumber;
+      // The defaults come from the first bank account, when there is one.
+      if (BankAccountsList.Count > 0) {
+        txtGL.Text = BankAccountsList[0].AccountNumber;
+        txtGLOFX.Text = BankAccountsList[0].AccountNumber;
+        leBankAccounts.SelectedText = BankAccountsList[0].Name;
+        leBankAccountsOFX.SelectedText = BankAccountsList[0].Name;
+        BankAccountName = BankAccountsList[0].Name;
+        AccountNumber = BankAccountsList[0].AccountNumber;
+      }
       // The OFX bank choices are the names of the BankList enum, in declaration order.
       cmbBankName.Properties.Items.AddRange(Enum.GetNames(typeof(OFXEntities.Extract.BankList)));
       IOP = ImportOption.ExcelCsv;
-      for (int i = 0; i < pnlDTP.Controls.Count; i++) {
+      for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--) {
         pnlDTP.Controls.RemoveAt(i);
       }
       DTP.Dock = DockStyle.Fill;

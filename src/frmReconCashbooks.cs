@@ -77,11 +77,14 @@ namespace NorlaNo
             bsBankAccountList.DataSource = BankAccountsList;
             bsBankAccountList.MoveFirst();
 
-            // Reads index 0 with no check, so this throws when no bank accounts are returned.
-            txtCashbookAccount.Text = BankAccountsList[0].AccountNumber;
-            lookUpEdit1.SelectedText = BankAccountsList[0].Name;
-            this.CashbookAccount = BankAccountsList[0].AccountNumber;
-            this.AccountName = BankAccountsList[0].Name;
+            // The defaults come from the first bank account, when there is one.
+            if (BankAccountsList.Count > 0)
+            {
+                txtCashbookAccount.Text = BankAccountsList[0].AccountNumber;
+                lookUpEdit1.SelectedText = BankAccountsList[0].Name;
+                this.CashbookAccount = BankAccountsList[0].AccountNumber;
+                this.AccountName = BankAccountsList[0].Name;
+            }
         }
 
         private void lookUpEdit1_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
