@@ -187,12 +187,12 @@ namespace NorlaNo
                     
                     MemoryStream ms = new MemoryStream();
                     CsvExportOptions Options = new CsvExportOptions();
-                    Options.Encoding = System.Text.Encoding.ASCII;
+                    Options.Encoding = new System.Text.UTF8Encoding(false);
                     Options.TextExportMode = TextExportMode.Value;
                     Options.Separator = ";";
                     if (bsJournalRecord.Count > 0)
                     {
-                        // Export writes the grid's displayed values with ';' separators in ASCII,
+                        // Export writes the grid's displayed values with ';' separators in UTF-8,
                         // which is the layout the restore code reads back.
                         gvPayments.ExportToCsv(ms, Options);
                         byte[] JournalData = ms.ToArray();
@@ -288,6 +288,7 @@ namespace NorlaNo
             }
 
             bsNoCode.DataSource = NOCodeList;
+            bsNoCode.ResetBindings(false);
         }
 
         private void leCode_CloseUp(object sender, DevExpress.XtraEditors.Controls.CloseUpEventArgs e)
@@ -343,6 +344,8 @@ namespace NorlaNo
         private void gvPayments_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             SelectedRow = e.FocusedRowHandle;
+            object rowType = gvPayments.GetRowCellValue(e.FocusedRowHandle, "TransType");
+            cmbTransType_CloseUp(sender, new DevExpress.XtraEditors.Controls.CloseUpEventArgs(rowType ?? "Account"));
         }
 
         private void btnInsert_Click(object sender, EventArgs e)
@@ -372,12 +375,18 @@ namespace NorlaNo
             }
 
             bsNoCode.DataSource = NOCodeList;
+            bsNoCode.ResetBindings(false);
             TransType = "Account";
         }
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            bsJournalRecord.RemoveCurrent();
+            if (bsJournalRecord.Current != null)
+            {
+                bsJournalRecord.RemoveCurrent();
+            }
+            Balance = Records.Sum(x => x.Credit) - Records.Sum(x => x.Debit);
+            txtBalance.Text = Balance.ToString("N02");
         }
 
         private void btnPost_Click(object sender, EventArgs e)
