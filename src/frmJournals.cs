@@ -65,8 +65,9 @@ namespace NorlaNo
         private bool Posted;
 
         /// <summary>
-        /// Type last picked in cmbTransType. It is held for the whole form, not per row, so
-        /// leCode_CloseUp searches the list of the type picked most recently on any row.
+        /// Type of the line being worked on. It is set when a type is picked in cmbTransType and
+        /// reloaded from the focused row's TransType when focus moves, so leCode_CloseUp searches
+        /// the list of that row's type.
         /// </summary>
         string TransType = "Account";
         
@@ -236,7 +237,7 @@ namespace NorlaNo
 
         /// <summary>
         /// When closing with rows present and nothing posted, asks whether to keep the work. Yes
-        /// exports the grid's values as ASCII, semicolon-separated CSV, whose first line
+        /// exports the grid's values as UTF-8, semicolon-separated CSV, whose first line
         /// GetStoredTransactions skips, and inserts it as a new Journals row with today's short
         /// date as Reference.
         /// </summary>
@@ -249,7 +250,7 @@ namespace NorlaNo
 
                     MemoryStream ms = new MemoryStream();
                     CsvExportOptions exportOptions = new CsvExportOptions();
-                    exportOptions.Encoding = Encoding.ASCII;
+                    exportOptions.Encoding = new System.Text.UTF8Encoding(false);
                     exportOptions.TextExportMode = TextExportMode.Value;
                     exportOptions.Separator = ";";
                     if (bsJournalRecord.Count > 0)
@@ -311,6 +312,7 @@ namespace NorlaNo
                     }
 
                     bsNoCode.DataSource = NOCodeList;
+                    bsNoCode.ResetBindings(false);
 
                     break;
 
@@ -325,6 +327,7 @@ namespace NorlaNo
                     }
 
                     bsNoCode.DataSource = NOCodeList;
+                    bsNoCode.ResetBindings(false);
 
                     break;
 
@@ -339,6 +342,7 @@ namespace NorlaNo
                     }
 
                     bsNoCode.DataSource = NOCodeList;
+                    bsNoCode.ResetBindings(false);
 
                     break;
             }
@@ -407,6 +411,8 @@ namespace NorlaNo
         private void gvPayments_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             SelectedRow = e.FocusedRowHandle;
+            object rowType = gvPayments.GetRowCellValue(e.FocusedRowHandle, "TransType");
+            cmbTransType_CloseUp(sender, new DevExpress.XtraEditors.Controls.CloseUpEventArgs(rowType ?? "Account"));
         }
 
         /// <summary>
@@ -434,18 +440,24 @@ namespace NorlaNo
                 NOCodeList.Add(nc);
             }
             bsNoCode.DataSource = NOCodeList;
+            bsNoCode.ResetBindings(false);
 
             TransType = "Account";
            
         }
 
         /// <summary>
-        /// Removes the current row of bsJournalRecord from Records; txtBalance is recalculated only
-        /// on a later debit or credit edit.
+        /// Removes the current row of bsJournalRecord from Records, if there is one, and then
+        /// recalculates the balance and txtBalance from the remaining lines.
         /// </summary>
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            bsJournalRecord.RemoveCurrent();
+            if (bsJournalRecord.Current != null)
+            {
+                bsJournalRecord.RemoveCurrent();
+            }
+            Balance = Records.Sum(x => x.Credit) - Records.Sum(x => x.Debit);
+            txtBalance.Text = Balance.ToString("N02");
         }
 
         /// <summary>
