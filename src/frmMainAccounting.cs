@@ -206,7 +206,7 @@ namespace NorlaNo
                         ACFG.ConfigCompleted = false;
                         ACFG.EnableGiftCard = false;
                         ACFG.EnableJournals = true;
-                        ACFG.GCControlAccount = "000\0000";
+                        ACFG.GCControlAccount = @"000\0000";
                         ACFG.GCInventryType = "GIFT CARD";
                         ACFG.InitialDate = DateTime.Now;
                         ACFG.InitialDateSet = false;
@@ -215,7 +215,7 @@ namespace NorlaNo
                         ACFG.CashBankAccount = "Current Account";
                         ACFG.EnableBBF = false;
                         ACFG.EnableBBFVAT = false;
-                        ACFG.SuspenseAccount = "000\0000";
+                        ACFG.SuspenseAccount = @"000\0000";
                         ACFG.BBFCompleted = false;
                         DB.AccConfigs.InsertOnSubmit(ACFG);
                         DB.SubmitChanges();
@@ -353,6 +353,12 @@ namespace NorlaNo
 
         private void aceExit_Click(object sender, EventArgs e)
         {
+            if (IsLocked == true)
+            {
+                ProcessLocking.UpdateAccountingLocked(false, UserName);
+                IsLocked = false;
+            }
+
             this.Dispose();
             this.Close();
         }
@@ -608,7 +614,17 @@ namespace NorlaNo
 
         private void bgwReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (this.IsDisposed)
+            {
+                return;
+            }
+
             progressPanel1.Visible = false;
+
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
             if (IsLocked == true)
             {
