@@ -580,9 +580,9 @@ namespace NorlaNo
                 FDB.GetChangeSet();
                 FDB.ExecuteCommand("DELETE FROM AccJournalAccounts WHERE JournalID IS NULL");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Journals", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
