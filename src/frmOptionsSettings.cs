@@ -168,21 +168,21 @@ namespace NorlaNo
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Debit Adjustment Inclusive','C','False')");
                     JournalID = GetRecordID("Debit Adjustment Inclusive", "SPLR");
-                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/00','D')", JournalID);
+                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/000','D')", JournalID);
                     DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'VAT / Tax Control Account','9500/000','D')", JournalID);
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Credit Adjustment Inclusive','C','False')");
                     JournalID = GetRecordID("Credit Adjustment Inclusive", "SPLR");
-                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/00','D')", JournalID);
+                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/000','D')", JournalID);
                     DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'VAT / Tax Control Account','9500/000','D')", JournalID);
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Over Payment','C','False')");
                     JournalID = GetRecordID("Over Payment", "SPLR");
-                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/00','D')", JournalID);
+                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/000','D')", JournalID);
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Under Payment','C','False')");
                     JournalID = GetRecordID("Under Payment", "SPLR");
-                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/00','D')", JournalID);
+                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/000','D')", JournalID);
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Handling Fee','C','False')");
                     JournalID = GetRecordID("Handling Fee", "SPLR");
@@ -191,11 +191,11 @@ namespace NorlaNo
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Credit Adjustment Exclusive','C','False')");
                     JournalID = GetRecordID("Credit Adjustment Exclusive", "SPLR");
-                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/00','D')", JournalID);
+                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/000','D')", JournalID);
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','Debit Adjustment Exclusive','C','False')");
                     JournalID = GetRecordID("Debit Adjustment Exclusive", "SPLR");
-                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/00','D')", JournalID);
+                    DB.ExecuteCommand("INSERT INTO ACCJournalAccounts VALUES ({0},'Sundry Suppliers','9200/000','D')", JournalID);
 
                     DB.ExecuteCommand("INSERT INTO ACCJournals VALUES ('SPLR','VAT Debit','C','False')");
                     JournalID = GetRecordID("VAT Debit", "SPLR");
