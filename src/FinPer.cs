@@ -28,72 +28,72 @@ namespace NorlaNo
         {          
             using (LINQYearEndDataContext db = new LINQYearEndDataContext())
             {
-                // Assumes exactly one FinPeriods row. An empty table makes fpiche null and throws.
-                FinPeriods fpiche = db.FinPeriods.Select(FinPeriod => FinPeriod).FirstOrDefault();
+                // Assumes exactly one FinPeriods row. An empty table makes periods null and throws.
+                FinPeriods periods = db.FinPeriods.Select(FinPeriod => FinPeriod).FirstOrDefault();
 
                 //=============================================
                 // period start dates
-                fpiche.PerStartLast01 = _NewFinYearStartDate.AddYears(-1);
+                periods.PerStartLast01 = _NewFinYearStartDate.AddYears(-1);
                 // Every offset is taken from PerStartLast01 and never chained, so AddMonths
                 // clamping cannot drift.
-                fpiche.PerStartLast02 = fpiche.PerStartLast01.Value.AddMonths(1);
-                fpiche.PerStartLast03 = fpiche.PerStartLast01.Value.AddMonths(2);
-                fpiche.PerStartLast04 = fpiche.PerStartLast01.Value.AddMonths(3);
-                fpiche.PerStartLast05 = fpiche.PerStartLast01.Value.AddMonths(4);
-                fpiche.PerStartLast06 = fpiche.PerStartLast01.Value.AddMonths(5);
-                fpiche.PerStartLast07 = fpiche.PerStartLast01.Value.AddMonths(6);
-                fpiche.PerStartLast08 = fpiche.PerStartLast01.Value.AddMonths(7);
-                fpiche.PerStartLast09 = fpiche.PerStartLast01.Value.AddMonths(8);
-                fpiche.PerStartLast10 = fpiche.PerStartLast01.Value.AddMonths(9);
-                fpiche.PerStartLast11 = fpiche.PerStartLast01.Value.AddMonths(10);
-                fpiche.PerStartLast12 = fpiche.PerStartLast01.Value.AddMonths(11);
-                fpiche.PerStartThis01 = fpiche.PerStartLast01.Value.AddMonths(12);
-                fpiche.PerStartThis02 = fpiche.PerStartLast01.Value.AddMonths(13);
-                fpiche.PerStartThis03 = fpiche.PerStartLast01.Value.AddMonths(14);
-                fpiche.PerStartThis04 = fpiche.PerStartLast01.Value.AddMonths(15);
-                fpiche.PerStartThis05 = fpiche.PerStartLast01.Value.AddMonths(16);
-                fpiche.PerStartThis06 = fpiche.PerStartLast01.Value.AddMonths(17);
-                fpiche.PerStartThis07 = fpiche.PerStartLast01.Value.AddMonths(18);
-                fpiche.PerStartThis08 = fpiche.PerStartLast01.Value.AddMonths(19);
-                fpiche.PerStartThis09 = fpiche.PerStartLast01.Value.AddMonths(20);
-                fpiche.PerStartThis10 = fpiche.PerStartLast01.Value.AddMonths(21);
-                fpiche.PerStartThis11 = fpiche.PerStartLast01.Value.AddMonths(22);
-                fpiche.PerStartThis12 = fpiche.PerStartLast01.Value.AddMonths(23);
+                periods.PerStartLast02 = periods.PerStartLast01.Value.AddMonths(1);
+                periods.PerStartLast03 = periods.PerStartLast01.Value.AddMonths(2);
+                periods.PerStartLast04 = periods.PerStartLast01.Value.AddMonths(3);
+                periods.PerStartLast05 = periods.PerStartLast01.Value.AddMonths(4);
+                periods.PerStartLast06 = periods.PerStartLast01.Value.AddMonths(5);
+                periods.PerStartLast07 = periods.PerStartLast01.Value.AddMonths(6);
+                periods.PerStartLast08 = periods.PerStartLast01.Value.AddMonths(7);
+                periods.PerStartLast09 = periods.PerStartLast01.Value.AddMonths(8);
+                periods.PerStartLast10 = periods.PerStartLast01.Value.AddMonths(9);
+                periods.PerStartLast11 = periods.PerStartLast01.Value.AddMonths(10);
+                periods.PerStartLast12 = periods.PerStartLast01.Value.AddMonths(11);
+                periods.PerStartThis01 = periods.PerStartLast01.Value.AddMonths(12);
+                periods.PerStartThis02 = periods.PerStartLast01.Value.AddMonths(13);
+                periods.PerStartThis03 = periods.PerStartLast01.Value.AddMonths(14);
+                periods.PerStartThis04 = periods.PerStartLast01.Value.AddMonths(15);
+                periods.PerStartThis05 = periods.PerStartLast01.Value.AddMonths(16);
+                periods.PerStartThis06 = periods.PerStartLast01.Value.AddMonths(17);
+                periods.PerStartThis07 = periods.PerStartLast01.Value.AddMonths(18);
+                periods.PerStartThis08 = periods.PerStartLast01.Value.AddMonths(19);
+                periods.PerStartThis09 = periods.PerStartLast01.Value.AddMonths(20);
+                periods.PerStartThis10 = periods.PerStartLast01.Value.AddMonths(21);
+                periods.PerStartThis11 = periods.PerStartLast01.Value.AddMonths(22);
+                periods.PerStartThis12 = periods.PerStartLast01.Value.AddMonths(23);
 
                 //=============================================
                 // period end dates
-                fpiche.PerEndLast01 = GetTheLastDayOfMonth(_NewFinYearStartDate.AddYears(-1));
+                periods.PerEndLast01 = GetTheLastDayOfMonth(_NewFinYearStartDate.AddYears(-1));
                 // Moves the end to about 23:59:56 so that the period covers times during its last
                 // day.
-                fpiche.PerEndLast01 = fpiche.PerEndLast01.Value.AddHours(23.999);
+                periods.PerEndLast01 = periods.PerEndLast01.Value.AddHours(23.999);
                 // Each later end is the last day of its own start month, moved to the same
                 // time of day as PerEndLast01, so every period ends on its true month end.
-                fpiche.PerEndLast02 = GetTheLastDayOfMonth(fpiche.PerStartLast02.Value).AddHours(23.999);
-                fpiche.PerEndLast03 = GetTheLastDayOfMonth(fpiche.PerStartLast03.Value).AddHours(23.999);
-                fpiche.PerEndLast04 = GetTheLastDayOfMonth(fpiche.PerStartLast04.Value).AddHours(23.999);
-                fpiche.PerEndLast05 = GetTheLastDayOfMonth(fpiche.PerStartLast05.Value).AddHours(23.999);
-                fpiche.PerEndLast06 = GetTheLastDayOfMonth(fpiche.PerStartLast06.Value).AddHours(23.999);
-                fpiche.PerEndLast07 = GetTheLastDayOfMonth(fpiche.PerStartLast07.Value).AddHours(23.999);
-                fpiche.PerEndLast08 = GetTheLastDayOfMonth(fpiche.PerStartLast08.Value).AddHours(23.999);
-                fpiche.PerEndLast09 = GetTheLastDayOfMonth(fpiche.PerStartLast09.Value).AddHours(23.999);
-                fpiche.PerEndLast10 = GetTheLastDayOfMonth(fpiche.PerStartLast10.Value).AddHours(23.999);
-                fpiche.PerEndLast11 = GetTheLastDayOfMonth(fpiche.PerStartLast11.Value).AddHours(23.999);
-                fpiche.PerEndLast12 = GetTheLastDayOfMonth(fpiche.PerStartLast12.Value).AddHours(23.999);
-                fpiche.PerEndThis01 = GetTheLastDayOfMonth(fpiche.PerStartThis01.Value).AddHours(23.999);
-                fpiche.PerEndThis02 = GetTheLastDayOfMonth(fpiche.PerStartThis02.Value).AddHours(23.999);
-                fpiche.PerEndThis03 = GetTheLastDayOfMonth(fpiche.PerStartThis03.Value).AddHours(23.999);
-                fpiche.PerEndThis04 = GetTheLastDayOfMonth(fpiche.PerStartThis04.Value).AddHours(23.999);
-                fpiche.PerEndThis05 = GetTheLastDayOfMonth(fpiche.PerStartThis05.Value).AddHours(23.999);
-                fpiche.PerEndThis06 = GetTheLastDayOfMonth(fpiche.PerStartThis06.Value).AddHours(23.999);
-                fpiche.PerEndThis07 = GetTheLastDayOfMonth(fpiche.PerStartThis07.Value).AddHours(23.999);
-                fpiche.PerEndThis08 = GetTheLastDayOfMonth(fpiche.PerStartThis08.Value).AddHours(23.999);
-                fpiche.PerEndThis09 = GetTheLastDayOfMonth(fpiche.PerStartThis09.Value).AddHours(23.999);
-                fpiche.PerEndThis10 = GetTheLastDayOfMonth(fpiche.PerStartThis10.Value).AddHours(23.999);
-                fpiche.PerEndThis11 = GetTheLastDayOfMonth(fpiche.PerStartThis11.Value).AddHours(23.999);
-                fpiche.PerEndThis12 = GetTheLastDayOfMonth(fpiche.PerStartThis12.Value).AddHours(23.999);
+                periods.PerEndLast02 = GetTheLastDayOfMonth(periods.PerStartLast02.Value).AddHours(23.999);
+                periods.PerEndLast03 = GetTheLastDayOfMonth(periods.PerStartLast03.Value).AddHours(23.999);
+                periods.PerEndLast04 = GetTheLastDayOfMonth(periods.PerStartLast04.Value).AddHours(23.999);
+                periods.PerEndLast05 = GetTheLastDayOfMonth(periods.PerStartLast05.Value).AddHours(23.999);
+                periods.PerEndLast06 = GetTheLastDayOfMonth(periods.PerStartLast06.Value).AddHours(23.999);
+                periods.PerEndLast07 = GetTheLastDayOfMonth(periods.PerStartLast07.Value).AddHours(23.999);
+                periods.PerEndLast08 = GetTheLastDayOfMonth(periods.PerStartLast08.Value).AddHours(23.999);
+                periods.PerEndLast09 = GetTheLastDayOfMonth(periods.PerStartLast09.Value).AddHours(23.999);
+                periods.PerEndLast10 = GetTheLastDayOfMonth(periods.PerStartLast10.Value).AddHours(23.999);
+                periods.PerEndLast11 = GetTheLastDayOfMonth(periods.PerStartLast11.Value).AddHours(23.999);
+                periods.PerEndLast12 = GetTheLastDayOfMonth(periods.PerStartLast12.Value).AddHours(23.999);
+                periods.PerEndThis01 = GetTheLastDayOfMonth(periods.PerStartThis01.Value).AddHours(23.999);
+                periods.PerEndThis02 = GetTheLastDayOfMonth(periods.PerStartThis02.Value).AddHours(23.999);
+                periods.PerEndThis03 = GetTheLastDayOfMonth(periods.PerStartThis03.Value).AddHours(23.999);
+                periods.PerEndThis04 = GetTheLastDayOfMonth(periods.PerStartThis04.Value).AddHours(23.999);
+                periods.PerEndThis05 = GetTheLastDayOfMonth(periods.PerStartThis05.Value).AddHours(23.999);
+                periods.PerEndThis06 = GetTheLastDayOfMonth(periods.PerStartThis06.Value).AddHours(23.999);
+                periods.PerEndThis07 = GetTheLastDayOfMonth(periods.PerStartThis07.Value).AddHours(23.999);
+                periods.PerEndThis08 = GetTheLastDayOfMonth(periods.PerStartThis08.Value).AddHours(23.999);
+                periods.PerEndThis09 = GetTheLastDayOfMonth(periods.PerStartThis09.Value).AddHours(23.999);
+                periods.PerEndThis10 = GetTheLastDayOfMonth(periods.PerStartThis10.Value).AddHours(23.999);
+                periods.PerEndThis11 = GetTheLastDayOfMonth(periods.PerStartThis11.Value).AddHours(23.999);
+                periods.PerEndThis12 = GetTheLastDayOfMonth(periods.PerStartThis12.Value).AddHours(23.999);
 
                 // Marks when the periods were rebuilt, not the date of the year end itself.
-                fpiche.LastYearEnd = DateTime.Now;
+                periods.LastYearEnd = DateTime.Now;
 
                 db.SubmitChanges();
             }

@@ -138,7 +138,7 @@ namespace NorlaNo
         /// </summary>
         private long ProcessInventory(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long numberPrimes = 0;
+            long count = 0;
 
             // Cancellation is checked only once before the loop starts, so a request made during
             // the loop does not stop it.
@@ -177,7 +177,7 @@ namespace NorlaNo
                     throw;
                 }
             }
-            return numberPrimes;
+            return count;
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace NorlaNo
 
         private long ProcessCustomers(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long numberPrimes = 0;
+            long count = 0;
 
             if (worker.CancellationPending)
             {
@@ -245,7 +245,7 @@ namespace NorlaNo
                     throw;
                 }
             }
-            return numberPrimes;
+            return count;
         }
 
         private void bgwProcessDebtors_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -274,7 +274,7 @@ namespace NorlaNo
 
         private long ProcessSuppliers(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long numberPrimes = 0;
+            long count = 0;
 
             if (worker.CancellationPending)
             {
@@ -306,7 +306,7 @@ namespace NorlaNo
                     throw;
                 }
             }
-            return numberPrimes;
+            return count;
         }
 
         private void bgwProcessCreditors_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -335,7 +335,7 @@ namespace NorlaNo
 
         private long ProcessPeriod(BackgroundWorker worker, DoWorkEventArgs e)
         {
-            long numberPrimes = 0;
+            long count = 0;
 
             if (worker.CancellationPending)
             {
@@ -364,7 +364,7 @@ namespace NorlaNo
                     throw;
                 }
             }
-            return numberPrimes;
+            return count;
         }
 
         private void bgwFinPeriods_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

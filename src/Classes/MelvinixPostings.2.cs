@@ -267,11 +267,11 @@ namespace NorlaNo.Classes
                                                 // group's CodeNo3 value selects the cost-of-sale
                                                 // account. When that value is "0", the configured
                                                 // default cost-of-sale account is used instead.
-                                                string vrowa = (from a in yearEndDataContext2.Codes
+                                                string costOfSaleAccount = (from a in yearEndDataContext2.Codes
                                                                 where a.CodeType == "InventoryGroup"
                                                                 && a.Code1.ToUpper() == invGrp
                                                                 select a.CodeNo3).FirstOrDefault();
-                                                if (vrowa != null && vrowa != "0")
+                                                if (costOfSaleAccount != null && costOfSaleAccount != "0")
                                                 {
                                                     string vrowb = (from a in yearEndDataContext2.Codes
                                                                     where a.CodeType == "InventoryGroup"
@@ -452,9 +452,9 @@ namespace NorlaNo.Classes
                                                     if (insc)
                                                     {
                                                         int trarv2 = 0;
-                                                        bool bbb2 = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), fttcust.id, out trarv2);
+                                                        bool processed = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(), fttcust.id, out trarv2);
                                                         System.Threading.Thread.Sleep(500);
-                                                        if (bbb2 && !journalsAdded)
+                                                        if (processed && !journalsAdded)
                                                         {
                                                             AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
                                                             journalsAdded = true;
@@ -583,9 +583,9 @@ namespace NorlaNo.Classes
                                                         if (insc)
                                                         {
                                                             int trarv2 = 0;
-                                                            bool bbb2 = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(),fttcust.id, out trarv2);
+                                                            bool processed = DocumentProcessing.ProcessInvoiceClient(LLConnection.GetConnection(),fttcust.id, out trarv2);
                                                             System.Threading.Thread.Sleep(500);
-                                                            if (bbb2 && !journalsAdded)
+                                                            if (processed && !journalsAdded)
                                                             {
                                                                 AddInvoiceServiceItemJournals(invheaderclass, cclientlinesclass);
                                                                 journalsAdded = true;

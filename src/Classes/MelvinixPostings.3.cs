@@ -354,14 +354,14 @@ namespace NorlaNo.Classes
                                         }
                                         else
                                         {
-                                            using ( var XXDD = new LINQYearEndDataContext())
+                                            using ( var dataContext = new LINQYearEndDataContext())
                                             {
                                                 // With no inventory row for the part, or no code row
                                                 // for its group, the default cost-of-sale account is
                                                 // used.
-                                                var InvGroup = (from Inv in XXDD.Inventories where Inv.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper() select Inv.InventoryGroup).FirstOrDefault();
+                                                var InvGroup = (from Inv in dataContext.Inventories where Inv.PartNumber.Trim().ToUpper() == Lineitem.itemcode.Trim().ToUpper() select Inv.InventoryGroup).FirstOrDefault();
                                                 //Cost of Sale
-                                                string CSaleAcc = (from C in XXDD.Codes where C.CodeType == "InventoryGroup" 
+                                                string CSaleAcc = (from C in dataContext.Codes where C.CodeType == "InventoryGroup" 
                                                                     && C.Code1.ToUpper() == InvGroup select C.CodeNo3).FirstOrDefault();
                                                 if (CSaleAcc == null || CSaleAcc == "0")
                                                 {
@@ -402,7 +402,7 @@ namespace NorlaNo.Classes
                                                 // LastReceivedCost, not at the lrc used in the
                                                 // journal above. The part is matched exactly against
                                                 // the trimmed, upper-cased item code.
-                                                double _Cost = (from Inv in XXDD.Inventories where Inv.PartNumber == Lineitem.itemcode 
+                                                double _Cost = (from Inv in dataContext.Inventories where Inv.PartNumber == Lineitem.itemcode 
                                                                  select Inv.LastReceivedCost).FirstOrDefault() ?? 0;
                                                 // Quantity is added back to stock dated now rather
                                                 // than on the credit note date.
