@@ -113,19 +113,19 @@ namespace NorlaNo
 
             // Starts as an always-true predicate so that with ByDate false every row for the
             // account is returned.
-            var canidates = PredicateBuilder.True<AccBankStatement>();
+            var candidates = PredicateBuilder.True<AccBankStatement>();
 
             if (ByDate == true)
             {
                 // Both bounds are inclusive and compare the full DateTime, so a To value at
                 // midnight excludes later transactions on that same day.
-                canidates = canidates.And(I => I.TransactionDate >= From);
-                canidates = canidates.And(I => I.TransactionDate <= To);
+                candidates = candidates.And(I => I.TransactionDate >= From);
+                candidates = candidates.And(I => I.TransactionDate <= To);
             }
 
             // The second orderby replaces the first as the primary sort, so rows come ordered by
             // TransactionDate and then by TransactionID within the same date.
-            Stats = (from BS in dc.AccBankStatements.Where(canidates)
+            Stats = (from BS in dc.AccBankStatements.Where(candidates)
                      where BS.GLAccount.Trim() == GLAccount.Trim()
                      orderby BS.TransactionID
                      orderby BS.TransactionDate
