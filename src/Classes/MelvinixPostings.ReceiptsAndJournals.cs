@@ -47,8 +47,6 @@ namespace NorlaNo.Classes
         {
             // Only journals dated on or after the accounting start period are considered.
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
-            // VAT went from 14% to 15% on 1 April 2018.
-            DateTime VatCutOver = new DateTime(2018, 4, 1);
             var _transactions = new List<Journal>();
             try
             {
@@ -280,8 +278,6 @@ namespace NorlaNo.Classes
         public static void GetCustomerReceiptsToPost()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
-            // VAT went from 14% to 15% on 1 April 2018.
-            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<CustomerReceipts> _crc = new List<CustomerReceipts>();
             try
             {
@@ -350,8 +346,6 @@ namespace NorlaNo.Classes
             var _transactions = new List<TaxType>();
             _transactions = TaxTypes.ListTaxTypes(LLConnection.GetConnection());
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
-            // VAT went from 14% to 15% on 1 April 2018.
-            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<SupplierPayments> _spm = new List<SupplierPayments>();
             try
             {

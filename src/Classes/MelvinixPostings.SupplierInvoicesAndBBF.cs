@@ -26,6 +26,8 @@ namespace NorlaNo.Classes
         /// rejected, together with the document number and the backend's message.
         /// </summary>
         private static readonly MelvinixDataLib.AuditTrail _loging = new MelvinixDataLib.AuditTrail();
+        /// <summary>VAT went from 14% to 15% on 1 April 2018.</summary>
+        private static readonly DateTime VatCutOver = new DateTime(2018, 4, 1);
         /// <summary>
         /// Flat supplier row carrying the supplier number, name, account and a flag for non-stock
         /// suppliers.

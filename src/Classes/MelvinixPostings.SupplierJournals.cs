@@ -48,8 +48,6 @@ namespace NorlaNo.Classes
         public static void GetSupplierBBF()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
-            // VAT went from 14% to 15% on 1 April 2018.
-            DateTime VatCutOver = new DateTime(2018, 4, 1);
             List<SupplierPayments> Payments = new List<SupplierPayments>();
 
             try
@@ -147,8 +145,6 @@ namespace NorlaNo.Classes
         public static void GetSuppOtherJournals()
         {
             DateTime Fromdate = AccGeneral.GetAccStartPeriod();
-            // VAT went from 14% to 15% on 1 April 2018.
-            DateTime VatCutOver = new DateTime(2018, 4, 1);
      
             List<SupplierJournal> lstSJ = new List<SupplierJournal>();
 
