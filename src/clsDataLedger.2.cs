@@ -1111,10 +1111,10 @@ namespace NorlaNo
                         }
                     }
 
-                    // A stored amount is changed only when the new figure is positive and
-                    // different. Zero or negative figures, such as a zero placeholder or a
-                    // negative balance, never replace what is already stored.
-                    if (acrep.Amount != supposetotal && supposetotal > 0)
+                    // A stored amount is changed only when the new figure is non-zero and
+                    // different. A zero figure, such as a zero placeholder, never replaces what is
+                    // already stored; a negative balance does.
+                    if (acrep.Amount != supposetotal && supposetotal != 0)
                     {
                         acrep.Amount = supposetotal;
                         // Each update is saved straight away, so rows processed before a failure

@@ -930,11 +930,11 @@ namespace NorlaNo
                         }
                     }
 
-                    // Writes only when the value differs and is positive, so a zero or negative
-                    // figure never overwrites a stored amount. For example, a stored 500 stays
-                    // when the snapshot shows 0 but becomes 650 when it shows 650. Each change is
-                    // submitted at once.
-                    if (tr.Amount != CAmount && CAmount > 0)
+                    // Writes only when the value differs and is not zero, so a zero figure never
+                    // overwrites a stored amount. For example, a stored 500 stays when the
+                    // snapshot shows 0 but becomes 650 when it shows 650, or -80 for a loss. Each
+                    // change is submitted at once.
+                    if (tr.Amount != CAmount && CAmount != 0)
                     {
                         tr.Amount = CAmount;
                         acc.SubmitChanges();

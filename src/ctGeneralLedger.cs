@@ -272,10 +272,8 @@ namespace NorlaNo
 
                     foreach (GLExpenseAccountsList item in ExpenseAccounts)
                     {
-                        // The test is a substring match, not equality. For example, ticking
-                        // account 4100 also excludes account 410, because "4100".Contains("410")
-                        // is true.
-                        if (AccountsToExclude.Where(x => x.GLAccountNo.Contains(item.GLAccountNo.ToString())).FirstOrDefault() == null)
+                        // Only an account whose number equals a ticked number is excluded.
+                        if (AccountsToExclude.Where(x => x.GLAccountNo == item.GLAccountNo.ToString()).FirstOrDefault() == null)
                         {
                             List<DataTransactions> alltbdata = new List<DataTransactions>();
 

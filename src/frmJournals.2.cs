@@ -108,7 +108,7 @@ namespace NorlaNo
                     {
 
                         using (MemoryStream stream = new MemoryStream(qd.StoredData.ToArray()))
-                        using (var reader = new CsvFileReader(stream))
+                        using (var reader = new CsvFileReader(stream) { Separator = ';' })
                         {
                             var row = new CsvRow();
                             int i = 1;
@@ -118,13 +118,11 @@ namespace NorlaNo
                                 // column captions there; only later rows hold data.
                                 if (i != 1)
                                 {
-                                    string dataLine = row[0].ToString();
-                                    // Each row is split on ';' because the export uses ';' as
-                                    // separator and the reader is expected to return the whole
-                                    // line in column 0. Field order must match the grid's visible
+                                    // The reader splits each row on ';', the export's
+                                    // separator. Field order must match the grid's visible
                                     // column order: date, type, number, reference, description,
                                     // debit, credit.
-                                    string[] data = dataLine.Split(';');
+                                    string[] data = row.ToArray();
 
                                     JournalRecord r = new JournalRecord();
                                     r.TransactionDate = Convert.ToDateTime(data[0].ToString());

@@ -163,7 +163,7 @@ namespace NorlaNo
                     {
                         using (var ms = new MemoryStream(acc.StoredData.ToArray()))
                         {
-                            using (CsvFileReader reader = new CsvFileReader(ms))
+                            using (CsvFileReader reader = new CsvFileReader(ms) { Separator = ';' })
                             {
 
                                 CsvRow row = new CsvRow();
@@ -175,10 +175,10 @@ namespace NorlaNo
                                 {
                                     if (recordcount != 1)
                                     {
-                                        // The whole line arrives in row[0]; splitting on ';' gives
-                                        // the fields in grid column order: date, type, code,
+                                        // The reader splits the line on ';', which gives the
+                                        // fields in grid column order: date, type, code,
                                         // reference, description, debit, credit.
-                                        string[] item = row[0].ToString().Split(';');
+                                        string[] item = row.ToArray();
 
 
                                         JournalRecord rec = new JournalRecord();

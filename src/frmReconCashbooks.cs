@@ -81,7 +81,7 @@ namespace NorlaNo
             if (BankAccountsList.Count > 0)
             {
                 txtCashbookAccount.Text = BankAccountsList[0].AccountNumber;
-                lookUpEdit1.SelectedText = BankAccountsList[0].Name;
+                lookUpEdit1.EditValue = BankAccountsList[0].AccountNumber;
                 this.CashbookAccount = BankAccountsList[0].AccountNumber;
                 this.AccountName = BankAccountsList[0].Name;
             }
@@ -226,11 +226,11 @@ namespace NorlaNo
 
         private void txtAccountNumber_Properties_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter. A text that cannot be parsed as a number throws here, and the
-            // same applies to the Leave handler.
+            // Key value 13 is Enter. An empty text, or one that cannot be parsed as a number, reads
+            // as 0 here, and the same applies to the Leave handler.
             if (e.KeyValue == 13)
             {
-                StatementBalance = Convert.ToDouble(txtAccountNumber.Text);
+                double.TryParse(txtAccountNumber.Text, out StatementBalance);
                 txtAccountNumber.Text = StatementBalance.ToString("N2");
                 this.CalcTotals();
             }
@@ -238,7 +238,7 @@ namespace NorlaNo
 
         private void txtAccountNumber_Leave(object sender, EventArgs e)
         {
-            StatementBalance = Convert.ToDouble(txtAccountNumber.Text);
+            double.TryParse(txtAccountNumber.Text, out StatementBalance);
             txtAccountNumber.Text = StatementBalance.ToString("N2");
             this.CalcTotals();
         }

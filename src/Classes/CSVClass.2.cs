@@ -61,6 +61,10 @@ namespace NorlaNo.Classes
 
         public class CsvFileReader : StreamReader
         {
+            // The character between fields: a comma unless the caller sets another, such as the
+            // ';' of a grid's CSV export.
+            public char Separator { get; set; } = ',';
+
             public CsvFileReader(Stream stream) : base(stream) { }
 
             public CsvFileReader(string filename) : base(filename) { }
@@ -118,7 +122,7 @@ namespace NorlaNo.Classes
                     {
                         // Parse unquoted value
                         int start = pos;
-                        while (pos < row.LineText.Length && row.LineText[pos] != ',') pos++;
+                        while (pos < row.LineText.Length && row.LineText[pos] != Separator) pos++;
                         value = row.LineText.Substring(start, pos - start);
                     }
 
@@ -127,8 +131,8 @@ namespace NorlaNo.Classes
                     else row.Add(value);
                     rows++;
 
-                    // Eat up to and including next comma
-                    while (pos < row.LineText.Length && row.LineText[pos] != ',') pos++;
+                    // Eat up to and including next separator
+                    while (pos < row.LineText.Length && row.LineText[pos] != Separator) pos++;
                     // Text after a closing quote up to the next comma is discarded. The comma
                     // itself is skipped, so a trailing comma adds no empty last field.
                     if (pos < row.LineText.Length) pos++;

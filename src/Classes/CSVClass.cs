@@ -83,6 +83,10 @@ namespace NorlaNo.Classes
         public class CsvFileReader : StreamReader
         {
             //To read the CSV file
+            // The character between fields: a comma unless the caller sets another, such as the
+            // ';' of a grid's CSV export.
+            public char Separator { get; set; } = ',';
+
             public CsvFileReader(Stream stream)
                 : base(stream)
             {
@@ -160,7 +164,7 @@ namespace NorlaNo.Classes
                         // Parse unquoted value
 
                         int start = pos;
-                        while (pos < row.LineText.Length && row.LineText[pos] != ',')
+                        while (pos < row.LineText.Length && row.LineText[pos] != Separator)
                             pos++;
                         value = row.LineText.Substring(start, pos - start);
                     }
@@ -176,9 +180,9 @@ namespace NorlaNo.Classes
                     // removal loop drops the extra two.
                     rows++;
 
-                    // Eat up to and including next comma
+                    // Eat up to and including next separator
 
-                    while (pos < row.LineText.Length && row.LineText[pos] != ',')
+                    while (pos < row.LineText.Length && row.LineText[pos] != Separator)
                         pos++;
                     // This steps past the comma. Any text between a closing quote and the next
                     // comma is skipped, so "ab"cd,e reads as ab and e. A trailing comma ends the

@@ -196,9 +196,13 @@ namespace NorlaNo.Classes
                                                 list5.Add(item2);
                                                 int num2;
                                                 string text2;
-                                                // The result of the transaction add is not checked.
-                                                // Processing goes on to the next line either way.
+                                                // A rejected transaction add is reported. Processing
+                                                // goes on to the next line either way.
                                                 bool flag2 = Transactions.AddTransactions(LLConnection.GetConnection(), list5, true, out text2, out num2);
+                                                if (!flag2)
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + creditNoteHeaderClass.reference + ", item " + lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                                 System.Threading.Thread.Sleep(500);
                                             }
                                         }
@@ -255,6 +259,10 @@ namespace NorlaNo.Classes
                                                 int num2;
                                                 string text2;
                                                 bool flag3 = Transactions.AddTransactions(LLConnection.GetConnection(), list6, true, out text2, out num2);
+                                                if (!flag3)
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + creditNoteHeaderClass.reference + ", item " + lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                                 System.Threading.Thread.Sleep(500);
                                                 // The stock is re-added with an average cost of 1,
                                                 // not the line's last received cost, and is dated

@@ -206,6 +206,10 @@ namespace NorlaNo.Classes
                                 // There is one call per credit line, carrying only that line's two
                                 // records.
                                 bool _trans2 = Transactions.AddTransactions(LLConnection.GetConnection(), _RecordList, true, out _temperrormsg, out _tempid);
+                                if (!_trans2)
+                                {
+                                    XtraMessageBox.Show("Journal not posted for credit note " + CreditHeader.reference + ", item " + Lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                }
                             }
 
                             _uindex++;

@@ -15,9 +15,9 @@ namespace NorlaNo.Classes
             {
                 using (LINQYearEndDataContext _dc = new LINQYearEndDataContext())
                 {
-                    // Only the first entry whose trimmed Reference equals _DispNo is marked. If
-                    // none matches, the exception is swallowed and nothing is saved.
-                    SupplierJournal _Pmnt = _dc.SupplierJournals.Where(x => x.Reference.Trim() == _DispNo).FirstOrDefault();
+                    // Only the first unposted entry whose trimmed Reference equals _DispNo is
+                    // marked. If none matches, the exception is swallowed and nothing is saved.
+                    SupplierJournal _Pmnt = _dc.SupplierJournals.Where(x => x.Reference.Trim() == _DispNo && x.Posted == false).FirstOrDefault();
                     _Pmnt.Posted = true;
                     _dc.SubmitChanges();
                 }

@@ -238,10 +238,12 @@ namespace NorlaNo.Classes
 
                                                 int pcode = 0;
                                                 string result = "";
-                                                // The result and pcode outputs are not read
-                                                // afterwards, so the loop moves on to the next line
-                                                // whether or not the journal was accepted.
-                                                Transactions.AddTransactions(LLConnection.GetConnection(), journalRecordList, true, out result, out pcode);
+                                                // A rejected journal is reported, and the loop moves
+                                                // on to the next line either way.
+                                                if (!Transactions.AddTransactions(LLConnection.GetConnection(), journalRecordList, true, out result, out pcode))
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + clientcheaderclass.reference + ", item " + clatem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                                 System.Threading.Thread.Sleep(500);
 
                                             }
@@ -322,10 +324,13 @@ namespace NorlaNo.Classes
                                                 int pcode = 0;
                                                 string result = "";
 
-                                                // As with the service journal, the outputs are not
-                                                // checked, and the stock addition below runs
+                                                // As with the service journal, a rejected journal is
+                                                // reported, and the stock addition below runs
                                                 // regardless of the journal result.
-                                                Transactions.AddTransactions(LLConnection.GetConnection(), journalRecordList, true, out result, out pcode);
+                                                if (!Transactions.AddTransactions(LLConnection.GetConnection(), journalRecordList, true, out result, out pcode))
+                                                {
+                                                    XtraMessageBox.Show("Journal not posted for credit note " + clientcheaderclass.reference + ", item " + clatem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                                }
                                                 System.Threading.Thread.Sleep(500);
 
 

@@ -160,9 +160,11 @@ namespace NorlaNo.Classes
                                 int JournalNumber = 0;
                                 string JournalText = "";
                                 // Both records are passed in one call so the pair goes in
-                                // together; the returned journal number and text are not used
-                                // afterwards.
-                                Transactions.AddTransactions(LLConnection.GetConnection(), SJR, true, out JournalText, out JournalNumber);
+                                // together; a rejected pair is reported.
+                                if (!Transactions.AddTransactions(LLConnection.GetConnection(), SJR, true, out JournalText, out JournalNumber))
+                                {
+                                    XtraMessageBox.Show("Journal not posted for credit note " + SCNH.reference + ", item " + Lineitem.itemcode, "Acc Postings", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                                }
                             }
                             // Advanced outside the using block so it moves on for every line,
                             // keeping it aligned with SCostOfSalesPrices.

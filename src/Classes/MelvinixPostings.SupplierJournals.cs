@@ -23,9 +23,9 @@ namespace NorlaNo.Classes
     public static partial class MelvinixPostings
     {
         /// <summary>
-        /// Marks the first supplier journal whose trimmed reference equals _DispNo as posted, using
-        /// its own data context. Any exception is caught and discarded, so the caller gets no
-        /// result either way.
+        /// Marks the first unposted supplier journal whose trimmed reference equals _DispNo as
+        /// posted, using its own data context. Any exception is caught and discarded, so the caller
+        /// gets no result either way.
         /// </summary>
         public static void UpdateSupplierPaymentsPosted(string _DispNo)
         {
@@ -33,7 +33,7 @@ namespace NorlaNo.Classes
             {
                 using (LINQYearEndDataContext LAJ = new LINQYearEndDataContext())
                 {
-                    var CJournals = LAJ.SupplierJournals.Where(x => x.Reference.Trim() == _DispNo).FirstOrDefault();
+                    var CJournals = LAJ.SupplierJournals.Where(x => x.Reference.Trim() == _DispNo && x.Posted == false).FirstOrDefault();
                     CJournals.Posted = true;
                     LAJ.SubmitChanges();
 

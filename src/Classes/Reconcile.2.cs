@@ -18,7 +18,7 @@ namespace NorlaNo.Classes
     {
         /// <summary>
         /// The out values start at zero and are only set when the reply holds a data element; a
-        /// failed request throws InvalidOperationException, and a reply containing "error" gives an empty list and zeros.
+        /// failed request throws InvalidOperationException, and a reply holding an error element gives an empty list and zeros.
         /// </summary>
         public static List<Recon> GenerateRecon(LimeConnection connection, DateTime FromDate, DateTime ToDate, string AccountNumber, out double startdebit, out double startcredit, out double startbalance)
         {
@@ -53,9 +53,8 @@ namespace NorlaNo.Classes
                 {
                     // Access the output
                     string data_str = res.GetDataBuffer();
-                    // Any occurrence of the text "error" in the reply, including inside a
-                    // description, skips parsing and returns an empty list.
-                    if (!data_str.Contains("error"))
+                    // An error element in the reply skips parsing and returns an empty list.
+                    if (!data_str.Contains("<error>"))
                     {
                         XDocument xdoc = XDocument.Parse(data_str);
                         var acc = from item in xdoc.Descendants("data") select item;
@@ -84,10 +83,8 @@ namespace NorlaNo.Classes
                             rc.date = (DateTime)item.Element("date");
                             rc.description = (string)item.Element("description");
                             rc.currency = (string)item.Element("currency");
-                            // Amounts are held as float, so values past about seven significant
-                            // digits lose precision.
-                            rc.debitamount = (float)item.Element("debitamount");
-                            rc.creditamount = (float)item.Element("creditamount");
+                            rc.debitamount = (double)item.Element("debitamount");
+                            rc.creditamount = (double)item.Element("creditamount");
                             rc.vatamount = (string)item.Element("vatamount");
                             rc.vattype = (string)item.Element("vattype");
                             rc.reconciled = (bool)item.Element("reconciled");
@@ -120,8 +117,8 @@ namespace NorlaNo.Classes
             public DateTime date { get; set; }
             public string description { get; set; }
             public string currency { get; set; }
-            public float debitamount { get; set; }
-            public float creditamount { get; set; }
+            public double debitamount { get; set; }
+            public double creditamount { get; set; }
             public string vatamount { get; set; }
             public string vattype { get; set; }
             public bool reconciled { get; set; }

@@ -23,7 +23,7 @@ namespace NorlaNo.Classes
         /// <summary>
         /// Returns the transactions the service lists for AccountNumber between FromDate and
         /// ToDate, with the opening totals in the out parameters. A failed request throws
-        /// InvalidOperationException; a reply containing "error" gives an empty list and zeros.
+        /// InvalidOperationException; a reply holding an error element gives an empty list and zeros.
         /// </summary>
         public static List<Recon> GenerateRecon(LimeConnection connection, DateTime FromDate, DateTime ToDate, string AccountNumber, out double startdebit, out double startcredit, out double startbalance)
         {
@@ -61,9 +61,9 @@ namespace NorlaNo.Classes
                 else
                 {
                     string strResults = result.GetDataBuffer();
-                    // A plain substring test on the whole reply text: if the word error appears
-                    // anywhere, nothing is parsed and the empty list and zero totals are returned.
-                    if (strResults.Contains("error").Equals(false))
+                    // If the reply holds an error element, nothing is parsed and the empty list and
+                    // zero totals are returned.
+                    if (strResults.Contains("<error>").Equals(false))
                     {
                         XDocument data = XDocument.Parse(strResults);
 
@@ -91,10 +91,8 @@ namespace NorlaNo.Classes
                             recon.date = (DateTime)Transactions.Element("date");
                             recon.description = (string)Transactions.Element("description");
                             recon.currency = (string)Transactions.Element("currency");
-                            // Amounts are parsed as single precision, so 0.1 is held as the
-                            // nearest float, about 0.10000000149 when widened.
-                            recon.debitamount = (float)Transactions.Element("debitamount");
-                            recon.creditamount = (float)Transactions.Element("creditamount");
+                            recon.debitamount = (double)Transactions.Element("debitamount");
+                            recon.creditamount = (double)Transactions.Element("creditamount");
                             recon.vatamount = (string)Transactions.Element("vatamount");
                             recon.vattype = (string)Transactions.Element("vattype");
                             recon.reconciled = (bool)Transactions.Element("reconciled");
@@ -300,8 +298,8 @@ namespace NorlaNo.Classes
             public DateTime date { get; set; }
             public string description { get; set; }
             public string currency { get; set; }
-            public float debitamount { get; set; }
-            public float creditamount { get; set; }
+            public double debitamount { get; set; }
+            public double creditamount { get; set; }
             public string vatamount { get; set; }
             public string vattype { get; set; }
             public bool reconciled { get; set; }

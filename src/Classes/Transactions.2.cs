@@ -36,7 +36,7 @@ namespace NorlaNo.Classes
 
                 if (rslt.GetStatus() != 1000)
                 {
-                    outStrb = "Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription();
+                    throw new InvalidOperationException("Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription());
                 }
                 else
                 {
@@ -67,7 +67,7 @@ namespace NorlaNo.Classes
 
                 if (rslt.GetStatus() != 1000)
                 {
-                    outStrb = "Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription();
+                    throw new InvalidOperationException("Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription());
                 }
                 else
                 {
@@ -98,7 +98,7 @@ namespace NorlaNo.Classes
 
                 if (rslt.GetStatus() != 1000)
                 {
-                    outStrb = "Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription();
+                    throw new InvalidOperationException("Request failed: " + Convert.ToString(rslt.GetStatus()) + " " + rslt.GetErrorDescription());
                 }
                 else
                 {

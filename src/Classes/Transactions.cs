@@ -125,8 +125,8 @@ namespace NorlaNo.Classes
         /// <summary>
         /// Posts one general-ledger entry as a single-entry AddTransactions request. The debit and
         /// credit branches are identical except that IsDebit decides whether Amount goes into
-        /// debitamount or creditamount. The method returns nothing, so a caller that needs to know
-        /// whether the posting was accepted should use AddTransactions instead.
+        /// debitamount or creditamount. A rejected request throws InvalidOperationException with
+        /// the failure text.
         /// </summary>
         public static void AddTransactionACC(LimeConnection connection, string AccountNumber, string Reference, DateTime date, string Description, float Amount, bool IsDebit)
         {
@@ -159,11 +159,11 @@ namespace NorlaNo.Classes
                     LimeResult res = connection.SendRequest(msg, Convert.ToUInt32(msg.Length));
                     res.GetStatus();
                     res.GetErrorDescription();
-                    // Status 1000 is the only value treated as success. The failure text and the
-                    // data buffer read on success stay local to this method and are not returned.
+                    // Status 1000 is the only value treated as success; any other status throws with
+                    // the failure text.
                     if (1000 != res.GetStatus())
                     {
-                        string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                        throw new InvalidOperationException("Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription());
                     }
                     else
                     {
@@ -193,7 +193,7 @@ namespace NorlaNo.Classes
                     res.GetErrorDescription();
                     if (1000 != res.GetStatus())
                     {
-                        string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                        throw new InvalidOperationException("Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription());
                     }
                     else
                     {
@@ -241,7 +241,7 @@ namespace NorlaNo.Classes
                     res.GetErrorDescription();
                     if (1000 != res.GetStatus())
                     {
-                        string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                        throw new InvalidOperationException("Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription());
                     }
                     else
                     {
@@ -271,7 +271,7 @@ namespace NorlaNo.Classes
                     res.GetErrorDescription();
                     if (1000 != res.GetStatus())
                     {
-                        string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                        throw new InvalidOperationException("Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription());
                     }
                     else
                     {
@@ -316,7 +316,7 @@ namespace NorlaNo.Classes
                     res.GetErrorDescription();
                     if (1000 != res.GetStatus())
                     {
-                        string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                        throw new InvalidOperationException("Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription());
                     }
                     else
                     {
@@ -346,7 +346,7 @@ namespace NorlaNo.Classes
                     res.GetErrorDescription();
                     if (1000 != res.GetStatus())
                     {
-                        string bbb = "Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription();
+                        throw new InvalidOperationException("Request failed: " + Convert.ToString(res.GetStatus()) + " " + res.GetErrorDescription());
                     }
                     else
                     {

@@ -17,8 +17,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost3.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True;User" +
-            " ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost3.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True")]
         public string NewDataSQLConnectionString {
             get {
                 return ((string)(this["NewDataSQLConnectionString"]));
@@ -28,8 +27,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost1.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True;" +
-            "User ID=sa")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost1.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True")]
         public string NewDataSQLConnectionString1 {
             get {
                 return ((string)(this["NewDataSQLConnectionString1"]));
@@ -39,8 +37,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost1.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True;" +
-            "User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost1.example\\SQLEXPRESS;Initial Catalog=NewDataSQL;Persist Security Info=True")]
         public string NewDataSQLConnectionString2 {
             get {
                 return ((string)(this["NewDataSQLConnectionString2"]));
@@ -51,8 +48,7 @@ namespace NorlaNo.Properties
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
         [global::System.Configuration.DefaultSettingValueAttribute("PORT=5432;TIMEOUT=15;POOLING=True;MINPOOLSIZE=1;MAXPOOLSIZE=20;COMMANDTIMEOUT=20;CO" +
-            "MPATIBLE=2.2.3.0;DATABASE=bookset_test;HOST=127.0.0.1;PASSWORD=<password>;USER ID=pos" +
-            "tgres")]
+            "MPATIBLE=2.2.3.0;DATABASE=bookset_test;HOST=127.0.0.1")]
         public string AccPGConnectionString {
             get {
                 return ((string)(this["AccPGConnectionString"]));
@@ -62,8 +58,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost2.example;Initial Catalog=NewDataSQL;Persist Security Info=True;User ID=" +
-            "sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost2.example;Initial Catalog=NewDataSQL;Persist Security Info=True")]
         public string NewDataSQLConnectionString3 {
             get {
                 return ((string)(this["NewDataSQLConnectionString3"]));
@@ -73,8 +68,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,41901;Initial Catalog=NewDataSQL;Persist Security Info=True;" +
-            "User ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,41901;Initial Catalog=NewDataSQL;Persist Security Info=True")]
         public string NewDataSQLConnectionString4 {
             get {
                 return ((string)(this["NewDataSQLConnectionString4"]));
@@ -84,8 +78,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost2.example;Initial Catalog=FEROXTRAINING;Persist Security Info=True;User" +
-            " ID=sa;Password=<password>")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=dbhost2.example;Initial Catalog=FEROXTRAINING;Persist Security Info=True")]
         public string FEROXTRAININGConnectionString {
             get {
                 return ((string)(this["FEROXTRAININGConnectionString"]));
@@ -95,8 +88,7 @@ namespace NorlaNo.Properties
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,41901;Initial Catalog=NewDataSQL;User ID=sa;Password=<passwo" +
-            "rd>;Encrypt=False;TrustServerCertificate=True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,41901;Initial Catalog=NewDataSQL;Encrypt=False;TrustServerCertificate=True")]
         public string NewDataSQLConnectionString5 {
             get {
                 return ((string)(this["NewDataSQLConnectionString5"]));

@@ -186,9 +186,12 @@ namespace NorlaNo.Tests
         {
             Masters();
             ReceiptAndPayment();
+            // A second, empty payment under the same reference.
+            Sql("INSERT INTO SupplierJournal (Supplier, JournalDate, InvDate, JournalDesc, JournalType, Reference, Amount, Posted) VALUES ({0}, {1}, {1}, 'Payment', {2}, {3}, 0, 0)",
+                code, now, Bank, code + "P");
             Run(MelvinixPostings.GetCustomerReceiptsToPost, MelvinixPostings.GetSupplierPaymentsToPost);
             Assert.Equal(true, Scalar("SELECT Posted FROM JOURNAL WHERE Reference = {0}", code + "R"));
-            Assert.Equal(true, Scalar("SELECT Posted FROM SupplierJournal WHERE Reference = {0}", code + "P"));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM SupplierJournal WHERE Reference = {0} AND Posted = 0", code + "P")));
             Assert.Equal(Bank + "/50.00", Books("SELECT bank_account || '/' || amount FROM receipts WHERE client_code = @p0", code));
             Assert.Equal(Bank + "/200.00", Books("SELECT bank_account || '/' || amount FROM payments WHERE supplier_code = @p0", code));
             Assert.Equal(50m, Books("SELECT sum(credit) FROM transactions WHERE entity_type = 'CLNT' AND entity_reference = @p0", code));

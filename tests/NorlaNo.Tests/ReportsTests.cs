@@ -276,7 +276,7 @@ namespace NorlaNo.Tests
             Post(DateTime.Today, "8200/000", "1000/000", 12.75, "ADL" + Guid.NewGuid().ToString("N").Substring(0, 8));
             var month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             Configure();
-            // An export only updates a stored month to a positive amount, so the month is cleared first.
+            // An export only updates a stored month to a non-zero amount, so the month is cleared first.
             using (var db = new AccoutingLINQDataContext())
             {
                 db.AccFinReports.DeleteAllOnSubmit(db.AccFinReports.Where(r => (r.GLAccountNo == "1000/000" || r.GLAccountNo == "TurnoverGrowth") && r.FirstDayDate == month));
@@ -299,6 +299,14 @@ namespace NorlaNo.Tests
                     // The lines after the expense view's % of turnover line are saved too.
                     Assert.Single(db.AccFinReports.Where(r => r.GLAccountNo == "TurnoverGrowth" && r.FirstDayDate == month));
                 }
+
+                // Exported again after more sales, the month takes the new (negative) income figure.
+                Post(DateTime.Today, "8200/000", "1000/000", 4.5, "ADL" + Guid.NewGuid().ToString("N").Substring(0, 8));
+                Call(form, "btnLoad_Click");
+                income = Field<List<Scripts.DataTransactionsSummary>>(form.ExpenseData, "SumList").Single(r => r.GLAccountNo == "1000/000");
+                Call(form.ExpenseData, "btnExportToMaster_Click");
+                using (var db = new AccoutingLINQDataContext())
+                    Assert.Equal(income.AmountM1, db.AccFinReports.Single(r => r.GLAccountNo == "1000/000" && r.FirstDayDate == month).Amount, 2);
             }
         }
 

@@ -94,6 +94,7 @@ namespace NorlaNo.Tests
             {
                 form.Show();
                 Line(Get<GridView>(form, "gvPayments"), 0, "3900/000", 12.5, 0);
+                Get<GridView>(form, "gvPayments").SetRowCellValue(0, "Description", "Rent; March, 2026");
                 string preview = null;
                 Answer(form, "btnPrint_Click", EventArgs.Empty, DialogResult.OK, f => preview = f.Text);
                 Assert.NotNull(preview);
@@ -103,7 +104,7 @@ namespace NorlaNo.Tests
             {
                 form.Show();
                 var line = Get<List<Transactions.JournalRecord>>(form, "Records").Single();
-                Assert.Equal(new object[] { "Account", "3900/000", code, 12.5, 0.0 }, new object[] { line.TransType, line.Number, line.Reference, line.Debit, line.Credit });
+                Assert.Equal(new object[] { "Account", "3900/000", code, "Rent; March, 2026", 12.5, 0.0 }, new object[] { line.TransType, line.Number, line.Reference, line.Description, line.Debit, line.Credit });
             }
             using (var form = new frmJournals())
             {
@@ -121,8 +122,8 @@ namespace NorlaNo.Tests
             int id;
             Assert.True(Transactions.AddTransactions(LLConnection.GetConnection(), new List<Transactions.JournalRecord>
             {
-                new Transactions.JournalRecord { TransactionDate = DateTime.Today, TransType = "Account", Number = bank.AccountNumber, Reference = code, Description = "Deposit", Debit = 30 },
-                new Transactions.JournalRecord { TransactionDate = DateTime.Today, TransType = "Account", Number = "3900/000", Reference = code, Description = "Deposit", Credit = 30 },
+                new Transactions.JournalRecord { TransactionDate = DateTime.Today, TransType = "Account", Number = bank.AccountNumber, Reference = code, Description = "Deposit", Debit = 300000.07 },
+                new Transactions.JournalRecord { TransactionDate = DateTime.Today, TransType = "Account", Number = "3900/000", Reference = code, Description = "Deposit", Credit = 300000.07 },
             }, true, out error, out id));
             using (var form = new frmReconCashbooks())
             {
@@ -136,8 +137,12 @@ namespace NorlaNo.Tests
                 var view = Get<GridView>(form, "gvRecon");
                 int row = Get<List<Reconcile.Recon>>(form, "ReconList").FindIndex(r => r.reference == code);
                 Answer(form, "gvRecon_CellValueChanging", new CellValueChangedEventArgs(row, Get<GridColumn>(form, "colreconciled"), true), sender: view);
-                Assert.Equal(before + 30, double.Parse(Get<TextEdit>(form, "txtReconedBalance").Text));
-                Assert.Equal(1000 - (before + 30), double.Parse(Get<TextEdit>(form, "txtDifference").Text));
+                Assert.Equal(before + 300000.07, double.Parse(Get<TextEdit>(form, "txtReconedBalance").Text), 2);
+                Assert.Equal(1000 - (before + 300000.07), double.Parse(Get<TextEdit>(form, "txtDifference").Text), 2);
+                // An emptied statement balance reads as 0.
+                Get<TextEdit>(form, "txtAccountNumber").Text = "";
+                Answer(form, "txtAccountNumber_Leave", EventArgs.Empty);
+                Assert.Equal(-(before + 300000.07), double.Parse(Get<TextEdit>(form, "txtDifference").Text), 2);
                 double start, debit, credit;
                 Assert.True(Reconcile.GenerateRecon(LLConnection.GetConnection(), DateTime.Today, DateTime.Today, bank.AccountNumber, out debit, out credit, out start)
                     .Single(r => r.reference == code).reconciled);
